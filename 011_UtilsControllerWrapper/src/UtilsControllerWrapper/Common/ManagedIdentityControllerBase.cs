@@ -1,0 +1,23 @@
+using System.Runtime.InteropServices.ComTypes;
+using SnagitCommonDotNet.FeatureSwitch;
+using SOLVOFENSharedWpf.Utils;
+
+namespace UtilsControllerWrapper.Common
+{
+    public class ManagedIdentityControllerBase : SnagitCommonDotNet.FeatureSwitch.IIdentityController
+    {
+        /// <summary>
+        /// Sets no state and takes no arguments.
+        /// </summary>
+        public ManagedIdentityControllerBase(
+        )
+        {
+        }
+
+        /// <summary>
+        /// Unsafe raw pointer to the native controller; it stays null until a derived class assigns
+        /// it.
+        /// </summary>
+        protected unsafe GeneratedClasses.IIdentityController* m_pIIdentityController;
+    }
+}
