@@ -1,0 +1,11 @@
+#!/usr/bin/env bash
+# Installs Mono, Xvfb and libgdiplus from Debian when they are missing (a new machine has none).
+set -eu
+missing=()
+for pkg in mono-devel xvfb xauth libgdiplus; do
+    dpkg -s "$pkg" >/dev/null 2>&1 || missing+=("$pkg")
+done
+if [ ${#missing[@]} -gt 0 ]; then
+    apt-get update -qq
+    DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${missing[@]}" >/dev/null
+fi

@@ -1,0 +1,158 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using Utilities;
+using Xunit;
+
+namespace Utilities.Tests
+{
+    public class HashTests
+    {
+        [Fact]
+        public void ComputeSHA1HashGivesUppercaseHexOfTheFile()
+        {
+            var file = Path.GetTempFileName();
+            File.WriteAllText(file, "abc");
+            Assert.Equal("A9993E364706816ABA3E25717850C26C9CD0D89D", Hash.ComputeSHA1Hash(file));
+        }
+    }
+
+    public class FileDownloadTests : IDisposable
+    {
+        private readonly HttpListener _listener = new HttpListener();
+        private readonly byte[] _payload = Enumerable.Range(0, 20000).Select(i => (byte)(i * 7)).ToArray();
+        private readonly string _prefix;
+
+        public FileDownloadTests()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            _prefix = "http://127.0.0.1:" + port + "/";
+            _listener.Prefixes.Add(_prefix);
+            _listener.Start();
+            new Thread(Serve) { IsBackground = true }.Start();
+        }
+
+        private void Serve()
+        {
+            while (_listener.IsListening)
+            {
+                HttpListenerContext context;
+                try { context = _listener.GetContext(); } catch (Exception) { return; }
+                if (context.Request.Url.AbsolutePath.EndsWith(".bin"))
+                {
+                    context.Response.ContentLength64 = _payload.Length;
+                    context.Response.OutputStream.Write(_payload, 0, _payload.Length);
+                }
+                else
+                {
+                    context.Response.StatusCode = 404;
+                }
+                context.Response.Close();
+            }
+        }
+
+        public void Dispose() => _listener.Close();
+
+        [Fact]
+        public void DownloadsTheFileWithProgressAndSuccess()
+        {
+            var name = "download-" + Guid.NewGuid().ToString("N") + ".bin";
+            var percents = new List<int>();
+            var done = new ManualResetEventSlim();
+            using (var download = new FileDownload(_prefix + name))
+            {
+                download.ProgressChanged += (s, e) => { lock (percents) percents.Add(e.Percent); };
+                download.FileDownloadSucceeded += (s, e) => done.Set();
+                download.FileDownloadFailed += (s, e) => done.Set();
+                download.Start();
+                Assert.True(done.Wait(30000));
+            }
+            var local = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "ObsaDex", "Updater", "Installers", name);
+            Assert.Equal(_payload, File.ReadAllBytes(local));
+            Assert.Equal(100, percents.Last());
+            File.Delete(local);
+        }
+
+        [Fact]
+        public void MissingUrlRaisesTheFailureEvent()
+        {
+            DownloadFailedEventArgs failure = null;
+            var done = new ManualResetEventSlim();
+            using (var download = new FileDownload(_prefix + "missing.exe"))
+            {
+                download.FileDownloadFailed += (s, e) => { failure = e; done.Set(); };
+                download.FileDownloadSucceeded += (s, e) => done.Set();
+                download.Start();
+                Assert.True(done.Wait(30000));
+            }
+            var web = Assert.IsType<WebException>(failure.Exception);
+            Assert.Equal(HttpStatusCode.NotFound, ((HttpWebResponse)web.Response).StatusCode);
+        }
+    }
+
+    public class ProcessTests
+    {
+        [Fact]
+        public void OpenProcessReturnsTheExitCode()
+        {
+            Assert.Equal(7, new ProcessHandler().OpenProcess("/bin/sh", "-c \"exit 7\""));
+        }
+
+        [Fact]
+        public void IsRunningFollowsTheProcessByItsFullPath()
+        {
+            using (var sleeper = Process.Start("/bin/sleep", "30"))
+            {
+                Thread.Sleep(300);
+                Assert.True(ProcessHelpers.IsRunning("/usr/bin/sleep") || ProcessHelpers.IsRunning("/bin/sleep"));
+                Assert.False(ProcessHelpers.IsRunning("/opt/elsewhere/sleep"));
+                sleeper.Kill();
+                sleeper.WaitForExit();
+            }
+            Thread.Sleep(300);
+            Assert.False(ProcessHelpers.IsRunning("/usr/bin/sleep") || ProcessHelpers.IsRunning("/bin/sleep"));
+        }
+    }
+
+    public class LoggingTests
+    {
+        private class Capture : TraceListener
+        {
+            public readonly StringBuilder Text = new StringBuilder();
+            public override void Write(string message) => Text.Append(message);
+            public override void WriteLine(string message) => Text.AppendLine(message);
+        }
+
+        [Fact]
+        public void WritesEntriesAtOrAboveTheConfiguredLevel()
+        {
+            var capture = new Capture();
+            Trace.Listeners.Add(capture);
+            try
+            {
+                Logging.Warning("disk almost full");
+                Logging.Info("just saying");
+                Logging.Exception(new InvalidOperationException("outer", new Exception("inner")));
+            }
+            finally
+            {
+                Trace.Listeners.Remove(capture);
+            }
+            var text = capture.Text.ToString();
+            Assert.Contains(",warning,", text);
+            Assert.Contains("disk almost full", text);
+            Assert.DoesNotContain("just saying", text);
+            Assert.Contains(",fatal,", text);
+            Assert.Contains("inner", text);
+        }
+    }
+}
