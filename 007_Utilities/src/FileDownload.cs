@@ -22,6 +22,8 @@ namespace Utilities
         public event EventHandler<ProgressEventArgs> ProgressChanged;
         // Make sure we arent running
         public bool IsRunning => _backgroundDownloader.IsBusy;
+        // Where the file is written
+        public string LocalFileName => _localFileName;
         // Take care of the threading so we dont block the UI
         private readonly BackgroundWorker _backgroundDownloader = new BackgroundWorker();
 

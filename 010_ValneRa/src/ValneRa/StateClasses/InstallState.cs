@@ -25,12 +25,12 @@ namespace ValneRa.StateClasses
             Logging.Info(String.Format(CultureInfo.InvariantCulture, "WaitForProcessToExit: {0}", filename));
 
             var i = 0;
-            var running = ProcessHelpers.IsRunning(filename);
+            var running = ProcessHelpers.IsRunning(pathToExecutable);
             while (running && i < 60)
             {
                 i++;
                 Thread.Sleep(1000);
-                running = ProcessHelpers.IsRunning(filename);
+                running = ProcessHelpers.IsRunning(pathToExecutable);
             }
             Logging.Info(String.Format(CultureInfo.InvariantCulture, "InstallState: WaitForProcessToExit: Waited: {0}s, process exited? {1}", i, running ? "no" : "yes"));
             return !running;

@@ -50,7 +50,7 @@ namespace ValneRa.WindowsNotificationArea
 
             _windowsNotificationIcon = new NotifyIcon();
             string path = Assembly.GetExecutingAssembly().Location;
-            path = path.Remove(path.LastIndexOf('\\'));
+            path = Path.GetDirectoryName(path);
             _windowsNotificationIcon.Icon = new Icon(Path.Combine(path, "SOLVOFENIcon.ico"));
             _windowsNotificationIcon.Text = _manager.GetString("WNA_Text");
             _windowsNotificationIcon.Visible = true;
