@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
@@ -109,7 +110,7 @@ namespace YouTubeLibrary
 
         public YouTubeLib(string applicationName, string oAuthClientId, string oAuthClientSecret)
         {
-            _AuthCodeFlow = new GoogleAuthorizationCodeFlow(new GoogleAuthorizationCodeFlow.Initializer
+            _AuthCodeFlow = new GoogleAuthorizationCodeFlow(new SignInServerInitializer
             {
                 ClientSecrets = new ClientSecrets
                 {
@@ -118,6 +119,20 @@ namespace YouTubeLibrary
                 },
                 Scopes = new[] { YouTubeService.Scope.Youtube, "https://www.googleapis.com/auth/userinfo.email" }
             }); ;
+        }
+
+        /// <summary>
+        /// The app settings GoogleAuthorizationServerUrl and GoogleTokenServerUrl can point the
+        /// sign-in at another server; Google's are the default.
+        /// </summary>
+        private class SignInServerInitializer : GoogleAuthorizationCodeFlow.Initializer
+        {
+            public SignInServerInitializer()
+                : base(ConfigurationManager.AppSettings["GoogleAuthorizationServerUrl"] ?? GoogleAuthConsts.OidcAuthorizationUrl,
+                       ConfigurationManager.AppSettings["GoogleTokenServerUrl"] ?? GoogleAuthConsts.OidcTokenUrl,
+                       GoogleAuthConsts.RevokeTokenUrl)
+            {
+            }
         }
 
         public string GetUserName()
@@ -166,7 +181,7 @@ namespace YouTubeLibrary
             }
 
             //Parse out the access token
-            string strAccessCode = authCallbackQueryString.Substring(authCallbackQueryString.IndexOf("?") + 6);
+            string strAccessCode = authCallbackQueryString.Substring(authCallbackQueryString.IndexOf("?") + 6).Split('&')[0];
 
             YouTubeLogger.Log("strAccessCode; strAccessCode received");
             //Turns the access code into a TokenResponse

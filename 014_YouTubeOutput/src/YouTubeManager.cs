@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Threading;
 using System.Windows;
 using System.Windows.Threading;
 using System.Windows.Forms;
@@ -293,12 +294,12 @@ namespace YouTubeOutput
         public void ClearCredentials()
         {
             
-            if (_youTubeLibrary == null)
+            // The library isn't initialized if you click sign out without authentication, or
+            // after an upload; the saved tokens are cleared all the same.
+            if (_youTubeLibrary != null)
             {
-                // this isn't initialized if you click sign out, without authentication
-                return;
+                _youTubeLibrary.ClearAuthentication();
             }
-            _youTubeLibrary.ClearAuthentication();
             YouTubeUserSettings.AccessToken = String.Empty;
             YouTubeUserSettings.RefreshToken = String.Empty;
             YouTubeUserSettings.SaveSettings();
@@ -359,7 +360,7 @@ namespace YouTubeOutput
 
         private void UploadCompleted(YouTubeLib lib, Exception error, bool wasCancelled)
         {
-            bool success = error == null;
+            bool success = error == null && !wasCancelled;
             if (success && !wasCancelled)
             {
                 try
@@ -379,8 +380,8 @@ namespace YouTubeOutput
                     _youTubeLibrary.UploadProgressHandler = null;
                     // Clipboard access needs the UI thread. Invoke blocks, so the clipboard is
                     // filled before the toaster is shown.
-                    UiDispatcher.Invoke(new Action(ToasterAndClipboardManager.PutContentOnClipboard));
-                    UiDispatcher.Invoke(new Action(() => ToasterAndClipboardManager.ShowToaster(_statusReporter)));
+                    InvokeOnUiThread(ToasterAndClipboardManager.PutContentOnClipboard);
+                    InvokeOnUiThread(() => ToasterAndClipboardManager.ShowToaster(_statusReporter));
                     
                 }
                 catch (GetUrlFailedException)
@@ -398,16 +399,44 @@ namespace YouTubeOutput
             if (!success)
             {
                 TopMostMessageBox.Show(Resources.ERROR_UPLOAD_FAILED, Resources.ERROR_TITLE);
-                UiDispatcher.Invoke(new Action(() => FinishOutputProgress(false)));
+                InvokeOnUiThread(() => FinishOutputProgress(false));
             }
             else
             {
-                UiDispatcher.Invoke(new Action(() => FinishOutputProgress(true, ToasterAndClipboardManager.UploadUrl)));
+                InvokeOnUiThread(() => FinishOutputProgress(true, ToasterAndClipboardManager.UploadUrl));
             }
             FinishAsync(success);        
             // The library is dropped after every upload, so the next call to CreateYTLibrary
             // starts from a fresh one.
             _youTubeLibrary = null;
+        }
+
+        /// <summary>
+        /// Runs the action on the UI thread and waits for it, as Dispatcher.Invoke does; Mono's
+        /// Dispatcher implements only BeginInvoke(DispatcherPriority, Delegate) across threads.
+        /// </summary>
+        private void InvokeOnUiThread(Action action)
+        {
+            if (UiDispatcher.CheckAccess())
+            {
+                action();
+                return;
+            }
+            Exception error = null;
+            using (var done = new ManualResetEventSlim())
+            {
+                UiDispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(() =>
+                {
+                    try { action(); }
+                    catch (Exception ex) { error = ex; }
+                    finally { done.Set(); }
+                }));
+                done.Wait();
+            }
+            if (error != null)
+            {
+                throw error;
+            }
         }
 
         private void UploadProgress(double percentProgress)
@@ -419,7 +448,7 @@ namespace YouTubeOutput
 
             // UiDispatcher must be assigned before any upload starts, because progress and
             // completion callbacks marshal through it.
-            UiDispatcher.Invoke(new Action(() => ReportOutputProgress(dProgress)));
+            InvokeOnUiThread(() => ReportOutputProgress(dProgress));
 }
 
         #endregion
