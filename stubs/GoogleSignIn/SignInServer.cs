@@ -8,7 +8,6 @@ using System.IO;
 using System.Net;
 using System.Text;
 using System.Threading;
-using System.Web;
 
 namespace GoogleSignInStub
 {
@@ -48,8 +47,10 @@ namespace GoogleSignInStub
                 }
                 else if (request.Url.AbsolutePath == "/token" && request.HttpMethod == "POST")
                 {
-                    var form = HttpUtility.ParseQueryString(new StreamReader(request.InputStream).ReadToEnd());
-                    Answer(context.Response, form["grant_type"], form["code"], form["refresh_token"]);
+                    var form = ParseForm(new StreamReader(request.InputStream).ReadToEnd());
+                    form.TryGetValue("code", out var code);
+                    form.TryGetValue("refresh_token", out var refreshToken);
+                    Answer(context.Response, form["grant_type"], code, refreshToken);
                 }
                 else
                 {
@@ -77,6 +78,21 @@ namespace GoogleSignInStub
             response.ContentType = "application/json; charset=utf-8";
             response.ContentLength64 = body.Length;
             response.OutputStream.Write(body, 0, body.Length);
+        }
+
+        /// <summary>
+        /// An application/x-www-form-urlencoded body. (Mono's System.Web would replace the
+        /// process's configuration system, so its HttpUtility is not used.)
+        /// </summary>
+        private static Dictionary<string, string> ParseForm(string body)
+        {
+            var form = new Dictionary<string, string>();
+            foreach (var pair in body.Split('&'))
+            {
+                var parts = pair.Split(new[] { '=' }, 2);
+                form[Uri.UnescapeDataString(parts[0].Replace('+', ' '))] = parts.Length > 1 ? Uri.UnescapeDataString(parts[1].Replace('+', ' ')) : string.Empty;
+            }
+            return form;
         }
 
         private static string NewToken(string kind) => "standin-" + kind + "-" + Guid.NewGuid().ToString("N");

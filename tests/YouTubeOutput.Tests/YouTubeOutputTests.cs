@@ -1,0 +1,201 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net.Http;
+using System.Threading;
+using GoogleSignInStub;
+using Xunit;
+using YouTubeLibrary;
+using YouTubeOutput;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace YouTubeOutput.Tests
+{
+    public class YouTubeOutputTests : IDisposable
+    {
+        private static readonly SignInServer SignIn = new SignInServer(47881);
+        private readonly string _work = Path.Combine(Path.GetTempPath(), "youtube-" + Guid.NewGuid().ToString("N"));
+        private readonly string _stored;
+        private readonly string _video;
+        private readonly byte[] _bytes = Enumerable.Range(0, 700000).Select(i => (byte)(i * 31 + 7)).ToArray();
+
+        public YouTubeOutputTests()
+        {
+            _stored = Path.Combine(_work, "youtube");
+            Directory.CreateDirectory(_work);
+            Environment.SetEnvironmentVariable("YOUTUBE_STANDIN_FOLDER", _stored);
+            _video = Path.Combine(_work, "capture.mp4");
+            File.WriteAllBytes(_video, _bytes);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(_work, true);
+        }
+
+        static YouTubeOutputTests()
+        {
+            SignIn.Start();
+        }
+
+        private static void SaveSettings(string accessToken, string refreshToken, YouTubeUserSettings.ClipboardContents clipboard = YouTubeUserSettings.ClipboardContents.Url)
+        {
+            YouTubeUserSettings.SettingsDirectory = YouTubeOutputStart.SettingsFolder;
+            YouTubeUserSettings.AccessToken = accessToken;
+            YouTubeUserSettings.RefreshToken = refreshToken;
+            YouTubeUserSettings.ClipboardContentsSetting = clipboard;
+            YouTubeUserSettings.Title = "Capture";
+            YouTubeUserSettings.Description = "A captured video";
+            YouTubeUserSettings.Keywords = "capture,video";
+            YouTubeUserSettings.Category = "27";
+            YouTubeUserSettings.SaveSettings();
+        }
+
+        [Theory]
+        [InlineData(YouTubeUserSettings.ClipboardContents.Url)]
+        [InlineData(YouTubeUserSettings.ClipboardContents.Embed)]
+        public void UploadStoresTheVideoAndReportsItsWatchUrl(YouTubeUserSettings.ClipboardContents clipboard)
+        {
+            SaveSettings("saved-access", "saved-refresh", clipboard);
+            var host = new TestHost();
+            host.Start(_video);
+            host.WaitFor(() => host.AsyncFinished.Count == 1);
+            host.Stop();
+
+            var stored = Directory.GetFiles(_stored).Single();
+            Assert.Equal(_bytes, File.ReadAllBytes(stored));
+            var id = Path.GetFileName(stored);
+            Assert.Equal(new[] { true }, host.Finished);
+            Assert.Equal(new[] { true }, host.AsyncFinished);
+            Assert.Equal("http://www.youtube.com/watch?v=" + id, host.FinishedUrl);
+            Assert.Equal(100, host.Progress.Last());
+            Assert.True(host.Progress.Count > 2);
+            var expected = clipboard == YouTubeUserSettings.ClipboardContents.Url
+                ? host.FinishedUrl
+                : "<iframe title=\"YouTube video player\" class=\"youtube-player\" type=\"text/html\" width=\"640\" height=\"385\" src=\"http://www.youtube.com/embed/" + id + "\" frameborder=\"0\" allowFullScreen></iframe>";
+            Assert.Equal(expected, host.Clipboard);
+        }
+
+        [Fact]
+        public void CancelMidUploadEndsNotSuccessful()
+        {
+            SaveSettings("saved-access", "saved-refresh");
+            var host = new TestHost { OnProgress = percent => { if (percent < 100) YouTubeManager.Instance().CancelUpload(); } };
+            host.Start(_video);
+            host.WaitFor(() => host.AsyncFinished.Count == 1);
+            host.Stop();
+            Assert.Equal(new[] { false }, host.Finished);
+            Assert.Equal(new[] { false }, host.AsyncFinished);
+            Assert.Empty(Directory.GetFiles(_stored));
+        }
+
+        [Fact]
+        public void CancelAtTheLastChunkIsNotReportedAsSuccess()
+        {
+            SaveSettings("saved-access", "saved-refresh");
+            var host = new TestHost { OnProgress = percent => { if (percent == 100) YouTubeManager.Instance().CancelUpload(); } };
+            host.Start(_video);
+            Assert.Equal(Properties.Resources.ERROR_UPLOAD_FAILED, TestHost.CloseMessageBox());
+            host.WaitFor(() => host.AsyncFinished.Count == 2);
+            host.Stop();
+            Assert.DoesNotContain(true, host.Finished);
+            Assert.DoesNotContain(true, host.AsyncFinished);
+        }
+
+        [Fact]
+        public void NoSavedTokensEndsInTheAuthenticationError()
+        {
+            SaveSettings(string.Empty, string.Empty);
+            var host = new TestHost();
+            host.Start(_video);
+            Assert.Equal(Properties.Resources.ERROR_AUTHENTICATION_FAILED, TestHost.CloseMessageBox());
+            host.WaitFor(() => host.AsyncFinished.Count == 1);
+            host.Stop();
+            Assert.Equal(new[] { false }, host.Finished);
+            Assert.False(Directory.Exists(_stored) && Directory.GetFiles(_stored).Any());
+        }
+
+        [Fact]
+        public void SignedInAccountListsItsAssignableCategoriesInTheUiLanguage()
+        {
+            SaveSettings("saved-access", "saved-refresh");
+            var manager = YouTubeManager.Instance();
+            Assert.True(manager.SetCredentials());
+            Assert.Equal("capture.user@example.com", manager.GetUserName());
+            Assert.False(manager.CheckUnlinkedAccount());
+            var culture = Thread.CurrentThread.CurrentUICulture;
+            Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                var categories = manager.GetCategories();
+                Assert.Contains(new System.Collections.Generic.KeyValuePair<string, string>("Musik", "10"), categories);
+                Assert.DoesNotContain(categories, c => c.Value == "18");
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentUICulture = culture;
+            }
+        }
+
+        [Fact]
+        public void SignInExchangesTheCodeFromTheCallback()
+        {
+            var library = new YouTubeLib("test", "client-id", "client-secret");
+            string callback;
+            using (var client = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false }))
+            {
+                callback = client.GetAsync(library.GetOAuthUrl("http://localhost")).Result.Headers.Location.ToString();
+            }
+            Assert.True(library.AuthenticateUser(new Uri(callback).Query));
+            Assert.True(library.IsAuthenticated);
+            Assert.False(library.AuthenticateUser("?error=access_denied"));
+        }
+
+        [Fact]
+        public void SignOutClearsTheSavedTokensAlsoWithoutALibrary()
+        {
+            var manager = YouTubeManager.Instance();
+            YouTubeUserSettings.SettingsDirectory = _work;
+            manager.ClearCredentials();
+            YouTubeUserSettings.AccessToken = "saved-access";
+            YouTubeUserSettings.RefreshToken = "saved-refresh";
+            YouTubeUserSettings.SaveSettings();
+            manager.ClearCredentials();
+            YouTubeUserSettings.AccessToken = "in memory";
+            YouTubeUserSettings.LoadSettings();
+            Assert.Equal(string.Empty, YouTubeUserSettings.AccessToken);
+            Assert.Equal(string.Empty, YouTubeUserSettings.RefreshToken);
+        }
+
+        [Fact]
+        public void SettingsRoundTripAndABadValueResetsThemAll()
+        {
+            YouTubeUserSettings.SettingsDirectory = _work;
+            YouTubeUserSettings.ClipboardContentsSetting = YouTubeUserSettings.ClipboardContents.Embed;
+            YouTubeUserSettings.PrivacySetting = Privacy.Unlisted;
+            YouTubeUserSettings.Category = "28";
+            YouTubeUserSettings.AccessToken = "access";
+            YouTubeUserSettings.ClipboardLoopTag = true;
+            YouTubeUserSettings.MaxVideoLengthInSeconds = 60;
+            YouTubeUserSettings.SaveSettings();
+            YouTubeUserSettings.PrivacySetting = Privacy.Public;
+            YouTubeUserSettings.ClipboardLoopTag = false;
+            YouTubeUserSettings.Category = null;
+            YouTubeUserSettings.LoadSettings();
+            Assert.Equal(YouTubeUserSettings.ClipboardContents.Embed, YouTubeUserSettings.ClipboardContentsSetting);
+            Assert.Equal(Privacy.Unlisted, YouTubeUserSettings.PrivacySetting);
+            Assert.Equal("28", YouTubeUserSettings.Category);
+            Assert.Equal("access", YouTubeUserSettings.AccessToken);
+            Assert.True(YouTubeUserSettings.ClipboardLoopTag);
+            Assert.Equal(60, YouTubeUserSettings.MaxVideoLengthInSeconds);
+
+            var file = Directory.GetFiles(_work, "*.xml").Single();
+            File.WriteAllText(file, File.ReadAllText(file).Replace("\"60\"", "\"sixty\""));
+            YouTubeUserSettings.LoadSettings();
+            Assert.Equal(15 * 60, YouTubeUserSettings.MaxVideoLengthInSeconds);
+            Assert.Equal(string.Empty, YouTubeUserSettings.AccessToken);
+            Assert.False(YouTubeUserSettings.ClipboardLoopTag);
+        }
+    }
+}
