@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -126,7 +127,8 @@ namespace SharedLibrary.Product.Services.Clients
 			{
 				// Any failure other than PingException, such as InvalidOperationException, is not
 				// caught and reaches the caller.
-				var reply = ping.Send(SolvofenSiteUrl);
+				// The app setting CloudPingHost can name another host to check; the site is the default.
+				var reply = ping.Send(ConfigurationManager.AppSettings["CloudPingHost"] ?? SolvofenSiteUrl);
 
 				if (reply != null && reply.Status == IPStatus.Success)
 				{

@@ -55,13 +55,13 @@ namespace SharedLibrary.Product.Services.Configuration
         {
             switch (languageCode)
             {
-                case UI.Implementation.LanguageCode.enUS:
+                case UI.Implementation.LanguageCode.English:
                     Thread.CurrentThread.CurrentUICulture = CultureInfo.GetCultureInfo("en-US");
                     break;
-                case UI.Implementation.LanguageCode.deDE:
+                case UI.Implementation.LanguageCode.German:
                     Thread.CurrentThread.CurrentUICulture = CultureInfo.GetCultureInfo("de-DE");
                     break;
-                case UI.Implementation.LanguageCode.jaJP:
+                case UI.Implementation.LanguageCode.Japanese:
                     Thread.CurrentThread.CurrentUICulture = CultureInfo.GetCultureInfo("ja-JP");
                     break;
                 default:
