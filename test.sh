@@ -16,7 +16,9 @@ rm -rf "$results" && mkdir -p "$results"
 status=0
 for dll in tests/*/bin/Debug/*.Tests.dll; do
     name=$(basename "$dll" .dll)
-    ( cd "$(dirname "$dll")" && xvfb-run -a mono "$runner" "$(basename "$dll")" -noshadow -nologo -xml "$results/$name.xml" ) || status=1
+    # A fresh home for each assembly, so settings and the Mono registry start empty.
+    mkdir -p "$results/home-$name"
+    ( cd "$(dirname "$dll")" && HOME="$results/home-$name" xvfb-run -a mono "$runner" "$(basename "$dll")" -noshadow -nologo -xml "$results/$name.xml" ) || status=1
 done
 python3 - "$results" <<'PY'
 import glob, sys, xml.etree.ElementTree as ET
