@@ -62,38 +62,61 @@ namespace Utilities.Tests
 
         public void Dispose() => _listener.Close();
 
+        /// <summary>
+        /// As the updater runs it: reports arrive through this thread's message loop, pumped
+        /// until the download stops.
+        /// </summary>
+        private static void Run(FileDownload download)
+        {
+            var context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+            try
+            {
+                download.Start();
+                var deadline = DateTime.UtcNow.AddSeconds(30);
+                while (download.IsRunning && DateTime.UtcNow < deadline)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                    Thread.Sleep(10);
+                }
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(context);
+            }
+        }
+
         [Fact]
         public void DownloadsTheFileWithProgressAndSuccess()
         {
             var name = "download-" + Guid.NewGuid().ToString("N") + ".bin";
             var percents = new List<int>();
-            var done = new ManualResetEventSlim();
+            var succeeded = false;
             using (var download = new FileDownload(_prefix + name))
             {
-                download.ProgressChanged += (s, e) => { lock (percents) percents.Add(e.Percent); };
-                download.FileDownloadSucceeded += (s, e) => done.Set();
-                download.FileDownloadFailed += (s, e) => done.Set();
-                download.Start();
-                Assert.True(done.Wait(30000));
+                download.ProgressChanged += (s, e) => percents.Add(e.Percent);
+                download.FileDownloadSucceeded += (s, e) => succeeded = true;
+                Run(download);
+                Assert.True(succeeded);
+                Assert.Equal(_payload, File.ReadAllBytes(download.LocalFileName));
+                File.Delete(download.LocalFileName);
             }
-            var local = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "ObsaDex", "Updater", "Installers", name);
-            Assert.Equal(_payload, File.ReadAllBytes(local));
             Assert.Equal(100, percents.Last());
-            File.Delete(local);
+            Assert.True(percents.Count > 1);
         }
 
         [Fact]
         public void MissingUrlRaisesTheFailureEvent()
         {
             DownloadFailedEventArgs failure = null;
-            var done = new ManualResetEventSlim();
+            var succeeded = false;
             using (var download = new FileDownload(_prefix + "missing.exe"))
             {
-                download.FileDownloadFailed += (s, e) => { failure = e; done.Set(); };
-                download.FileDownloadSucceeded += (s, e) => done.Set();
-                download.Start();
-                Assert.True(done.Wait(30000));
+                download.FileDownloadFailed += (s, e) => failure = e;
+                download.FileDownloadSucceeded += (s, e) => succeeded = true;
+                Run(download);
             }
+            Assert.False(succeeded);
             var web = Assert.IsType<WebException>(failure.Exception);
             Assert.Equal(HttpStatusCode.NotFound, ((HttpWebResponse)web.Response).StatusCode);
         }

@@ -1,4 +1,5 @@
 using System.Threading;
+using System.Windows.Forms;
 using SOLVOFENUpdaterSettings;
 using Utilities;
 
@@ -12,23 +13,22 @@ namespace ValneRa.StateClasses
             UpdateSettingsFile(StatusValue.Downloading, null);
 
             var succeeded = false;
-            var done = new ManualResetEvent(false);
-            // Without a context the download's events arrive on pool threads, not on a message
-            // loop that nobody pumps while this waits.
+            // The download reports through this thread's message loop, pumped below, so its
+            // progress and its completion arrive in the order they were sent.
             var context = SynchronizationContext.Current;
-            SynchronizationContext.SetSynchronizationContext(null);
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             try
             {
                 using (var download = new FileDownload(ProductUpdate.DownloadUrl))
                 {
-                    download.FileDownloadSucceeded += (s, e) => { succeeded = true; done.Set(); };
-                    download.FileDownloadFailed += (s, e) => { Logging.Exception(e.Exception); done.Set(); };
+                    download.FileDownloadSucceeded += (s, e) => succeeded = true;
+                    download.FileDownloadFailed += (s, e) => Logging.Exception(e.Exception);
                     download.Start();
-                    while (!done.WaitOne(100) && download.IsRunning)
+                    while (download.IsRunning)
                     {
+                        Application.DoEvents();
+                        Thread.Sleep(10);
                     }
-                    // The success event comes just after the worker stops being busy.
-                    done.WaitOne(1000);
                     ProductUpdate.LocalFilePath = download.LocalFileName;
                 }
             }
