@@ -9,9 +9,12 @@ cd "$(dirname "$0")/../.."
 dotnet build Security.slnx -nologo -v q -clp:ErrorsOnly >/dev/null
 export MONO_IOMAP=all
 work=$(mktemp -d)
-trap 'kill $server 2>/dev/null || true; rm -rf "$work"' EXIT
+# A name of its own: the updater takes a same-size file already in its Installers folder as downloaded.
+installer="CaptureSetup-$(basename "$work").exe"
+installers=/usr/share/ObsaDex/Updater/Installers
+trap 'kill $server 2>/dev/null || true; rm -rf "$work" "$installers/$installer"' EXIT
 mkdir -p "$work/offered/Capture/2.0.0" "$work/updater"
-cp stubs/ProductInstaller/bin/Debug/ProductInstaller.exe "$work/offered/Capture/2.0.0/CaptureSetup.exe"
+cp stubs/ProductInstaller/bin/Debug/ProductInstaller.exe "$work/offered/Capture/2.0.0/$installer"
 cp -r 010_ValneRa/bin/Debug/. "$work/updater/"
 cp /bin/sleep "$work/Capture"
 port=$(python3 -c 'import socket; s=socket.socket(); s.bind(("127.0.0.1",0)); print(s.getsockname()[1])')

@@ -38,6 +38,7 @@ namespace ValneRa.Tests
         {
             _server.Dispose();
             Directory.Delete(_work, true);
+            File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "ObsaDex", "Updater", "Installers", _installer));
         }
 
         private void Offer(string version)
