@@ -138,7 +138,8 @@ namespace ObsaDex.CloudServices.Api.Apis.Library
             var response = new PutFileResponse();
             foreach (var publish in request.PublishRequests)
             {
-                var destination = ReadDestination(DestinationFolder(publish.DestinationId));
+                var destinationFolder = DestinationFolder(publish.DestinationId);
+                var destination = ReadDestination(destinationFolder);
                 if (!destination.SupportedActions.Contains(DestinationAction.Upload))
                     throw Refused(HttpStatusCode.Forbidden, destination.Name + " does not accept uploads.");
                 var folder = PublishPath(publish.DestinationId, publish.PublishId);
@@ -150,7 +151,7 @@ namespace ObsaDex.CloudServices.Api.Apis.Library
 
                 var job = new Job { JobId = Guid.NewGuid().ToString("N"), JobStatus = JobStatus.QUEUED, DestinationId = publish.DestinationId };
                 Jobs[job.JobId] = job;
-                var content = Path.Combine(DestinationFolder(publish.DestinationId), "content");
+                var content = Path.Combine(destinationFolder, "content");
                 Task.Run(() => Copy(job, Directory.GetFiles(stored).Single(), folder, content));
                 response.Jobs.Add(new CreateJobResponse { JobId = job.JobId });
             }
