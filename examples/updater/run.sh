@@ -1,8 +1,9 @@
 #!/usr/bin/env bash
 # Runs the updater once against the stand-in update server: offers version 2.0.0 of a product that
 # the settings file records at 1.0.0, runs "ValneRa.exe all" and prints each product's final status.
-# The product is a copy of /bin/sleep that runs for two seconds, so the updater waits for it to exit
-# and installs without asking (the other path waits for a click on the tray balloon).
+# The product is a copy of /bin/sleep that runs for twenty seconds, long enough to outlast the check
+# and download on a slow machine and well inside the 60 seconds the updater waits for it to exit;
+# so the updater installs without asking (the other path waits for a click on the tray balloon).
 set -eu
 cd "$(dirname "$0")/../.."
 ./install-deps.sh
@@ -29,7 +30,7 @@ cat > "$work/updater/UpdaterSettings.xml" <<XML
 </UpdaterSettings>
 XML
 sleep 1
-"$work/Capture" 2 &
+"$work/Capture" 20 &
 export STUB_INSTALLER_LOG="$work/installer.log"
 xvfb-run -a mono "$work/updater/ValneRa.exe" all
 echo "installer ran with: $(cat "$work/installer.log" 2>/dev/null)"

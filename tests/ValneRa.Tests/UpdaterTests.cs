@@ -82,7 +82,8 @@ namespace ValneRa.Tests
             var log = Path.Combine(_work, "installer.log");
             Environment.SetEnvironmentVariable("STUB_INSTALLER_LOG", log);
             File.Copy("/bin/sleep", Path.Combine(_work, "Capture"));
-            using (Process.Start(Path.Combine(_work, "Capture"), "2"))
+            // Runs long enough to outlast a slow check and download, well inside the updater's 60 s wait.
+            using (Process.Start(Path.Combine(_work, "Capture"), "20"))
             {
                 var product = Run("1.0.0");
                 Assert.Equal(StatusValue.Installed, product.Update.CurrentStatus);
