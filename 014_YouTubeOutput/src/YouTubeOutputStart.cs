@@ -1,14 +1,15 @@
 using System;
 using System.ComponentModel;
 using System.IO;
+using System.Windows.Forms;
 using System.Windows.Threading;
 using SNAGITLib;
 
 namespace YouTubeOutput
 {
     /// <summary>
-    /// What the host calls to send a video file to YouTube. Call it on the host's UI thread: the
-    /// upload reports back through that thread's dispatcher.
+    /// What the host calls to send a video file to YouTube. Call it on the host's UI thread: it
+    /// shows the send form there, and the upload reports back through that thread's dispatcher.
     /// </summary>
     public class YouTubeOutputStart
     {
@@ -24,6 +25,19 @@ namespace YouTubeOutput
             manager.UiDispatcher = Dispatcher.CurrentDispatcher;
             manager.SetStatusReporter(statusReporter, outputFromEditor);
             manager.SetupAsync(asyncOutput);
+
+            // The send form asks for this upload's title, description, keywords and category;
+            // cancelled, nothing is uploaded and the host hears that the output failed.
+            using (var sendForm = new YouTubeSendForm(manager))
+            {
+                if (sendForm.ShowDialog() != DialogResult.OK)
+                {
+                    manager.FinishOutputProgress(false);
+                    manager.FinishAsync(false);
+                    return;
+                }
+            }
+
             manager.StartOutputProgress();
 
             var worker = new BackgroundWorker();

@@ -24,14 +24,11 @@ namespace YouTubeHost
         [STAThread]
         private static void Main(string[] args)
         {
-            // Saved tokens, as an earlier sign-in leaves them.
+            // Saved tokens, as an earlier sign-in leaves them (the browser sign-in cannot run under
+            // Mono); the plug-in's send form asks for the rest.
             YouTubeUserSettings.SettingsDirectory = YouTubeOutputStart.SettingsFolder;
             YouTubeUserSettings.AccessToken = "saved-access-token";
             YouTubeUserSettings.RefreshToken = "saved-refresh-token";
-            YouTubeUserSettings.Title = "Capture";
-            YouTubeUserSettings.Description = "A captured video";
-            YouTubeUserSettings.Keywords = "capture,video";
-            YouTubeUserSettings.Category = "27";
             YouTubeUserSettings.SaveSettings();
 
             var host = new Host();

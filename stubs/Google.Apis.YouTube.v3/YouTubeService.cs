@@ -1,7 +1,8 @@
 // Stand-in for the NuGet package Google.Apis.YouTube.v3 (not served), with only the members that
 // YouTubeLibrary calls. It does YouTube's work on this machine: uploads store the video's bytes in
 // the folder that the environment variable YOUTUBE_STANDIN_FOLDER names (default: a folder in the
-// temp folder), file name = the new video id; categories and the signed-in user come from
+// temp folder), file name = the new video id, with the upload's title, description, tags, category
+// and privacy beside it in <id>.json; categories and the signed-in user come from
 // youtube-standin.json beside this assembly; the requests sent through HttpClient are answered
 // here and never leave the machine.
 using System;
@@ -134,10 +135,13 @@ namespace Google.Apis.YouTube.v3
                 {
                     Directory.CreateDirectory(YouTubeService.StorageFolder);
                     var buffer = new byte[ChunkSize];
+                    // As YouTube does, the upload ends with the last byte of the stream's length, so
+                    // the stream is not read again once the caller may have closed it.
+                    var length = _stream.Length;
                     using (var output = File.Create(path))
                     {
                         int read;
-                        while ((read = ReadChunk(buffer)) > 0)
+                        while (sent < length && (read = ReadChunk(buffer)) > 0)
                         {
                             cancellationToken.ThrowIfCancellationRequested();
                             output.Write(buffer, 0, read);
@@ -160,6 +164,14 @@ namespace Google.Apis.YouTube.v3
                     return failed;
                 }
                 _body.Id = id;
+                File.WriteAllText(path + ".json", new JObject
+                {
+                    ["title"] = _body.Snippet?.Title,
+                    ["description"] = _body.Snippet?.Description,
+                    ["tags"] = new JArray(_body.Snippet?.Tags ?? new string[0]),
+                    ["categoryId"] = _body.Snippet?.CategoryId,
+                    ["privacyStatus"] = _body.Status?.PrivacyStatus,
+                }.ToString());
                 ResponseReceived?.Invoke(_body);
                 var completed = new Progress(UploadStatus.Completed, sent, null);
                 ProgressChanged?.Invoke(completed);

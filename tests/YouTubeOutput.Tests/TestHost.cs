@@ -33,20 +33,60 @@ namespace YouTubeOutput.Tests
         public void StartAsyncOutput() { }
         public void FinishAsyncOutput(bool success) { lock (AsyncFinished) AsyncFinished.Add(success); }
 
-        public void Start(string videoFile)
+        /// <summary>
+        /// Calls the plug-in's start on a new UI thread; it returns once the thread runs, while the
+        /// plug-in shows its send form there.
+        /// </summary>
+        public void Start(string videoFile, string uiCulture = null)
         {
             var started = new ManualResetEventSlim();
             _ui = new Thread(() =>
             {
                 _dispatcher = Dispatcher.CurrentDispatcher;
-                new YouTubeOutputStart().OutputVideo(videoFile, this, this, true);
                 started.Set();
+                new YouTubeOutputStart().OutputVideo(videoFile, this, this, true);
                 Dispatcher.PushFrame(_frame);
                 Clipboard = System.Windows.Forms.Clipboard.GetText();
             });
+            if (uiCulture != null)
+                _ui.CurrentUICulture = new System.Globalization.CultureInfo(uiCulture);
+            _ui.IsBackground = true;
             _ui.SetApartmentState(ApartmentState.STA);
             _ui.Start();
             Assert.True(started.Wait(30000));
+        }
+
+        /// <summary>
+        /// The send form once it is on screen.
+        /// </summary>
+        public YouTubeSendForm SendForm()
+        {
+            YouTubeSendForm form = null;
+            WaitFor(() => (form = Application.OpenForms.OfType<YouTubeSendForm>().FirstOrDefault(f => f.Visible)) != null);
+            return form;
+        }
+
+        /// <summary>
+        /// Runs the action on the form's thread and waits for it.
+        /// </summary>
+        public static T OnForm<T>(Form form, Func<Form, T> action)
+        {
+            return (T)form.Invoke(new Func<T>(() => action(form)));
+        }
+
+        /// <summary>
+        /// Fills the boxes and clicks the named button without waiting for what the click opens.
+        /// </summary>
+        public void Press(string button, string title = null, string description = null, string keywords = null)
+        {
+            var form = SendForm();
+            form.BeginInvoke(new Action(() =>
+            {
+                form.Controls.Find("TitleBox", true)[0].Text = title;
+                form.Controls.Find("DescriptionBox", true)[0].Text = description;
+                form.Controls.Find("KeywordsBox", true)[0].Text = keywords;
+                ((Button)form.Controls.Find(button, true)[0]).PerformClick();
+            }));
         }
 
         public void WaitFor(Func<bool> condition)

@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Threading;
+using System.Windows.Forms;
 using GoogleSignInStub;
+using Newtonsoft.Json.Linq;
 using Xunit;
 using YouTubeLibrary;
 using YouTubeOutput;
@@ -45,9 +48,6 @@ namespace YouTubeOutput.Tests
             YouTubeUserSettings.AccessToken = accessToken;
             YouTubeUserSettings.RefreshToken = refreshToken;
             YouTubeUserSettings.ClipboardContentsSetting = clipboard;
-            YouTubeUserSettings.Title = "Capture";
-            YouTubeUserSettings.Description = "A captured video";
-            YouTubeUserSettings.Keywords = "capture,video";
             YouTubeUserSettings.Category = "27";
             YouTubeUserSettings.SaveSettings();
         }
@@ -60,11 +60,17 @@ namespace YouTubeOutput.Tests
             SaveSettings("saved-access", "saved-refresh", clipboard);
             var host = new TestHost();
             host.Start(_video);
+            host.Press("SendButton", "Capture", "A captured video", "capture, video");
             host.WaitFor(() => host.AsyncFinished.Count == 1);
             host.Stop();
 
-            var stored = Directory.GetFiles(_stored).Single();
+            var stored = Directory.GetFiles(_stored).Single(f => !f.EndsWith(".json"));
             Assert.Equal(_bytes, File.ReadAllBytes(stored));
+            var sent = JObject.Parse(File.ReadAllText(stored + ".json"));
+            Assert.Equal("Capture", (string)sent["title"]);
+            Assert.Equal("A captured video", (string)sent["description"]);
+            Assert.Equal(new[] { "capture", " video" }, sent["tags"].Select(t => (string)t));
+            Assert.Equal("27", (string)sent["categoryId"]);
             var id = Path.GetFileName(stored);
             Assert.Equal(new[] { true }, host.Finished);
             Assert.Equal(new[] { true }, host.AsyncFinished);
@@ -83,6 +89,7 @@ namespace YouTubeOutput.Tests
             SaveSettings("saved-access", "saved-refresh");
             var host = new TestHost { OnProgress = percent => { if (percent < 100) YouTubeManager.Instance().CancelUpload(); } };
             host.Start(_video);
+            host.Press("SendButton", "Capture", "A captured video", "capture");
             host.WaitFor(() => host.AsyncFinished.Count == 1);
             host.Stop();
             Assert.Equal(new[] { false }, host.Finished);
@@ -96,6 +103,7 @@ namespace YouTubeOutput.Tests
             SaveSettings("saved-access", "saved-refresh");
             var host = new TestHost { OnProgress = percent => { if (percent == 100) YouTubeManager.Instance().CancelUpload(); } };
             host.Start(_video);
+            host.Press("SendButton", "Capture", "A captured video", "capture");
             Assert.Equal(Properties.Resources.ERROR_UPLOAD_FAILED, TestHost.CloseMessageBox());
             host.WaitFor(() => host.AsyncFinished.Count == 2);
             host.Stop();
@@ -109,6 +117,7 @@ namespace YouTubeOutput.Tests
             SaveSettings(string.Empty, string.Empty);
             var host = new TestHost();
             host.Start(_video);
+            host.Press("SendButton", "Capture", "A captured video", "capture");
             Assert.Equal(Properties.Resources.ERROR_AUTHENTICATION_FAILED, TestHost.CloseMessageBox());
             host.WaitFor(() => host.AsyncFinished.Count == 1);
             host.Stop();
@@ -117,25 +126,54 @@ namespace YouTubeOutput.Tests
         }
 
         [Fact]
-        public void SignedInAccountListsItsAssignableCategoriesInTheUiLanguage()
+        public void SendAsksForTitleDescriptionAndKeywordsInTurnAndCancelUploadsNothing()
         {
             SaveSettings("saved-access", "saved-refresh");
-            var manager = YouTubeManager.Instance();
-            Assert.True(manager.SetCredentials());
-            Assert.Equal("capture.user@example.com", manager.GetUserName());
-            Assert.False(manager.CheckUnlinkedAccount());
-            var culture = Thread.CurrentThread.CurrentUICulture;
-            Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("de-DE");
-            try
+            var host = new TestHost();
+            host.Start(_video);
+            host.Press("SendButton", "", "A captured video", "capture");
+            Assert.Equal(Properties.Resources.TITLE_REQUIRED, TestHost.CloseMessageBox());
+            host.Press("SendButton", "Capture", " ", "capture");
+            Assert.Equal(Properties.Resources.DESCRIPTION_REQUIRED, TestHost.CloseMessageBox());
+            host.Press("SendButton", "Capture", "A captured video", "");
+            Assert.Equal(Properties.Resources.KEYWORDS_REQUIRED, TestHost.CloseMessageBox());
+            host.Press("CancelButton");
+            host.WaitFor(() => host.AsyncFinished.Count == 1);
+            host.Stop();
+            Assert.Equal(new[] { false }, host.Finished);
+            Assert.Equal(new[] { false }, host.AsyncFinished);
+            Assert.False(Directory.Exists(_stored));
+        }
+
+        [Fact]
+        public void FormShowsTheSignedInAccountWithItsCategoriesInTheUiLanguageAndSignsOut()
+        {
+            SaveSettings("saved-access", "saved-refresh");
+            var host = new TestHost();
+            host.Start(_video, "de-DE");
+            var form = host.SendForm();
+            Func<string[]> shown = () => TestHost.OnForm(form, f =>
             {
-                var categories = manager.GetCategories();
-                Assert.Contains(new System.Collections.Generic.KeyValuePair<string, string>("Musik", "10"), categories);
-                Assert.DoesNotContain(categories, c => c.Value == "18");
-            }
-            finally
-            {
-                Thread.CurrentThread.CurrentUICulture = culture;
-            }
+                var categories = (ComboBox)f.Controls.Find("CategoryList", true)[0];
+                return new[]
+                {
+                    f.Controls.Find("SignInLabel", true)[0].Text,
+                    f.Controls.Find("SignInButton", true)[0].Text,
+                    string.Join("|", categories.Items.Cast<KeyValuePair<string, string>>().Select(c => c.Key)),
+                    (string)categories.SelectedValue,
+                };
+            });
+            Assert.Equal(new[] { "Signed in as capture.user@example.com", Properties.Resources.SIGN_OUT_BTN_TEXT, "Film & Animation|Musik|Bildung|Wissenschaft & Technik", "27" }, shown());
+
+            host.Press("SignInButton");
+            host.WaitFor(() => shown()[1] == Properties.Resources.SIGN_IN_BTN_TEXT);
+            Assert.Equal(new[] { Properties.Resources.NOT_SIGNED_IN, Properties.Resources.SIGN_IN_BTN_TEXT, string.Empty, null }, shown());
+            YouTubeUserSettings.LoadSettings();
+            Assert.Equal(string.Empty, YouTubeUserSettings.AccessToken);
+            Assert.Equal(string.Empty, YouTubeUserSettings.RefreshToken);
+            host.Press("CancelButton");
+            host.WaitFor(() => host.AsyncFinished.Count == 1);
+            host.Stop();
         }
 
         [Fact]
