@@ -329,7 +329,7 @@ namespace YouTubeOutput
         /// <summary>
         /// Closes the progress UI first, then tells the async host, then drops the library.
         /// </summary>
-        private void CleanUpFailure()
+        internal void CleanUpFailure()
         {
             FinishOutputProgress(false);
             FinishAsync(false);

@@ -32,8 +32,7 @@ namespace YouTubeOutput
             {
                 if (sendForm.ShowDialog() != DialogResult.OK)
                 {
-                    manager.FinishOutputProgress(false);
-                    manager.FinishAsync(false);
+                    manager.CleanUpFailure();
                     return;
                 }
             }

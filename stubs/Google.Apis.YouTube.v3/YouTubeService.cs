@@ -166,11 +166,11 @@ namespace Google.Apis.YouTube.v3
                 _body.Id = id;
                 File.WriteAllText(path + ".json", new JObject
                 {
-                    ["title"] = _body.Snippet?.Title,
-                    ["description"] = _body.Snippet?.Description,
-                    ["tags"] = new JArray(_body.Snippet?.Tags ?? new string[0]),
-                    ["categoryId"] = _body.Snippet?.CategoryId,
-                    ["privacyStatus"] = _body.Status?.PrivacyStatus,
+                    ["title"] = _body.Snippet.Title,
+                    ["description"] = _body.Snippet.Description,
+                    ["tags"] = new JArray(_body.Snippet.Tags),
+                    ["categoryId"] = _body.Snippet.CategoryId,
+                    ["privacyStatus"] = _body.Status.PrivacyStatus,
                 }.ToString());
                 ResponseReceived?.Invoke(_body);
                 var completed = new Progress(UploadStatus.Completed, sent, null);

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using ObsaDex.Forms;
@@ -17,7 +16,7 @@ namespace YouTubeOutput
         private readonly TextBox _titleBox = new TextBox { Name = "TitleBox", Dock = DockStyle.Fill };
         private readonly TextBox _descriptionBox = new TextBox { Name = "DescriptionBox", Dock = DockStyle.Fill, Multiline = true, Height = 60 };
         private readonly TextBox _keywordsBox = new TextBox { Name = "KeywordsBox", Dock = DockStyle.Fill };
-        private readonly ComboBox _categoryList = new ComboBox { Name = "CategoryList", Dock = DockStyle.Fill, DropDownStyle = ComboBoxStyle.DropDownList };
+        private readonly ComboBox _categoryList = new ComboBox { Name = "CategoryList", Dock = DockStyle.Fill, DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "Key", ValueMember = "Value" };
         private readonly Label _signInLabel = new Label { Name = "SignInLabel", Dock = DockStyle.Fill, AutoSize = true };
         private readonly Button _signInButton = new Button { Name = "SignInButton", AutoSize = true };
         private bool _isSignedIn;
@@ -76,11 +75,7 @@ namespace YouTubeOutput
             }
 
             // Names are shown and ids kept; the saved category stays selected.
-            List<KeyValuePair<String, String>> categories = _manager.GetCategories();
-            _categoryList.DataSource = null;
-            _categoryList.DisplayMember = "Key";
-            _categoryList.ValueMember = "Value";
-            _categoryList.DataSource = categories;
+            _categoryList.DataSource = _manager.GetCategories();
             if (YouTubeUserSettings.Category != null)
             {
                 _categoryList.SelectedValue = YouTubeUserSettings.Category;
