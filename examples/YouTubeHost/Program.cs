@@ -25,8 +25,9 @@ namespace YouTubeHost
         private static void Main(string[] args)
         {
             // Saved tokens, as an earlier sign-in leaves them (the browser sign-in cannot run under
-            // Mono); the plug-in's send form asks for the rest.
+            // Mono), beside what earlier runs saved; the plug-in's send form asks for the rest.
             YouTubeUserSettings.SettingsDirectory = YouTubeOutputStart.SettingsFolder;
+            YouTubeUserSettings.LoadSettings();
             YouTubeUserSettings.AccessToken = "saved-access-token";
             YouTubeUserSettings.RefreshToken = "saved-refresh-token";
             YouTubeUserSettings.SaveSettings();

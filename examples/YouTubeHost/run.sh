@@ -2,7 +2,7 @@
 # Uploads a video file you name (default: one it makes) through the YouTube output plug-in, with
 # this example as the host, against the YouTube and Google sign-in stand-ins. On its own Xvfb
 # display it fills the plug-in's send form as a person would (title, description, two keywords,
-# Send), then checks that the stored video equals the input and prints the title and tags stored.
+# Send), then checks that the stored video equals the input and prints the title, tags and category stored.
 set -eu
 cd "$(dirname "$0")/../.."
 ./install-deps.sh
@@ -34,5 +34,5 @@ wait $host
 for stored in "$YOUTUBE_STANDIN_FOLDER"/*; do
     [ "${stored%.json}" = "$stored" ] || continue
     cmp -s "$stored" "$video" && echo "stored as video id $(basename "$stored"), same bytes as $video"
-    python3 -c 'import json, sys; d = json.load(open(sys.argv[1])); print("stored title: " + d["title"]); print("stored tags: " + json.dumps(d["tags"]))' "$stored.json"
+    python3 -c 'import json, sys; d = json.load(open(sys.argv[1])); print("stored title: " + d["title"]); print("stored tags: " + json.dumps(d["tags"])); print("stored category: " + d["categoryId"])' "$stored.json"
 done

@@ -42,13 +42,13 @@ namespace YouTubeOutput.Tests
             SignIn.Start();
         }
 
-        private static void SaveSettings(string accessToken, string refreshToken, YouTubeUserSettings.ClipboardContents clipboard = YouTubeUserSettings.ClipboardContents.Url)
+        private static void SaveSettings(string accessToken, string refreshToken, YouTubeUserSettings.ClipboardContents clipboard = YouTubeUserSettings.ClipboardContents.Url, string category = "27")
         {
             YouTubeUserSettings.SettingsDirectory = YouTubeOutputStart.SettingsFolder;
             YouTubeUserSettings.AccessToken = accessToken;
             YouTubeUserSettings.RefreshToken = refreshToken;
             YouTubeUserSettings.ClipboardContentsSetting = clipboard;
-            YouTubeUserSettings.Category = "27";
+            YouTubeUserSettings.Category = category;
             YouTubeUserSettings.SaveSettings();
         }
 
@@ -81,6 +81,19 @@ namespace YouTubeOutput.Tests
                 ? host.FinishedUrl
                 : "<iframe title=\"YouTube video player\" class=\"youtube-player\" type=\"text/html\" width=\"640\" height=\"385\" src=\"http://www.youtube.com/embed/" + id + "\" frameborder=\"0\" allowFullScreen></iframe>";
             Assert.Equal(expected, host.Clipboard);
+        }
+
+        [Fact]
+        public void AnEmptySavedCategoryUploadsTheFirstListedOne()
+        {
+            SaveSettings("saved-access", "saved-refresh", category: string.Empty);
+            var host = new TestHost();
+            host.Start(_video);
+            host.Press("SendButton", "Capture", "A captured video", "capture");
+            host.WaitFor(() => host.AsyncFinished.Count == 1);
+            host.Stop();
+            var stored = Directory.GetFiles(_stored, "*.json").Single();
+            Assert.Equal("1", (string)JObject.Parse(File.ReadAllText(stored))["categoryId"]);
         }
 
         [Fact]

@@ -74,9 +74,10 @@ namespace YouTubeOutput
                 _signInButton.Text = Resources.SIGN_IN_BTN_TEXT;
             }
 
-            // Names are shown and ids kept; the saved category stays selected.
+            // Names are shown and ids kept; the saved category stays selected. An empty one, as a
+            // file saved before any upload holds, counts as none and keeps the first category.
             _categoryList.DataSource = _manager.GetCategories();
-            if (YouTubeUserSettings.Category != null)
+            if (!String.IsNullOrEmpty(YouTubeUserSettings.Category))
             {
                 _categoryList.SelectedValue = YouTubeUserSettings.Category;
             }
