@@ -94,11 +94,11 @@ namespace Utilities
         //On success, we send this event!
         private void RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Success needs both the file on disk and a last recorded 100 percent. A run stopped
-            // by Stop ends its loop below 100.
-            if (File.Exists(_localFileName) && _percentDone == 100)
+            // Success needs a run that ended without an error, the file on disk and a last
+            // recorded 100 percent. A run stopped by Stop ends its loop below 100.
+            if (e.Error == null && File.Exists(_localFileName) && _percentDone == 100)
             {
-                FileDownloadSucceeded(sender, e);
+                FileDownloadSucceeded?.Invoke(sender, e);
             }
         }
 
@@ -121,7 +121,7 @@ namespace Utilities
                 var errorArgs = new DownloadFailedEventArgs(e);
                 // The failure event is raised on the worker thread. The rethrow ends the worker
                 // with an error, so no download is attempted.
-                FileDownloadFailed(this, errorArgs);
+                FileDownloadFailed?.Invoke(this, errorArgs);
                 throw;
             }
             finally
@@ -136,7 +136,7 @@ namespace Utilities
             var buffer = new Byte[TransferPackageSize];
             // Kept as double so the percentage below is not integer division.
             double numNewDouble = (double)(_startingPoint);
-            var iNewCurrentPosition = Convert.ToInt32(_startingPoint);
+            var iNewCurrentPosition = _startingPoint;
 
             var filename = Path.GetFileName(_fileToDownload);
             // _startingPoint is the local file length recorded by Start. If it equals the server
@@ -183,9 +183,10 @@ namespace Utilities
                     FileMode eFileMode = (_startingPoint == 0) ? FileMode.Create : FileMode.Append;
                     using (Stream writeStream = new FileStream(destinationFile, eFileMode))
                     {
-                        // Ends when the size is reached, on cancellation, or when Read returns 0.
-                        // A cancelled run leaves the partial file on disk. For example, 3 chunks
-                        // (12288 bytes) of a 40960-byte file reports 30.
+                        // Ends when the size is reached or on cancellation. Read returning 0 first
+                        // means the server closed early, which fails the download. A cancelled run
+                        // leaves the partial file on disk. For example, 3 chunks (12288 bytes) of a
+                        // 40960-byte file reports 30.
                         while (numNewDouble < _totalSize && !_backgroundDownloader.CancellationPending)
                         {
                             //This is the big nasty part!
@@ -198,13 +199,13 @@ namespace Utilities
                             var iRead = readStream.Read(buffer, 0, TransferPackageSize);
                             if (iRead == 0)
                             {
-                                break;
+                                throw new WebException("The server closed the connection before the whole file arrived.", WebExceptionStatus.ConnectionClosed);
                             }
 
                             numNewDouble += iRead;
 
                             //Update the progress bar
-                            _backgroundDownloader.ReportProgress(Convert.ToInt32(Math.Round((numNewDouble / _totalSize) * 100, 2)));
+                            _backgroundDownloader.ReportProgress(Convert.ToInt32(Math.Floor((numNewDouble / _totalSize) * 100)));
 
                             //Write out from the stream into the local file
                             writeStream.Write(buffer, 0, iRead);
@@ -218,7 +219,7 @@ namespace Utilities
                     var reportFailed = new DownloadFailedEventArgs(e);
                     // Only WebException is caught here. Other errors end the worker without a
                     // failure event.
-                    FileDownloadFailed(this, reportFailed);
+                    FileDownloadFailed?.Invoke(this, reportFailed);
                 }
                 finally
                 {
@@ -236,6 +237,7 @@ namespace Utilities
             {
                 return;
             }
+            _percentDone = 0;
             if (File.Exists(_localFileName))
             {
                 _startingPoint = new FileInfo(_localFileName).Length;

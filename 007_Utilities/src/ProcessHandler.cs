@@ -98,6 +98,9 @@ namespace Utilities
                 //Clean up our time
                 if (redirect)
                 {
+                    // The readers end at the end of their streams, so all the output is in.
+                    stdOutThread.Join();
+                    stdErrThread.Join();
                     StandardError = procOut.StdErr;
                     StandardOut = procOut.StdOut;
                 }
@@ -147,9 +150,9 @@ namespace Utilities
         {
             try
             {
-                // Stops on exit or end of stream (ReadLine returns null). Buffered text moves to
-                // StdErr only if the process has exited.
-                while (!Proc.HasExited)
+                // Reads to the end of the stream (ReadLine returns null), so lines still in the
+                // pipe when the process exits are kept, then moves the buffered text to StdErr.
+                while (true)
                 {
                     var output = Proc.StandardError.ReadLine();
                     if (output == null)
@@ -169,12 +172,9 @@ namespace Utilities
                         StdErrBuilder.AppendLine(output);
                     }
                 }
-                if (Proc.HasExited)
-                {
-                    StdErr += StdErrBuilder.ToString();
-                    StdErrBuilder.Length = 0;
-                    StdErrBuilder = new StringBuilder();
-                }
+                StdErr += StdErrBuilder.ToString();
+                StdErrBuilder.Length = 0;
+                StdErrBuilder = new StringBuilder();
             }
             catch (InvalidOperationException)//expected exception no real need to catch
             {
@@ -187,7 +187,7 @@ namespace Utilities
         {
             try
             {
-                while (!Proc.HasExited)
+                while (true)
                 {
                     var output = Proc.StandardOutput.ReadLine();
                     if (output == null)
@@ -207,12 +207,9 @@ namespace Utilities
                         StdOutBuilder.AppendLine(output);
                     }
                 }
-                if (Proc.HasExited)
-                {
-                    StdOut += StdOutBuilder.ToString();
-                    StdOutBuilder.Length = 0;
-                    StdOutBuilder = new StringBuilder();
-                }
+                StdOut += StdOutBuilder.ToString();
+                StdOutBuilder.Length = 0;
+                StdOutBuilder = new StringBuilder();
             }
             catch (InvalidOperationException)//expected exception no real need to catch
             {

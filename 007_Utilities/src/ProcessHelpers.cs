@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 
@@ -20,14 +21,32 @@ namespace Utilities
 
             var processes = Process.GetProcessesByName(filename);
 
-            foreach (Process proc in processes)
+            try
             {
-                if (proc.MainModule.FileName.ToLower() == exeFileName.ToLower())
+                foreach (Process proc in processes)
                 {
-                    return true;
+                    try
+                    {
+                        if (proc.MainModule.FileName.ToLower() == exeFileName.ToLower())
+                        {
+                            return true;
+                        }
+                    }
+                    catch (Win32Exception)
+                    {
+                        // Another user's, a service's or another bitness's process: its module
+                        // can't be read, so it is not the one asked for.
+                    }
+                }
+                return false;
+            }
+            finally
+            {
+                foreach (Process proc in processes)
+                {
+                    proc.Dispose();
                 }
             }
-            return false;
         }
     }
 

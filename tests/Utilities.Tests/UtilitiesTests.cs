@@ -52,6 +52,14 @@ namespace Utilities.Tests
                     context.Response.ContentLength64 = _payload.Length;
                     context.Response.OutputStream.Write(_payload, 0, _payload.Length);
                 }
+                else if (context.Request.Url.AbsolutePath.EndsWith(".short"))
+                {
+                    // Announces the whole payload but closes after 99.75 percent of it.
+                    context.Response.ContentLength64 = _payload.Length;
+                    context.Response.OutputStream.Write(_payload, 0, _payload.Length - 50);
+                    context.Response.Abort();
+                    continue;
+                }
                 else
                 {
                     context.Response.StatusCode = 404;
@@ -106,6 +114,56 @@ namespace Utilities.Tests
         }
 
         [Fact]
+        public void DownloadsOverALocalFileBeyondTwoGigabytes()
+        {
+            using (var download = new FileDownload(_prefix + "download-" + Guid.NewGuid().ToString("N") + ".bin"))
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(download.LocalFileName));
+                using (var stale = File.Create(download.LocalFileName))
+                {
+                    stale.SetLength(3L << 30);
+                }
+                Run(download);
+                Assert.Equal(_payload, File.ReadAllBytes(download.LocalFileName));
+                File.Delete(download.LocalFileName);
+            }
+        }
+
+        [Fact]
+        public void AConnectionClosedEarlyFails()
+        {
+            DownloadFailedEventArgs failure = null;
+            var succeeded = false;
+            using (var download = new FileDownload(_prefix + "download-" + Guid.NewGuid().ToString("N") + ".short"))
+            {
+                download.FileDownloadFailed += (s, e) => failure = e;
+                download.FileDownloadSucceeded += (s, e) => succeeded = true;
+                Run(download);
+                File.Delete(download.LocalFileName);
+            }
+            Assert.False(succeeded);
+            Assert.NotNull(failure);
+        }
+
+        [Fact]
+        public void ARunAfterASuccessThatFailsIsNoSuccess()
+        {
+            var succeeded = 0;
+            DownloadFailedEventArgs failure = null;
+            using (var download = new FileDownload(_prefix + "download-" + Guid.NewGuid().ToString("N") + ".bin"))
+            {
+                download.FileDownloadFailed += (s, e) => failure = e;
+                download.FileDownloadSucceeded += (s, e) => succeeded++;
+                Run(download);
+                _listener.Stop();
+                Run(download);
+                File.Delete(download.LocalFileName);
+            }
+            Assert.Equal(1, succeeded);
+            Assert.IsType<WebException>(failure.Exception);
+        }
+
+        [Fact]
         public void MissingUrlRaisesTheFailureEvent()
         {
             DownloadFailedEventArgs failure = null;
@@ -127,7 +185,10 @@ namespace Utilities.Tests
         [Fact]
         public void OpenProcessReturnsTheExitCode()
         {
-            Assert.Equal(7, new ProcessHandler().OpenProcess("/bin/sh", "-c \"exit 7\""));
+            var handler = new ProcessHandler();
+            Assert.Equal(7, handler.OpenProcess("/bin/sh", "-c \"seq 1 20000; echo done >&2; exit 7\""));
+            Assert.Equal(Enumerable.Range(1, 20000).Select(i => i.ToString()), handler.StandardOut.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries));
+            Assert.Equal("done\n", handler.StandardError);
         }
 
         [Fact]
