@@ -202,10 +202,8 @@ namespace YouTubeOutput
 
         public void CancelUpload()
         {
-            if(_youTubeLibrary != null)
-            {
-                _youTubeLibrary.CancelUpload();
-            }
+            // Read once: the upload's completion may drop the library at any moment.
+            _youTubeLibrary?.CancelUpload();
         }
 
         /// <summary>
@@ -258,7 +256,9 @@ namespace YouTubeOutput
                 }
             };
             // Open the Form
-            if (browserDialog.ShowDialog() == DialogResult.Cancel)
+            var result = browserDialog.ShowDialog();
+            browserDialog.Dispose();
+            if (result == DialogResult.Cancel)
             {
                 return false;
             }
@@ -283,6 +283,7 @@ namespace YouTubeOutput
             {
                 UnlinkedAccountForm form = new UnlinkedAccountForm();
                 form.ShowDialog();
+                form.Dispose();
                 return true;
             }
             else
