@@ -85,8 +85,8 @@ namespace SnagitCommonDotNet
 
         /// <summary>
         /// Desired size is just the stroke thickness, for example 2x2 for a 2-pixel stroke. The
-        /// exception is UniformToFill with a finite constraint, where the whole constraint is
-        /// requested.
+        /// exception is UniformToFill with a constraint finite in both directions, where the whole
+        /// constraint is requested.
         /// </summary>
         protected override Size MeasureOverride(Size constraint)
         {
@@ -98,7 +98,7 @@ namespace SnagitCommonDotNet
                 return measureSize;
             }
 
-            if (double.IsInfinity(constraint.Width) && double.IsInfinity(constraint.Height))
+            if (double.IsInfinity(constraint.Width) || double.IsInfinity(constraint.Height))
             {
                 return measureSize;
             }

@@ -32,6 +32,31 @@ namespace SnagitCommonDotNet.Behaviors
             // thumb has marked the events handled.
             this._attachedElement.AddHandler(Thumb.DragDeltaEvent, new RoutedEventHandler(this.UserChangedValueEventHandler), true);
             this._attachedElement.AddHandler(UIElement.MouseUpEvent, new RoutedEventHandler(this.UserChangedValueEventHandler), true);
+
+            // A closed window unloads the slider: polling stops then, and starts again if the
+            // slider is loaded again.
+            this._attachedElement.Loaded += this.AttachedElementLoaded;
+            this._attachedElement.Unloaded += this.AttachedElementUnloaded;
+        }
+
+        protected override void OnDetaching()
+        {
+            this._timer.Stop();
+            this._timer.Tick -= this.TimerTick;
+            this._attachedElement.RemoveHandler(Thumb.DragDeltaEvent, new RoutedEventHandler(this.UserChangedValueEventHandler));
+            this._attachedElement.RemoveHandler(UIElement.MouseUpEvent, new RoutedEventHandler(this.UserChangedValueEventHandler));
+            this._attachedElement.Loaded -= this.AttachedElementLoaded;
+            this._attachedElement.Unloaded -= this.AttachedElementUnloaded;
+        }
+
+        private void AttachedElementLoaded(object sender, RoutedEventArgs e)
+        {
+            this._timer.Start();
+        }
+
+        private void AttachedElementUnloaded(object sender, RoutedEventArgs e)
+        {
+            this._timer.Stop();
         }
 
         private void UserChangedValueEventHandler(object sender, EventArgs e)

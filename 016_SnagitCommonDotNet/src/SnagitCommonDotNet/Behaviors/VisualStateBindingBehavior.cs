@@ -20,7 +20,7 @@ namespace SnagitCommonDotNet.Behaviors
         /// The update runs from the coerce callback, not the changed callback. Coercion runs on
         /// every SetValue, even when the value is unchanged, so the state is re-applied each time.
         /// The default false is never coerced, so FalseState is not entered until TrueCondition is
-        /// set.
+        /// set, before or after attaching.
         /// </summary>
         public static readonly DependencyProperty TrueConditionProperty = DependencyProperty.Register("TrueCondition", typeof(bool), typeof(VisualStateBindingBehavior), new PropertyMetadata(false, OnTrueConditionChanged, CoerceTrueCondition));
 
@@ -29,12 +29,18 @@ namespace SnagitCommonDotNet.Behaviors
         protected override void OnAttached()
         {
             this._attachedElement = this.AssociatedObject;
+
+            // A condition set or bound before attaching was dropped below, so it is applied now.
+            if (this.ReadLocalValue(TrueConditionProperty) != DependencyProperty.UnsetValue)
+            {
+                this.UpdateVisualState(this.TrueCondition);
+            }
         }
 
         private void UpdateVisualState(bool condition)
         {
-            // Values set before the behavior is attached are dropped here. No state is applied
-            // until the next set after attach.
+            // Values set before the behavior is attached are dropped here; attaching applies the
+            // current one.
             if (this._attachedElement == null)
             {
                 return;

@@ -1071,12 +1071,10 @@ namespace SnagitCommonDotNet.Utilities.MessageBoxes
                     break;
                 case ContextualMessageBoxType.DeleteThemeConfirmation:
                     customMessageBox = new CustomMessageBox(string.Format(StringResources.ToolThemeDeleteConfirmationMsg, data), StringResources.DeleteFileDialogTitle, null, CustomMessageBoxIconType.None);
-                    // The flags are inverted compared with the other confirmations. Yes (delete)
-                    // is the cancel button and No is the default, so Enter keeps the theme. The
-                    // exact outcome of Esc or close depends on how the dialog reports its cancel
-                    // button.
-                    customMessageBox.AddButton(StringResources.DeleteFileDialogYes, YesId, true);
-                    customMessageBox.AddButton(StringResources.DeleteFileDialogNo, NoId, false, true);
+                    // No is both the cancel button and the default, so Enter, Esc and closing
+                    // the dialog all keep the theme; only Yes deletes it.
+                    customMessageBox.AddButton(StringResources.DeleteFileDialogYes, YesId, false);
+                    customMessageBox.AddButton(StringResources.DeleteFileDialogNo, NoId, true, true);
                     break;
                 case ContextualMessageBoxType.ThemeFontCopyrightCheck:
                     customMessageBox = new CustomMessageBox(string.Format(StringResources.ThemeFontsCopyrightWarningMessage, data), StringResources.ThemeFontsCopyrightWarningTitle, null, CustomMessageBoxIconType.Information);
