@@ -105,6 +105,28 @@ namespace SharedLibrary.Tests
         }
 
         [Fact]
+        public void UploadsAtOnceEachCloseOnlyTheirOwnFile()
+        {
+            var big = Path.Combine(Root, "big.bin");
+            var bigBytes = Enumerable.Range(0, 10000000).Select(i => (byte)(i / 7)).ToArray();
+            File.WriteAllBytes(big, bigBytes);
+            var small = Path.Combine(Root, "small.png");
+            File.WriteAllBytes(small, new byte[] { 1, 2, 3 });
+            var unsent = Path.Combine(Root, "unsent.png");
+            File.WriteAllBytes(unsent, new byte[] { 4 });
+
+            var bigTask = Client.UploadFileToStorageAsync(big, "big.bin", true, CancellationToken.None);
+            Client.UploadFileToStorageAsync(small, "small.png", true, CancellationToken.None).Wait();
+            var stored = bigTask.Result;
+            var cancelled = Client.UploadFileToStorageAsync(unsent, "unsent.png", true, new CancellationToken(true));
+
+            Assert.True(bigBytes.SequenceEqual(File.ReadAllBytes(Path.Combine(Root, "storage", stored.Id, "big.bin"))));
+            Assert.False(File.Exists(big));
+            Assert.True(cancelled.IsCanceled);
+            Assert.False(File.Exists(unsent));
+        }
+
+        [Fact]
         public void NestedPublishesAreListedForFoldersOnly()
         {
             var team = Destination("a-team");

@@ -138,6 +138,10 @@ namespace SharedLibrary.Product.Services.Clients
 			catch (PingException)
 			{
 			}
+			finally
+			{
+				ping.Dispose();
+			}
 
 			return reachable;
 		}
@@ -257,24 +261,21 @@ namespace SharedLibrary.Product.Services.Clients
 
 			try
 			{
-				// The stream stays open past this method's return and is closed only by the
-				// UploadCompleted handler attached below.
+				// The stream stays open past this method's return and is closed only when this
+				// upload's own task ends, whatever other uploads on this client do.
 				var fileStream = File.OpenRead(fileToExport);
 
-				// A new handler is added on every call and never removed. Each completed upload
-				// therefore also runs the handlers left by earlier calls, which close their
-				// streams again and may delete their files again.
-				_storageClient.UploadCompleted += (s, e) =>
+				// Async exceptions from the upload surface through the returned task, not through
+				// this catch block.
+				var uploadTask = _storageClient.UploadAsync(fileStream, desiredFileName, cancellationToken);
+				uploadTask.ContinueWith(task =>
 				{
 					fileStream.Close();
 
 					if (deleteLocalFileOnComplete)
 						File.Delete(fileToExport);
-				};
-
-				// Async exceptions from the upload surface through the returned task, not through
-				// this catch block.
-				return _storageClient.UploadAsync(fileStream, desiredFileName, cancellationToken);
+				}, TaskContinuationOptions.ExecuteSynchronously);
+				return uploadTask;
 			}
 			catch (Exception exception)
 			{

@@ -130,8 +130,17 @@ namespace SharedLibrary.Product.Services.Controllers
                 }
 
                 // Runs inside the lock, so _webClient is assigned before any cancel request can
-                // reach CancelCurrentDownload.
-                StartDownload();
+                // reach CancelCurrentDownload. A start that fails leaves no download running.
+                try
+                {
+                    StartDownload();
+                }
+                catch (DownloadFailedException)
+                {
+                    _isDownloading = false;
+                    _progressWindowVm.CloseWindow();
+                    throw;
+                }
             }
 
             OnDownloadStarted(_publishDetail.FileName);

@@ -182,7 +182,21 @@ namespace SharedLibrary.Product.Services.Controllers
                 }
             }
 
-            DoStorageUploadWork(fileToUpload);
+            try
+            {
+                DoStorageUploadWork(fileToUpload);
+            }
+            catch (Exception)
+            {
+                // A copy or storage call that throws leaves no upload running.
+                lock (_lock)
+                {
+                    _isUploading = false;
+                    _libraryClient.OnStorageUploadProgressChanged -= StorageUploadProgressChanged;
+                    _progressWindowVm.CloseWindow();
+                }
+                throw;
+            }
         }
 
         /// <summary>
@@ -231,8 +245,8 @@ namespace SharedLibrary.Product.Services.Controllers
             fileUploadWorker.DoWork += (s, e) => WaitOnFileTask();
             fileUploadWorker.RunWorkerCompleted += (s, e) => _uiDispatcher.BeginInvoke(new Action(StorageUploadWorkCompleted));
 
-            // The handler is added on each upload and never removed. Reusing the same client
-            // therefore adds one more subscription per export.
+            // The handler is removed when the storage phase ends, so reusing the same client
+            // adds no subscriptions.
             _libraryClient.OnStorageUploadProgressChanged += StorageUploadProgressChanged;
             _solvofenFileTask = _libraryClient.UploadFileToStorageAsync(tempFilePath, targetFileName, true, _cancellationTokenSource.Token);
 
@@ -277,6 +291,7 @@ namespace SharedLibrary.Product.Services.Controllers
             {
                 _progressWindowVm.CanCancel = false;
             }
+            _libraryClient.OnStorageUploadProgressChanged -= StorageUploadProgressChanged;
 
             // add pause to make sure both callbacks have had time to run
             Thread.Sleep(500);
@@ -293,8 +308,7 @@ namespace SharedLibrary.Product.Services.Controllers
                 return;
             }
 
-            // A null result is treated like a fault. HandleException then receives a null
-            // Exception and rethrows it.
+            // A null result is treated like a fault and reported as a failed upload.
             if (_solvofenFileTask.IsFaulted || _solvofenFileTask.Result == null)
             {
                 var originalTargetFileName = _uploadLocation.TargetFileName;
@@ -303,7 +317,7 @@ namespace SharedLibrary.Product.Services.Controllers
                     _isUploading = false;
                     _progressWindowVm.CloseWindow();
                 }
-                HandleException(_solvofenFileTask.Exception);
+                HandleException((Exception)_solvofenFileTask.Exception ?? new UploadFailedException(Resources.Resources.UploadFailedErrorMessage));
                 OnUploadCanceled(originalTargetFileName);
                 return;
             }

@@ -47,7 +47,13 @@ namespace SharedLibrary.Product.Services.NativeInterop
 
           // The first entry holds the image at its own size. Resized copies are later added beside
           // it under their target sizes.
-          var image = new Bitmap(responseStream);
+          // A bitmap read from a stream keeps needing it, so the cache holds a copy that outlives
+          // the response.
+          Bitmap image;
+          using (var streamImage = new Bitmap(responseStream))
+          {
+            image = new Bitmap(streamImage);
+          }
           var size = image.Size;
           var sizesToBitmaps = new Dictionary<Size, Bitmap> { { size, image } };
           Logos.Add(placeName, sizesToBitmaps);
@@ -157,9 +163,11 @@ namespace SharedLibrary.Product.Services.NativeInterop
         graphics.Clear(Color.Transparent);
 
         // Make circular clipping region
-        var clipPath = new GraphicsPath();
-        clipPath.AddEllipse(new Rectangle(0, 0, destination.Width, destination.Height));
-        graphics.SetClip(clipPath, CombineMode.Replace);
+        using (var clipPath = new GraphicsPath())
+        {
+          clipPath.AddEllipse(new Rectangle(0, 0, destination.Width, destination.Height));
+          graphics.SetClip(clipPath, CombineMode.Replace);
+        }
 
         // Maintain aspect ratio
         var xScale = (double) destination.Width/source.Width;
