@@ -15,6 +15,8 @@ namespace ValneRa.WindowsNotificationArea
         private NotifyIcon _windowsNotificationIcon;
         private readonly System.Resources.ResourceManager _manager;
         private readonly ProductSettingViewModel _viewModel;
+        // Loaded once and shared by every balloon; a NotifyIcon does not dispose its icon.
+        private Icon _icon;
 
         public bool FormNotClosed { get; set; }
         public bool WasClicked { get; set; }
@@ -45,13 +47,15 @@ namespace ValneRa.WindowsNotificationArea
 
         public void DisplayBalloonText(string message, int millisecondsToDisplay, bool waitForClose)
         {
+            // A click counts only for the balloon shown last.
+            WasClicked = false;
             if (_windowsNotificationIcon != null)
                 _windowsNotificationIcon.Dispose();
 
             _windowsNotificationIcon = new NotifyIcon();
             string path = Assembly.GetExecutingAssembly().Location;
             path = Path.GetDirectoryName(path);
-            _windowsNotificationIcon.Icon = new Icon(Path.Combine(path, "SOLVOFENIcon.ico"));
+            _windowsNotificationIcon.Icon = _icon ?? (_icon = new Icon(Path.Combine(path, "SOLVOFENIcon.ico")));
             _windowsNotificationIcon.Text = _manager.GetString("WNA_Text");
             _windowsNotificationIcon.Visible = true;
             _windowsNotificationIcon.BalloonTipShown += new EventHandler(_windowsNotificationIcon_BalloonTipShown);
@@ -106,6 +110,8 @@ namespace ValneRa.WindowsNotificationArea
                 {
                     if (_windowsNotificationIcon != null)
                         _windowsNotificationIcon.Dispose();
+                    if (_icon != null)
+                        _icon.Dispose();
                 }
             }
             _disposed = true;         
