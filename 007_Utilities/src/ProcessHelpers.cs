@@ -37,6 +37,11 @@ namespace Utilities
                         // Another user's, a service's or another bitness's process: its module
                         // can't be read, so it is not the one asked for.
                     }
+                    catch (InvalidOperationException)
+                    {
+                        // It exited after it was listed, as the product does while the updater
+                        // waits for it.
+                    }
                 }
                 return false;
             }
