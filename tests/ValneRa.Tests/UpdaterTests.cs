@@ -7,6 +7,9 @@ using SOLVOFENUpdaterSettings;
 using UpdateServerStub;
 using Xunit;
 
+// Mono's WinForms hangs when two test threads show notification balloons at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace ValneRa.Tests
 {
     /// <summary>
@@ -114,6 +117,19 @@ namespace ValneRa.Tests
             var product = Run("1.0.0", serviceUrl: "http://127.0.0.1:1/Updates.asmx");
             Assert.Equal(StatusValue.Failure, product.Update.CurrentStatus);
             Assert.False(string.IsNullOrEmpty(product.Update.Message));
+        }
+    }
+
+    public class NotificationIconTests
+    {
+        [Fact]
+        public void AClickCountsOnlyForTheBalloonShownLast()
+        {
+            using (var icon = new ValneRa.WindowsNotificationArea.UpdaterNotificationIcon(new ProductSettingViewModel { ProductName = "Capture" }) { WasClicked = true })
+            {
+                icon.DisplayBalloonText("Installation failed", 1000, false);
+                Assert.False(icon.WasClicked);
+            }
         }
     }
 }
