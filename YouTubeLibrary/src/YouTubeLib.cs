@@ -34,12 +34,12 @@ namespace YouTubeLibrary
         /// Placeholder that is replaced with the uploaded video id in the watch and embed URL
         /// templates.
         /// </summary>
-        private const string _videoId = "{ID}";
+        private const string _videoIdPlaceholder = "{ID}";
         /// <summary>
         /// Placeholder in _embedCode that is replaced with the finished embed URL, not with the
         /// bare id.
         /// </summary>
-        private const string _videoUrlId = "{URL}";
+        private const string _videoUrlPlaceholder = "{URL}";
         private const string _standardVideoUrl = "http://www.youtube.com/watch?v={ID}";
         private const string _embedVideoUrl = "http://www.youtube.com/embed/{ID}";
         private const string _embedCode = "<iframe title=\"YouTube video player\" class=\"youtube-player\" type=\"text/html\" width=\"640\" height=\"385\" src=\"{URL}\" frameborder=\"0\" allowFullScreen></iframe>";
@@ -68,7 +68,7 @@ namespace YouTubeLibrary
         /// only, not failure.
         /// </summary>
         public delegate void UploadCompleteEvent(YouTubeLib lib, Exception error, bool wasCancelled);
-        public delegate void UploadProgressEvent(double progressPrecent);
+        public delegate void UploadProgressEvent(double progressPercent);
 
         public UploadProgressEvent UploadProgressHandler { get; set; }
 
@@ -118,7 +118,7 @@ namespace YouTubeLibrary
                     ClientSecret = oAuthClientSecret
                 },
                 Scopes = new[] { YouTubeService.Scope.Youtube, "https://www.googleapis.com/auth/userinfo.email" }
-            }); ;
+            });
         }
 
         /// <summary>
@@ -152,19 +152,13 @@ namespace YouTubeLibrary
 
             var responseFromServer = response.Content.ReadAsStringAsync().Result;
 
-            bool isUnlinked = responseFromServer.IndexOf("yt:incomplete") > -1;
-
-            return isUnlinked;
+            return responseFromServer.IndexOf("yt:incomplete") > -1;
         }
         public string GetOAuthUrl(string callbackUrl)
         {
             var requestUrl = _AuthCodeFlow.CreateAuthorizationCodeRequest(callbackUrl);
 
-            var uri = requestUrl.Build();
-
-            var requestUri = uri.ToString();
-
-            return requestUri;
+            return requestUrl.Build().ToString();
         }
 
         public static bool StartsWithCallbackURL(string strURL)
@@ -386,8 +380,7 @@ namespace YouTubeLibrary
             try
             {
                 string url = GetEmbedUrl(hdTag, autoplayTag, loopTag);
-                embedCode = _embedCode;
-                embedCode = embedCode.Replace(_videoUrlId, url);
+                embedCode = _embedCode.Replace(_videoUrlPlaceholder, url);
             }
             catch (GetVideoIdFailedException)
             {
@@ -406,7 +399,7 @@ namespace YouTubeLibrary
                 standardUrl += "&" + _hdTag;
             }
 
-            return standardUrl.Replace(_videoId, videoId);
+            return standardUrl.Replace(_videoIdPlaceholder, videoId);
         }
 
         public string GetEmbedUrl(bool hdTag, bool autoplayTag, bool loopTag)
@@ -434,7 +427,7 @@ namespace YouTubeLibrary
                 embedVideoUrl += _loopTag + _playlistTag;
             }
             // Both {ID} placeholders, in the path and in playlist, are replaced together.
-            return embedVideoUrl.Replace(_videoId, videoId);
+            return embedVideoUrl.Replace(_videoIdPlaceholder, videoId);
         }
 
         public string GetVideoId()
@@ -494,7 +487,7 @@ namespace YouTubeLibrary
             if (m_lBytesTotal > 0)
             {
                 // Gives a value from 0 to 100; for example, 262144 bytes sent of 1048576 gives 25.
-                double dPercent = (double)(obj.BytesSent * 100 / (double)m_lBytesTotal);
+                double dPercent = obj.BytesSent * 100 / (double)m_lBytesTotal;
 
                 if (UploadProgressHandler != null)
                 {
