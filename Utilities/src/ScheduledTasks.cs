@@ -15,8 +15,8 @@ namespace Utilities
         /// </summary>
         public static void CreateScheduledTaskForUpdater()
         {
-            var taskExists = GetTask("ObsaDex Updater");
-            if (taskExists == null)
+            var task = GetTask("ObsaDex Updater");
+            if (task == null)
             {
                 using (TaskService ts = new TaskService())
                 {
@@ -44,11 +44,11 @@ namespace Utilities
                     }
                     // You cannot run another program from the current native executable running within this scheduled tasks context
                     // Run the calling executable with "all" instead, this fires off the entire Updater as expected
-                    var currentDirectory = Assembly.GetCallingAssembly().Location;
+                    var executablePath = Assembly.GetCallingAssembly().Location;
                     // The assembly that called this method supplies the executable path. Its
                     // folder becomes the working directory.
-                    var currentPath = Path.GetDirectoryName(currentDirectory);
-                    using (var et = new ExecAction(currentDirectory, "all", currentPath))
+                    var workingDirectory = Path.GetDirectoryName(executablePath);
+                    using (var et = new ExecAction(executablePath, "all", workingDirectory))
                     {
                         tasksDefinition.Actions.Add(et);
                     }
@@ -65,8 +65,8 @@ namespace Utilities
         {
             using (TaskService ts = new TaskService())
             {
-                var taskExists = GetTask("ObsaDex Updater");
-                if (taskExists != null)
+                var task = GetTask("ObsaDex Updater");
+                if (task != null)
                 {
                     ts.RootFolder.DeleteTask("ObsaDex Updater");
                 }
@@ -78,19 +78,19 @@ namespace Utilities
         /// </summary>
         public static void DisableScheduledTaskForUpdater()
         {
-            Task taskExists = GetTask("ObsaDex Updater");
-            if (taskExists != null)
+            Task task = GetTask("ObsaDex Updater");
+            if (task != null)
             {
-                taskExists.Enabled = false;
+                task.Enabled = false;
             }
         }
 
         public static void EnableScheduledTaskForUpdater()
         {
-            Task taskExists = GetTask("ObsaDex Updater");
-            if (taskExists != null)
+            Task task = GetTask("ObsaDex Updater");
+            if (task != null)
             {
-                taskExists.Enabled = true;
+                task.Enabled = true;
             }
         }
 
@@ -100,7 +100,6 @@ namespace Utilities
         /// </summary>
         private static Task GetTask(string taskName)
         {
-            Task task = null;
             using (TaskService ts = new TaskService())
             {
                 foreach (var item in ts.RootFolder.Tasks)
@@ -111,7 +110,7 @@ namespace Utilities
                     }
                 }
             }
-            return task;
+            return null;
         }
     }
 }

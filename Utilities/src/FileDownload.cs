@@ -135,7 +135,7 @@ namespace Utilities
             //our buffer
             var buffer = new Byte[TransferPackageSize];
             // Kept as double so the percentage below is not integer division.
-            double numNewDouble = (double)(_startingPoint);
+            double bytesReceived = _startingPoint;
             var iNewCurrentPosition = _startingPoint;
 
             var filename = Path.GetFileName(_fileToDownload);
@@ -170,7 +170,7 @@ namespace Utilities
                     {
                         File.Delete(destinationFile);
                         _startingPoint = 0;
-                        numNewDouble = 0;
+                        bytesReceived = 0;
                         iNewCurrentPosition = 0;
                     }
 
@@ -187,7 +187,7 @@ namespace Utilities
                         // means the server closed early, which fails the download. A cancelled run
                         // leaves the partial file on disk. For example, 3 chunks (12288 bytes) of a
                         // 40960-byte file reports 30.
-                        while (numNewDouble < _totalSize && !_backgroundDownloader.CancellationPending)
+                        while (bytesReceived < _totalSize && !_backgroundDownloader.CancellationPending)
                         {
                             //This is the big nasty part!
                             Stream readStream = r.GetResponseStream();
@@ -202,10 +202,10 @@ namespace Utilities
                                 throw new WebException("The server closed the connection before the whole file arrived.", WebExceptionStatus.ConnectionClosed);
                             }
 
-                            numNewDouble += iRead;
+                            bytesReceived += iRead;
 
                             //Update the progress bar
-                            _backgroundDownloader.ReportProgress(Convert.ToInt32(Math.Floor((numNewDouble / _totalSize) * 100)));
+                            _backgroundDownloader.ReportProgress(Convert.ToInt32(Math.Floor((bytesReceived / _totalSize) * 100)));
 
                             //Write out from the stream into the local file
                             writeStream.Write(buffer, 0, iRead);
