@@ -16,7 +16,7 @@ installers=/usr/share/ObsaDex/Updater/Installers
 trap 'kill $server 2>/dev/null || true; rm -rf "$work" "$installers/$installer"' EXIT
 mkdir -p "$work/offered/Capture/2.0.0" "$work/updater"
 cp stubs/ProductInstaller/bin/Debug/ProductInstaller.exe "$work/offered/Capture/2.0.0/$installer"
-cp -r 010_ValneRa/bin/Debug/. "$work/updater/"
+cp -r ValneRa/bin/Debug/. "$work/updater/"
 cp /bin/sleep "$work/Capture"
 port=$(python3 -c 'import socket; s=socket.socket(); s.bind(("127.0.0.1",0)); print(s.getsockname()[1])')
 mono stubs/UpdateServer/bin/Debug/UpdateServer.exe "$work/offered" "$port" &

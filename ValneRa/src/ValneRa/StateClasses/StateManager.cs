@@ -74,8 +74,8 @@ namespace ValneRa.StateClasses
                 case StatusValue.Verifying:
                 case StatusValue.VerificationSucceeded:
                 case StatusValue.VerificationFailed:
-                    if (stateObject == null || currentStateType != typeof(global::StateClasses.VerifyState))
-                        stateObject = new global::StateClasses.VerifyState();
+                    if (stateObject == null || currentStateType != typeof(VerifyState))
+                        stateObject = new VerifyState();
                     break;
                 case StatusValue.ReadyToInstall:
                 case StatusValue.Installing:

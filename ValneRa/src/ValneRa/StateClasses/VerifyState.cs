@@ -2,11 +2,10 @@ using System;
 using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
-using ValneRa.StateClasses;
 using SOLVOFENUpdaterSettings;
 using Utilities;
 
-namespace StateClasses
+namespace ValneRa.StateClasses
 {
     internal class VerifyState : State
     {
