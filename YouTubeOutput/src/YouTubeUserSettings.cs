@@ -51,7 +51,7 @@ namespace YouTubeOutput
             SetDefaults();
         }
 
-        private static string _settingsPathWithFileName
+        private static string SettingsPathWithFileName
         {
             get
             {
@@ -65,13 +65,13 @@ namespace YouTubeOutput
             CreateSettingsDirectory();
 
             // Create settings file if it does not exist
-            if (!File.Exists(_settingsPathWithFileName))
+            if (!File.Exists(SettingsPathWithFileName))
             {
                 // Writes the current defaults on first run so the reader has a file to open.
                 SaveSettings();
             }
 
-            XmlTextReader textReader = new XmlTextReader(_settingsPathWithFileName);
+            XmlTextReader textReader = new XmlTextReader(SettingsPathWithFileName);
             // A null resolver stops the reader from resolving external entities or DTDs.
             textReader.XmlResolver = null;
             try
@@ -157,7 +157,7 @@ namespace YouTubeOutput
             CreateSettingsDirectory();
 
             // Overwrites any existing file, encoded as UTF-8.
-            XmlTextWriter textWriter = new XmlTextWriter(_settingsPathWithFileName, System.Text.Encoding.UTF8);
+            XmlTextWriter textWriter = new XmlTextWriter(SettingsPathWithFileName, System.Text.Encoding.UTF8);
             try
             {
                 textWriter.Formatting = Formatting.Indented;
@@ -227,7 +227,7 @@ namespace YouTubeOutput
                 textWriter.Close();
                 // After a failed write the file is deleted, so the next load recreates it from the
                 // current values.
-                File.Delete(_settingsPathWithFileName);
+                File.Delete(SettingsPathWithFileName);
             }
         }
 

@@ -445,7 +445,7 @@ namespace YouTubeOutput
             // Clamps to 0..100, then scales to 0..1; for example 42 becomes 0.42, 150 becomes 1.0
             // and -5 becomes 0.0.
             percentProgress = Math.Max(Math.Min(percentProgress, 100), 0);
-            var dProgress = (double)percentProgress / 100.0;
+            var dProgress = percentProgress / 100.0;
 
             // UiDispatcher must be assigned before any upload starts, because progress and
             // completion callbacks marshal through it.
