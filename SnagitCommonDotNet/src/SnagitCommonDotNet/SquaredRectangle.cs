@@ -182,8 +182,7 @@ namespace SnagitCommonDotNet
 
         protected virtual void UpdatePaths()
         {
-            PathGeometry path = GetPath();
-            SquaredRectangleGeometry = path;
+            SquaredRectangleGeometry = GetPath();
         }
 
         protected PathGeometry GetPath()

@@ -24,19 +24,19 @@ namespace SnagitCommonDotNet.Behaviors
                 return;
             }
 
-            // Walks up to the nearest focusable ancestor. If there is none, tb is null and focus
+            // Walks up to the nearest focusable ancestor. If there is none, it is null and focus
             // is only re-set on the text box itself.
-            var tb = this.AssociatedObject.Parent as FrameworkElement;
-            while (tb != null && !tb.Focusable)
+            var focusableAncestor = this.AssociatedObject.Parent as FrameworkElement;
+            while (focusableAncestor != null && !focusableAncestor.Focusable)
             {
-                tb = tb.Parent as FrameworkElement;
+                focusableAncestor = focusableAncestor.Parent as FrameworkElement;
             }
 
             var scope = FocusManager.GetFocusScope(this.AssociatedObject);
             // Logical focus moves to the ancestor and straight back, which raises a focus change
             // on the text box. This lets a binding that updates on lost focus write the typed
             // value when Enter is pressed.
-            FocusManager.SetFocusedElement(scope, tb);
+            FocusManager.SetFocusedElement(scope, focusableAncestor);
             FocusManager.SetFocusedElement(scope, this.AssociatedObject);
         }
     }
