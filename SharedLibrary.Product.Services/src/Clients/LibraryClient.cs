@@ -646,8 +646,8 @@ namespace SharedLibrary.Product.Services.Clients
 			if (workingException is AggregateException)
 			{
 				// Deconstruct the Aggregate Exceptions and work with the base exception
-				var agreaggateException = (AggregateException)workingException;
-				workingException = agreaggateException.GetBaseException();
+				var aggregateException = (AggregateException)workingException;
+				workingException = aggregateException.GetBaseException();
 			}
 
 			// Auth-refresh failures are thrown as they are, not wrapped, so callers can catch that
