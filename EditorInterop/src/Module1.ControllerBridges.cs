@@ -8,7 +8,7 @@ internal partial class Module1
     /// any characters are copied. The characters are copied, so the result does not depend on the
     /// native buffer staying alive.
     /// </summary>
-    internal unsafe static string bsy(ATL.ck *_from_obj)
+    internal unsafe static string ToManagedString(ATL.ck *_from_obj)
     {
         uint length = (uint)ehw((ATL.gn *)_from_obj);
         char *ptr = eha((ATL.gn *)_from_obj);
@@ -58,15 +58,15 @@ internal partial class Module1
     /// </summary>
     internal unsafe static GeneratedEnums.PanelOrientation.PanelOrientation bti(GeneratedClasses.CPanelInterop *a)
     {
-        return cqd((er *)((nint)a + 4)).GetPanelOrientation();
+        return GetPanelInterop((PanelInteropRoot *)((nint)a + 4)).GetPanelOrientation();
     }
 
     internal unsafe static void btj(GeneratedClasses.CPanelInterop *a, CSize *size)
     {
         // CSize holds integer sizes and the WPF Size holds doubles. The conversion happens before
         // the call, so the panel only ever sees WPF units.
-        System.Windows.Size wpfSize = csl(*size);
-        cqd((er *)((nint)a + 4)).SetSize(wpfSize);
+        System.Windows.Size wpfSize = FromNative(*size);
+        GetPanelInterop((PanelInteropRoot *)((nint)a + 4)).SetSize(wpfSize);
     }
 
     /// <summary>
@@ -75,8 +75,8 @@ internal partial class Module1
     /// </summary>
     internal unsafe static CSize *btk(GeneratedClasses.CPanelInterop *a, CSize *b)
     {
-        System.Windows.Size wpfSize = cqd((er *)((nint)a + 4)).GetSize();
-        csk(b, wpfSize);
+        System.Windows.Size wpfSize = GetPanelInterop((PanelInteropRoot *)((nint)a + 4)).GetSize();
+        ToNative(b, wpfSize);
         return b;
     }
 
@@ -87,7 +87,7 @@ internal partial class Module1
     internal unsafe static void btl(GeneratedClasses.CPanelInterop *a, void *parent)
     {
         nint hWndParent = (nint)parent;
-        cqd((er *)((nint)a + 4)).CreatePanelContainer(hWndParent);
+        GetPanelInterop((PanelInteropRoot *)((nint)a + 4)).CreatePanelContainer(hWndParent);
     }
 
     /// <summary>
@@ -96,7 +96,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void btm(GeneratedClasses.CPanelInterop *a, GeneratedClasses.IPanelController *controller)
     {
-        cqd((er *)((nint)a + 4)).SetPanelController(new ManagedPanelControllerParameterWrapper(controller));
+        GetPanelInterop((PanelInteropRoot *)((nint)a + 4)).SetPanelController(new ManagedPanelControllerParameterWrapper(controller));
     }
 
     /// <summary>
@@ -109,7 +109,7 @@ internal partial class Module1
         nint hWnd = (nint)hwnd;
         nint nlParamCopy = (nint)lParam;
         nint nwParamCopy = (nint)wParam;
-        return cqd((er *)((nint)a + 4)).TranslateAccel(hWnd, message, nlParamCopy, nwParamCopy, pt_x, pt_y, time);
+        return GetPanelInterop((PanelInteropRoot *)((nint)a + 4)).TranslateAccel(hWnd, message, nlParamCopy, nwParamCopy, pt_x, pt_y, time);
     }
 
     /// <summary>
@@ -122,7 +122,7 @@ internal partial class Module1
         nint hWnd = (nint)hwnd;
         nint nlParamCopy = (nint)lParam;
         nint nwParamCopy = (nint)wParam;
-        return cqd((er *)((nint)a + 4)).TranslateChar(hWnd, message, nlParamCopy, nwParamCopy, pt_x, pt_y, time);
+        return GetPanelInterop((PanelInteropRoot *)((nint)a + 4)).TranslateChar(hWnd, message, nlParamCopy, nwParamCopy, pt_x, pt_y, time);
     }
 
     /// <summary>
@@ -135,27 +135,27 @@ internal partial class Module1
         nint hWnd = (nint)hwnd;
         nint nlParamCopy = (nint)lParam;
         nint nwParamCopy = (nint)wParam;
-        return cqd((er *)((nint)a + 4)).OnMnemonic(hWnd, message, nlParamCopy, nwParamCopy, pt_x, pt_y, time);
+        return GetPanelInterop((PanelInteropRoot *)((nint)a + 4)).OnMnemonic(hWnd, message, nlParamCopy, nwParamCopy, pt_x, pt_y, time);
     }
 
     internal unsafe static void btt(GeneratedClasses.CToolsManagerInterop *a, GeneratedClasses.IToolsManagerController *pToolsManagerController)
     {
-        cpy((eq *)((nint)a + 4)).SetController(new ManagedToolsManagerControllerParameterWrapper(pToolsManagerController));
+        GetToolsManagerInterop((ToolsManagerInteropRoot *)((nint)a + 4)).SetController(new ManagedToolsManagerControllerParameterWrapper(pToolsManagerController));
     }
 
     internal unsafe static void btu(GeneratedClasses.CToolsManagerInterop *a)
     {
-        cpy((eq *)((nint)a + 4)).SyncCurrentToolProperties();
+        GetToolsManagerInterop((ToolsManagerInteropRoot *)((nint)a + 4)).SyncCurrentToolProperties();
     }
 
     internal unsafe static void btv(GeneratedClasses.CToolsManagerInterop *a, int index)
     {
-        cpy((eq *)((nint)a + 4)).SetSelectedTool(index);
+        GetToolsManagerInterop((ToolsManagerInteropRoot *)((nint)a + 4)).SetSelectedTool(index);
     }
 
     internal unsafe static void btw(GeneratedClasses.CToolsManagerInterop *a)
     {
-        cpy((eq *)((nint)a + 4)).SaveToolsConfig();
+        GetToolsManagerInterop((ToolsManagerInteropRoot *)((nint)a + 4)).SaveToolsConfig();
     }
 
     /// <summary>
@@ -164,45 +164,45 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void bua(GeneratedClasses.CSidePanelInterop *a, GeneratedClasses.IEffectsPanelController *pEffectsPanelController)
     {
-        cpt((ep *)((nint)a + 4)).CreatePanelControls(new ManagedEffectsPanelControllerParameterWrapper(pEffectsPanelController));
+        GetSidePanelInterop((SidePanelInteropRoot *)((nint)a + 4)).CreatePanelControls(new ManagedEffectsPanelControllerParameterWrapper(pEffectsPanelController));
     }
 
     internal unsafe static void bub(GeneratedClasses.CSidePanelInterop *a, ATL.ck *path)
     {
-        var tempString = bsy(path);
-        cpt((ep *)((nint)a + 4)).SetSettingRegistryPath(tempString);
+        var tempString = ToManagedString(path);
+        GetSidePanelInterop((SidePanelInteropRoot *)((nint)a + 4)).SetSettingRegistryPath(tempString);
     }
 
     internal unsafe static void buc(GeneratedClasses.CSidePanelInterop *a, GeneratedClasses.CInteropQuickEffectList *quickEffectsGallery)
     {
         // The native gallery is converted into a managed list before the panel sees it. The panel
         // never holds the native pointer.
-        var convertedEffectList = csl(quickEffectsGallery);
-        cpt((ep *)((nint)a + 4)).LoadQuickEffectsGallery(convertedEffectList);
+        var convertedEffectList = FromNative(quickEffectsGallery);
+        GetSidePanelInterop((SidePanelInteropRoot *)((nint)a + 4)).LoadQuickEffectsGallery(convertedEffectList);
     }
 
     internal unsafe static void bud(GeneratedClasses.CSidePanelInterop *a, GeneratedClasses.CEffectSettingsColorReplacement *effectSettingsColorReplacement)
     {
-        var convertColors = csl(effectSettingsColorReplacement);
-        cpt((ep *)((nint)a + 4)).SetColorReplacementProps(convertColors);
+        var convertColors = FromNative(effectSettingsColorReplacement);
+        GetSidePanelInterop((SidePanelInteropRoot *)((nint)a + 4)).SetColorReplacementProps(convertColors);
     }
 
     internal unsafe static void bue(GeneratedClasses.CSidePanelInterop *a, GeneratedClasses.CEffectSettingsSpotlightMagnify *spotlightMagnifyProps)
     {
-        var convertedSpotlightMagnifyProps = csl(spotlightMagnifyProps);
-        cpt((ep *)((nint)a + 4)).SetSpotlightMagnifyProps(convertedSpotlightMagnifyProps);
+        var convertedSpotlightMagnifyProps = FromNative(spotlightMagnifyProps);
+        GetSidePanelInterop((SidePanelInteropRoot *)((nint)a + 4)).SetSpotlightMagnifyProps(convertedSpotlightMagnifyProps);
     }
 
     internal unsafe static void buf(GeneratedClasses.CSidePanelInterop *a, ATL.ck *filePath)
     {
-        var tempString = bsy(filePath);
-        cpt((ep *)((nint)a + 4)).SetWatermarkFilePath(tempString);
+        var tempString = ToManagedString(filePath);
+        GetSidePanelInterop((SidePanelInteropRoot *)((nint)a + 4)).SetWatermarkFilePath(tempString);
     }
 
     internal unsafe static void bug(GeneratedClasses.CSidePanelInterop *a, GeneratedClasses.CEffectSettingsWatermark *props)
     {
-        var convertedWatermarkParameters = csl(props);
-        cpt((ep *)((nint)a + 4)).SetWatermarkProps(convertedWatermarkParameters);
+        var convertedWatermarkParameters = FromNative(props);
+        GetSidePanelInterop((SidePanelInteropRoot *)((nint)a + 4)).SetWatermarkProps(convertedWatermarkParameters);
     }
 
     /// <summary>
@@ -211,31 +211,31 @@ internal partial class Module1
     /// </summary>
     internal unsafe static GeneratedEnums.PanelOrientation.PanelOrientation buh(GeneratedClasses.CSidePanelInterop *a)
     {
-        return ((Panels.IPanelInterop)cpt((ep *)((nint)a + 4))).GetPanelOrientation();
+        return ((Panels.IPanelInterop)GetSidePanelInterop((SidePanelInteropRoot *)((nint)a + 4))).GetPanelOrientation();
     }
 
     internal unsafe static void bui(GeneratedClasses.CSidePanelInterop *a, CSize *size)
     {
-        System.Windows.Size wpfSize = csl(*size);
-        ((Panels.IPanelInterop)cpt((ep *)((nint)a + 4))).SetSize(wpfSize);
+        System.Windows.Size wpfSize = FromNative(*size);
+        ((Panels.IPanelInterop)GetSidePanelInterop((SidePanelInteropRoot *)((nint)a + 4))).SetSize(wpfSize);
     }
 
     internal unsafe static CSize *buj(GeneratedClasses.CSidePanelInterop *a, CSize *b)
     {
-        System.Windows.Size wpfSize = ((Panels.IPanelInterop)cpt((ep *)((nint)a + 4))).GetSize();
-        csk(b, wpfSize);
+        System.Windows.Size wpfSize = ((Panels.IPanelInterop)GetSidePanelInterop((SidePanelInteropRoot *)((nint)a + 4))).GetSize();
+        ToNative(b, wpfSize);
         return b;
     }
 
     internal unsafe static void buk(GeneratedClasses.CSidePanelInterop *a, void *parent)
     {
         nint hWndParent = (nint)parent;
-        ((Panels.IPanelInterop)cpt((ep *)((nint)a + 4))).CreatePanelContainer(hWndParent);
+        ((Panels.IPanelInterop)GetSidePanelInterop((SidePanelInteropRoot *)((nint)a + 4))).CreatePanelContainer(hWndParent);
     }
 
     internal unsafe static void bul(GeneratedClasses.CSidePanelInterop *a, GeneratedClasses.IPanelController *controller)
     {
-        ((Panels.IPanelInterop)cpt((ep *)((nint)a + 4))).SetPanelController(new ManagedPanelControllerParameterWrapper(controller));
+        ((Panels.IPanelInterop)GetSidePanelInterop((SidePanelInteropRoot *)((nint)a + 4))).SetPanelController(new ManagedPanelControllerParameterWrapper(controller));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -244,7 +244,7 @@ internal partial class Module1
         nint hWnd = (nint)hwnd;
         nint nlParamCopy = (nint)lParam;
         nint nwParamCopy = (nint)wParam;
-        return ((Panels.IPanelInterop)cpt((ep *)((nint)a + 4))).TranslateAccel(hWnd, message, nlParamCopy, nwParamCopy, pt_x, pt_y, time);
+        return ((Panels.IPanelInterop)GetSidePanelInterop((SidePanelInteropRoot *)((nint)a + 4))).TranslateAccel(hWnd, message, nlParamCopy, nwParamCopy, pt_x, pt_y, time);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -253,7 +253,7 @@ internal partial class Module1
         nint hWnd = (nint)hwnd;
         nint nlParamCopy = (nint)lParam;
         nint nwParamCopy = (nint)wParam;
-        return ((Panels.IPanelInterop)cpt((ep *)((nint)a + 4))).TranslateChar(hWnd, message, nlParamCopy, nwParamCopy, pt_x, pt_y, time);
+        return ((Panels.IPanelInterop)GetSidePanelInterop((SidePanelInteropRoot *)((nint)a + 4))).TranslateChar(hWnd, message, nlParamCopy, nwParamCopy, pt_x, pt_y, time);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -262,62 +262,62 @@ internal partial class Module1
         nint hWnd = (nint)hwnd;
         nint nlParamCopy = (nint)lParam;
         nint nwParamCopy = (nint)wParam;
-        return ((Panels.IPanelInterop)cpt((ep *)((nint)a + 4))).OnMnemonic(hWnd, message, nlParamCopy, nwParamCopy, pt_x, pt_y, time);
+        return ((Panels.IPanelInterop)GetSidePanelInterop((SidePanelInteropRoot *)((nint)a + 4))).OnMnemonic(hWnd, message, nlParamCopy, nwParamCopy, pt_x, pt_y, time);
     }
 
     internal unsafe static void bus(GeneratedClasses.CZoomInterop *a, int index)
     {
-        cpo((eo *)((nint)a + 4)).SetZoomSliderIndex(index);
+        GetZoomInterop((ZoomInteropRoot *)((nint)a + 4)).SetZoomSliderIndex(index);
     }
 
     internal unsafe static void but(GeneratedClasses.CZoomInterop *a, int value)
     {
-        cpo((eo *)((nint)a + 4)).SetZoomSliderValue(value);
+        GetZoomInterop((ZoomInteropRoot *)((nint)a + 4)).SetZoomSliderValue(value);
     }
 
     internal unsafe static void buu(GeneratedClasses.CZoomInterop *a, GeneratedClasses.CIntListContainer *zoomLevels)
     {
         // The native zoom levels are copied into a List<uint> before the call. Later changes to
         // the native container do not reach the managed side.
-        System.Collections.Generic.List<uint> convertedZoomLevels = csl(zoomLevels);
-        cpo((eo *)((nint)a + 4)).SetZoomLevels(convertedZoomLevels);
+        System.Collections.Generic.List<uint> convertedZoomLevels = FromNative(zoomLevels);
+        GetZoomInterop((ZoomInteropRoot *)((nint)a + 4)).SetZoomLevels(convertedZoomLevels);
     }
 
     internal unsafe static void buv(GeneratedClasses.CZoomInterop *a, [MarshalAs(UnmanagedType.U1)] bool bSnapToTicks)
     {
-        cpo((eo *)((nint)a + 4)).SetZoomModeSnapToTicks(bSnapToTicks);
+        GetZoomInterop((ZoomInteropRoot *)((nint)a + 4)).SetZoomModeSnapToTicks(bSnapToTicks);
     }
 
     internal unsafe static void buw(GeneratedClasses.CZoomInterop *a, [MarshalAs(UnmanagedType.U1)] bool bShrinkToFit)
     {
-        cpo((eo *)((nint)a + 4)).SetShrinkToFit(bShrinkToFit);
+        GetZoomInterop((ZoomInteropRoot *)((nint)a + 4)).SetShrinkToFit(bShrinkToFit);
     }
 
     internal unsafe static void bva(GeneratedClasses.CBottomPanelInterop *a, GeneratedClasses.IBottomPanelController *pBottomPanelController)
     {
         // The bottom panel uses offset +8 for its panel and dimension calls. The zoom calls
         // further down read the same object at +4, so the two offsets must stay distinct.
-        cpj((en *)((nint)a + 8)).CreatePanelControls(new ManagedBottomPanelControllerParameterWrapper(pBottomPanelController));
+        GetBottomPanelInterop((BottomPanelInteropRoot *)((nint)a + 8)).CreatePanelControls(new ManagedBottomPanelControllerParameterWrapper(pBottomPanelController));
     }
 
     internal unsafe static void bvb(GeneratedClasses.CBottomPanelInterop *a)
     {
-        cpj((en *)((nint)a + 8)).HideDimensions();
+        GetBottomPanelInterop((BottomPanelInteropRoot *)((nint)a + 8)).HideDimensions();
     }
 
     internal unsafe static void bvc(GeneratedClasses.CBottomPanelInterop *a, int width, int height)
     {
-        cpj((en *)((nint)a + 8)).SetDocDimensions(width, height);
+        GetBottomPanelInterop((BottomPanelInteropRoot *)((nint)a + 8)).SetDocDimensions(width, height);
     }
 
     internal unsafe static void bvd(GeneratedClasses.CBottomPanelInterop *a, GeneratedEnums.SizeUnits.SizeUnits sizeUnits, int dpi, [MarshalAs(UnmanagedType.U1)] bool bKeepAspectRatio, [MarshalAs(UnmanagedType.U1)] bool bResample)
     {
-        cpj((en *)((nint)a + 8)).UpdateSizeParameters(sizeUnits, dpi, bKeepAspectRatio, bResample);
+        GetBottomPanelInterop((BottomPanelInteropRoot *)((nint)a + 8)).UpdateSizeParameters(sizeUnits, dpi, bKeepAspectRatio, bResample);
     }
 
     internal unsafe static void bve(GeneratedClasses.CBottomPanelInterop *a)
     {
-        cpj((en *)((nint)a + 8)).ShowTrayOnboardingPopup();
+        GetBottomPanelInterop((BottomPanelInteropRoot *)((nint)a + 8)).ShowTrayOnboardingPopup();
     }
 
     /// <summary>
@@ -326,36 +326,36 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool bvf(GeneratedClasses.CBottomPanelInterop *a)
     {
-        return cpj((en *)((nint)a + 8)).ShowEffectsOnboardingPopup();
+        return GetBottomPanelInterop((BottomPanelInteropRoot *)((nint)a + 8)).ShowEffectsOnboardingPopup();
     }
 
     internal unsafe static GeneratedEnums.PanelOrientation.PanelOrientation bvg(GeneratedClasses.CBottomPanelInterop *a)
     {
-        return ((Panels.IPanelInterop)cpj((en *)((nint)a + 8))).GetPanelOrientation();
+        return ((Panels.IPanelInterop)GetBottomPanelInterop((BottomPanelInteropRoot *)((nint)a + 8))).GetPanelOrientation();
     }
 
     internal unsafe static void bvh(GeneratedClasses.CBottomPanelInterop *a, CSize *size)
     {
-        System.Windows.Size wpfSize = csl(*size);
-        ((Panels.IPanelInterop)cpj((en *)((nint)a + 8))).SetSize(wpfSize);
+        System.Windows.Size wpfSize = FromNative(*size);
+        ((Panels.IPanelInterop)GetBottomPanelInterop((BottomPanelInteropRoot *)((nint)a + 8))).SetSize(wpfSize);
     }
 
     internal unsafe static CSize *bvi(GeneratedClasses.CBottomPanelInterop *a, CSize *b)
     {
-        System.Windows.Size wpfSize = ((Panels.IPanelInterop)cpj((en *)((nint)a + 8))).GetSize();
-        csk(b, wpfSize);
+        System.Windows.Size wpfSize = ((Panels.IPanelInterop)GetBottomPanelInterop((BottomPanelInteropRoot *)((nint)a + 8))).GetSize();
+        ToNative(b, wpfSize);
         return b;
     }
 
     internal unsafe static void bvj(GeneratedClasses.CBottomPanelInterop *a, void *parent)
     {
         nint hWndParent = (nint)parent;
-        ((Panels.IPanelInterop)cpj((en *)((nint)a + 8))).CreatePanelContainer(hWndParent);
+        ((Panels.IPanelInterop)GetBottomPanelInterop((BottomPanelInteropRoot *)((nint)a + 8))).CreatePanelContainer(hWndParent);
     }
 
     internal unsafe static void bvk(GeneratedClasses.CBottomPanelInterop *a, GeneratedClasses.IPanelController *controller)
     {
-        ((Panels.IPanelInterop)cpj((en *)((nint)a + 8))).SetPanelController(new ManagedPanelControllerParameterWrapper(controller));
+        ((Panels.IPanelInterop)GetBottomPanelInterop((BottomPanelInteropRoot *)((nint)a + 8))).SetPanelController(new ManagedPanelControllerParameterWrapper(controller));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -364,7 +364,7 @@ internal partial class Module1
         nint hWnd = (nint)hwnd;
         nint nlParamCopy = (nint)lParam;
         nint nwParamCopy = (nint)wParam;
-        return ((Panels.IPanelInterop)cpj((en *)((nint)a + 8))).TranslateAccel(hWnd, message, nlParamCopy, nwParamCopy, pt_x, pt_y, time);
+        return ((Panels.IPanelInterop)GetBottomPanelInterop((BottomPanelInteropRoot *)((nint)a + 8))).TranslateAccel(hWnd, message, nlParamCopy, nwParamCopy, pt_x, pt_y, time);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -373,7 +373,7 @@ internal partial class Module1
         nint hWnd = (nint)hwnd;
         nint nlParamCopy = (nint)lParam;
         nint nwParamCopy = (nint)wParam;
-        return ((Panels.IPanelInterop)cpj((en *)((nint)a + 8))).TranslateChar(hWnd, message, nlParamCopy, nwParamCopy, pt_x, pt_y, time);
+        return ((Panels.IPanelInterop)GetBottomPanelInterop((BottomPanelInteropRoot *)((nint)a + 8))).TranslateChar(hWnd, message, nlParamCopy, nwParamCopy, pt_x, pt_y, time);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -382,7 +382,7 @@ internal partial class Module1
         nint hWnd = (nint)hwnd;
         nint nlParamCopy = (nint)lParam;
         nint nwParamCopy = (nint)wParam;
-        return ((Panels.IPanelInterop)cpj((en *)((nint)a + 8))).OnMnemonic(hWnd, message, nlParamCopy, nwParamCopy, pt_x, pt_y, time);
+        return ((Panels.IPanelInterop)GetBottomPanelInterop((BottomPanelInteropRoot *)((nint)a + 8))).OnMnemonic(hWnd, message, nlParamCopy, nwParamCopy, pt_x, pt_y, time);
     }
 
     /// <summary>
@@ -391,39 +391,39 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void bvo(GeneratedClasses.CBottomPanelInterop *a, int index)
     {
-        ((Zoom.IZoomInterop)cpj((en *)((nint)a + 4))).SetZoomSliderIndex(index);
+        ((Zoom.IZoomInterop)GetBottomPanelInterop((BottomPanelInteropRoot *)((nint)a + 4))).SetZoomSliderIndex(index);
     }
 
     internal unsafe static void bvp(GeneratedClasses.CBottomPanelInterop *a, int value)
     {
-        ((Zoom.IZoomInterop)cpj((en *)((nint)a + 4))).SetZoomSliderValue(value);
+        ((Zoom.IZoomInterop)GetBottomPanelInterop((BottomPanelInteropRoot *)((nint)a + 4))).SetZoomSliderValue(value);
     }
 
     internal unsafe static void bvq(GeneratedClasses.CBottomPanelInterop *a, GeneratedClasses.CIntListContainer *zoomLevels)
     {
-        System.Collections.Generic.List<uint> convertedZoomLevels = csl(zoomLevels);
-        ((Zoom.IZoomInterop)cpj((en *)((nint)a + 4))).SetZoomLevels(convertedZoomLevels);
+        System.Collections.Generic.List<uint> convertedZoomLevels = FromNative(zoomLevels);
+        ((Zoom.IZoomInterop)GetBottomPanelInterop((BottomPanelInteropRoot *)((nint)a + 4))).SetZoomLevels(convertedZoomLevels);
     }
 
     internal unsafe static void bvr(GeneratedClasses.CBottomPanelInterop *a, [MarshalAs(UnmanagedType.U1)] bool bSnapToTicks)
     {
-        ((Zoom.IZoomInterop)cpj((en *)((nint)a + 4))).SetZoomModeSnapToTicks(bSnapToTicks);
+        ((Zoom.IZoomInterop)GetBottomPanelInterop((BottomPanelInteropRoot *)((nint)a + 4))).SetZoomModeSnapToTicks(bSnapToTicks);
     }
 
     internal unsafe static void bvs(GeneratedClasses.CBottomPanelInterop *a, [MarshalAs(UnmanagedType.U1)] bool bShrinkToFit)
     {
-        ((Zoom.IZoomInterop)cpj((en *)((nint)a + 4))).SetShrinkToFit(bShrinkToFit);
+        ((Zoom.IZoomInterop)GetBottomPanelInterop((BottomPanelInteropRoot *)((nint)a + 4))).SetShrinkToFit(bShrinkToFit);
     }
 
     internal unsafe static void bvw(GeneratedClasses.CEditorShareManagerInterop *a, GeneratedClasses.IEditorShareManagerController *pEditorShareManagerController)
     {
-        cpe((em *)((nint)a + 4)).SetController(new ManagedEditorShareManagerControllerParameterWrapper(pEditorShareManagerController));
+        GetEditorShareManagerInterop((EditorShareManagerInteropRoot *)((nint)a + 4)).SetController(new ManagedEditorShareManagerControllerParameterWrapper(pEditorShareManagerController));
     }
 
     internal unsafe static GeneratedClasses.CProgramOutputSettings *bvx(GeneratedClasses.CEditorShareManagerInterop *a)
     {
-        var settings = cpe((em *)((nint)a + 4)).ShowSelectProgramOutputDialog();
-        return csk(settings);
+        var settings = GetEditorShareManagerInterop((EditorShareManagerInteropRoot *)((nint)a + 4)).ShowSelectProgramOutputDialog();
+        return ToNative(settings);
     }
 
     /// <summary>
@@ -439,9 +439,9 @@ internal partial class Module1
             // The item array pointer sits at offset 4 and is read as a 32-bit int. This layout
             // only holds while pointers are 4 bytes wide. Items are added in native array order.
             var interopMenuItem = *((GeneratedClasses.CInteropMenuItem**)*(int *)((nint)menu + 4) + i);
-            itemList.Add(csl(interopMenuItem));
+            itemList.Add(FromNative(interopMenuItem));
         }
-        coz((el *)((nint)a + 4)).Show(itemList, new ManagedContextMenuControllerParameterWrapper(controller));
+        GetInteropContextMenu((InteropContextMenuRoot *)((nint)a + 4)).Show(itemList, new ManagedContextMenuControllerParameterWrapper(controller));
     }
     
     /// <summary>
@@ -450,11 +450,11 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void bwf(GeneratedClasses.CCropFloaty *a, [MarshalAs(UnmanagedType.U1)] bool show, int x, int y)
     {
-        cou((ek *)((nint)a + 4)).Show(show, x, y);
+        GetCropFloaty((CropFloatyRoot *)((nint)a + 4)).Show(show, x, y);
     }
     internal unsafe static void bwj(GeneratedClasses.CPaintPropertiesInterop *a, GeneratedEnums.ToolMode.ToolMode toolMode)
     {
-        cop((ej *)((nint)a + 4)).SetToolMode(toolMode);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetToolMode(toolMode);
     }
 
     /// <summary>
@@ -464,22 +464,22 @@ internal partial class Module1
     internal unsafe static void bwk(GeneratedClasses.CPaintPropertiesInterop *a, void *hBitmap)
     {
         nint mappedThis = (nint)hBitmap;
-        cop((ej *)((nint)a + 4)).SetThumbnail(mappedThis);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetThumbnail(mappedThis);
     }
 
     internal unsafe static void bwl(GeneratedClasses.CPaintPropertiesInterop *a, GeneratedEnums.SelectionShape.SelectionShape shape)
     {
-        cop((ej *)((nint)a + 4)).SetSelectionToolShape(shape);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetSelectionToolShape(shape);
     }
 
     internal unsafe static void bwm(GeneratedClasses.CPaintPropertiesInterop *a, int opacity)
     {
-        cop((ej *)((nint)a + 4)).SetOpacity(opacity);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetOpacity(opacity);
     }
 
     internal unsafe static void bwn(GeneratedClasses.CPaintPropertiesInterop *a, int strokeWidth)
     {
-        cop((ej *)((nint)a + 4)).SetStrokeWidth(strokeWidth);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetStrokeWidth(strokeWidth);
     }
 
     /// <summary>
@@ -488,12 +488,12 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void bwo(GeneratedClasses.CPaintPropertiesInterop *h, int a, int r, int g, int b)
     {
-        cop((ej *)((nint)h + 4)).SetForegroundArgb(a, r, g, b);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)h + 4)).SetForegroundArgb(a, r, g, b);
     }
 
     internal unsafe static void bwp(GeneratedClasses.CPaintPropertiesInterop *a, int r, int g, int b)
     {
-        cop((ej *)((nint)a + 4)).SetForegroundRgb(r, g, b);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetForegroundRgb(r, g, b);
     }
 
     /// <summary>
@@ -501,12 +501,12 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void bwq(GeneratedClasses.CPaintPropertiesInterop *h, int a, int r, int g, int b)
     {
-        cop((ej *)((nint)h + 4)).SetBackgroundArgb(a, r, g, b);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)h + 4)).SetBackgroundArgb(a, r, g, b);
     }
 
     internal unsafe static void bwr(GeneratedClasses.CPaintPropertiesInterop *a, int r, int g, int b)
     {
-        cop((ej *)((nint)a + 4)).SetBackgroundRgb(r, g, b);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetBackgroundRgb(r, g, b);
     }
 
     /// <summary>
@@ -514,108 +514,108 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void bws(GeneratedClasses.CPaintPropertiesInterop *h, int a, int r, int g, int b)
     {
-        cop((ej *)((nint)h + 4)).SetShadowArgb(a, r, g, b);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)h + 4)).SetShadowArgb(a, r, g, b);
     }
 
     internal unsafe static void bwt(GeneratedClasses.CPaintPropertiesInterop *a, int r, int g, int b)
     {
-        cop((ej *)((nint)a + 4)).SetShadowRgb(r, g, b);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetShadowRgb(r, g, b);
     }
 
     internal unsafe static void bwu(GeneratedClasses.CPaintPropertiesInterop *a, ATL.ck *fontFamily)
     {
-        var tempString = bsy(fontFamily);
-        cop((ej *)((nint)a + 4)).SetFontFamily(tempString);
+        var tempString = ToManagedString(fontFamily);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetFontFamily(tempString);
     }
 
     internal unsafe static void bwv(GeneratedClasses.CPaintPropertiesInterop *a, int fontSize)
     {
-        cop((ej *)((nint)a + 4)).SetFontSize(fontSize);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetFontSize(fontSize);
     }
 
     internal unsafe static void bww(GeneratedClasses.CPaintPropertiesInterop *a, int padding)
     {
-        cop((ej *)((nint)a + 4)).SetToolPadding(padding);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetToolPadding(padding);
     }
 
     internal unsafe static void bwx(GeneratedClasses.CPaintPropertiesInterop *a, int maxPadding)
     {
-        cop((ej *)((nint)a + 4)).SetToolMaxPadding(maxPadding);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetToolMaxPadding(maxPadding);
     }
 
     internal unsafe static void bwy(GeneratedClasses.CPaintPropertiesInterop *a, GeneratedEnums.LineDash.LineDash dash)
     {
-        cop((ej *)((nint)a + 4)).SetLineDash(dash);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetLineDash(dash);
     }
 
     internal unsafe static void bwz(GeneratedClasses.CPaintPropertiesInterop *a, GeneratedEnums.LineDash.LineDash dash)
     {
-        cop((ej *)((nint)a + 4)).SetArrowDash(dash);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetArrowDash(dash);
     }
 
     internal unsafe static void bxa(GeneratedClasses.CPaintPropertiesInterop *a, [MarshalAs(UnmanagedType.U1)] bool shadow)
     {
-        cop((ej *)((nint)a + 4)).SetToolDropShadow(shadow);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetToolDropShadow(shadow);
     }
 
     internal unsafe static void bxb(GeneratedClasses.CPaintPropertiesInterop *a, GeneratedEnums.LineType.LineType lineType)
     {
-        cop((ej *)((nint)a + 4)).SetLineType(lineType);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetLineType(lineType);
     }
 
     internal unsafe static void bxc(GeneratedClasses.CPaintPropertiesInterop *a, GeneratedEnums.LineType.LineType lineType)
     {
-        cop((ej *)((nint)a + 4)).SetArrowType(lineType);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetArrowType(lineType);
     }
 
     internal unsafe static void bxd(GeneratedClasses.CPaintPropertiesInterop *a, GeneratedEnums.LineCap.LineCap lineCap)
     {
-        cop((ej *)((nint)a + 4)).SetLineStartCap(lineCap);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetLineStartCap(lineCap);
     }
 
     internal unsafe static void bxe(GeneratedClasses.CPaintPropertiesInterop *a, GeneratedEnums.LineCap.LineCap lineCap)
     {
-        cop((ej *)((nint)a + 4)).SetLineEndCap(lineCap);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetLineEndCap(lineCap);
     }
 
     internal unsafe static void bxf(GeneratedClasses.CPaintPropertiesInterop *a, GeneratedEnums.ArrowStyle.ArrowStyle arrowStyle)
     {
-        cop((ej *)((nint)a + 4)).SetArrowStyleStart(arrowStyle);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetArrowStyleStart(arrowStyle);
     }
 
     internal unsafe static void bxg(GeneratedClasses.CPaintPropertiesInterop *a, GeneratedEnums.ArrowStyle.ArrowStyle arrowStyle)
     {
-        cop((ej *)((nint)a + 4)).SetArrowStyleEnd(arrowStyle);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetArrowStyleEnd(arrowStyle);
     }
 
     internal unsafe static void bxh(GeneratedClasses.CPaintPropertiesInterop *a, GeneratedEnums.LineCap.LineCap arrowCap)
     {
-        cop((ej *)((nint)a + 4)).SetArrowStartCap(arrowCap);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetArrowStartCap(arrowCap);
     }
 
     internal unsafe static void bxi(GeneratedClasses.CPaintPropertiesInterop *a, GeneratedEnums.LineCap.LineCap arrowCap)
     {
-        cop((ej *)((nint)a + 4)).SetArrowEndCap(arrowCap);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetArrowEndCap(arrowCap);
     }
 
     internal unsafe static void bxj(GeneratedClasses.CPaintPropertiesInterop *a, GeneratedEnums.ShapeShape.ShapeShape shape)
     {
-        cop((ej *)((nint)a + 4)).SetShapeShape(shape);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetShapeShape(shape);
     }
 
     internal unsafe static void bxk(GeneratedClasses.CPaintPropertiesInterop *a, GeneratedEnums.CalloutShape.CalloutShape shape)
     {
-        cop((ej *)((nint)a + 4)).SetCalloutShape(shape);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetCalloutShape(shape);
     }
 
     internal unsafe static void bxl(GeneratedClasses.CPaintPropertiesInterop *a, GeneratedEnums.StepStyle.StepStyle style)
     {
-        cop((ej *)((nint)a + 4)).SetStepStyle(style);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetStepStyle(style);
     }
 
     internal unsafe static void bxm(GeneratedClasses.CPaintPropertiesInterop *a, GeneratedEnums.StepSequenceType.StepSequenceType sequenceType)
     {
-        cop((ej *)((nint)a + 4)).SetStepSequenceType(sequenceType);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetStepSequenceType(sequenceType);
     }
 
     /// <summary>
@@ -624,68 +624,68 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void bxn(GeneratedClasses.CPaintPropertiesInterop *a, ATL.ck *value)
     {
-        var convertedValue = bsy(value);
-        cop((ej *)((nint)a + 4)).SetStepValue(convertedValue);
+        var convertedValue = ToManagedString(value);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetStepValue(convertedValue);
     }
 
     internal unsafe static void bxo(GeneratedClasses.CPaintPropertiesInterop *a, int w, int h)
     {
-        cop((ej *)((nint)a + 4)).SetStepSize(w, h);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetStepSize(w, h);
     }
 
     internal unsafe static void bxp(GeneratedClasses.CPaintPropertiesInterop *a, [MarshalAs(UnmanagedType.U1)] bool bold)
     {
-        cop((ej *)((nint)a + 4)).SetSelectionBold(bold);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetSelectionBold(bold);
     }
 
     internal unsafe static void bxq(GeneratedClasses.CPaintPropertiesInterop *a, [MarshalAs(UnmanagedType.U1)] bool italic)
     {
-        cop((ej *)((nint)a + 4)).SetSelectionItalic(italic);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetSelectionItalic(italic);
     }
 
     internal unsafe static void bxr(GeneratedClasses.CPaintPropertiesInterop *a, [MarshalAs(UnmanagedType.U1)] bool underline)
     {
-        cop((ej *)((nint)a + 4)).SetSelectionUnderline(underline);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetSelectionUnderline(underline);
     }
 
     internal unsafe static void bxs(GeneratedClasses.CPaintPropertiesInterop *a, int r, int g, int b)
     {
-        cop((ej *)((nint)a + 4)).SetSelectionRgb(r, g, b);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetSelectionRgb(r, g, b);
     }
 
     internal unsafe static void bxt(GeneratedClasses.CPaintPropertiesInterop *a, int r, int g, int b)
     {
-        cop((ej *)((nint)a + 4)).SetTextOutlineRgb(r, g, b);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetTextOutlineRgb(r, g, b);
     }
 
     internal unsafe static void bxu(GeneratedClasses.CPaintPropertiesInterop *a, int width)
     {
-        cop((ej *)((nint)a + 4)).SetTextOutlineWidth(width);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetTextOutlineWidth(width);
     }
 
     internal unsafe static void bxv(GeneratedClasses.CPaintPropertiesInterop *a, GeneratedEnums.PenShape.PenShape shape)
     {
-        cop((ej *)((nint)a + 4)).SetPenShape(shape);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetPenShape(shape);
     }
 
     internal unsafe static void bxw(GeneratedClasses.CPaintPropertiesInterop *a, GeneratedEnums.BlurType.BlurType type)
     {
-        cop((ej *)((nint)a + 4)).SetBlurType(type);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetBlurType(type);
     }
 
     internal unsafe static void bxx(GeneratedClasses.CPaintPropertiesInterop *a, int intensity)
     {
-        cop((ej *)((nint)a + 4)).SetBlurIntensity(intensity);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetBlurIntensity(intensity);
     }
 
     internal unsafe static void bxy(GeneratedClasses.CPaintPropertiesInterop *a, GeneratedEnums.ToolTextHAlign.ToolTextHAlign align)
     {
-        cop((ej *)((nint)a + 4)).SetToolTextHAlign(align);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetToolTextHAlign(align);
     }
 
     internal unsafe static void bxz(GeneratedClasses.CPaintPropertiesInterop *a, GeneratedEnums.ToolTextVAlign.ToolTextVAlign align)
     {
-        cop((ej *)((nint)a + 4)).SetToolTextVAlign(align);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetToolTextVAlign(align);
     }
 
     /// <summary>
@@ -694,63 +694,63 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void bya(GeneratedClasses.CPaintPropertiesInterop *a, double x, double y)
     {
-        cop((ej *)((nint)a + 4)).SetShadowDirection(x, y);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetShadowDirection(x, y);
     }
 
     internal unsafe static void byb(GeneratedClasses.CPaintPropertiesInterop *a, int tolerance)
     {
-        cop((ej *)((nint)a + 4)).SetTolerance(tolerance);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetTolerance(tolerance);
     }
 
     internal unsafe static void byc(GeneratedClasses.CPaintPropertiesInterop *a, [MarshalAs(UnmanagedType.U1)] bool antialiasing)
     {
-        cop((ej *)((nint)a + 4)).SetAntialiasing(antialiasing);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetAntialiasing(antialiasing);
     }
 
     internal unsafe static void byd(GeneratedClasses.CPaintPropertiesInterop *a, ATL.ck *stampFile)
     {
-        var tempString = bsy(stampFile);
-        cop((ej *)((nint)a + 4)).SetStampFile(tempString);
+        var tempString = ToManagedString(stampFile);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetStampFile(tempString);
     }
 
     internal unsafe static void bye(GeneratedClasses.CPaintPropertiesInterop *a, int newW)
     {
-        cop((ej *)((nint)a + 4)).SetArrowStartWidth(newW);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetArrowStartWidth(newW);
     }
 
     internal unsafe static void byf(GeneratedClasses.CPaintPropertiesInterop *a, int newW)
     {
-        cop((ej *)((nint)a + 4)).SetArrowEndWidth(newW);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetArrowEndWidth(newW);
     }
 
     internal unsafe static void byg(GeneratedClasses.CPaintPropertiesInterop *a, [MarshalAs(UnmanagedType.U1)] bool gradient)
     {
-        cop((ej *)((nint)a + 4)).SetCalloutGradient(gradient);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetCalloutGradient(gradient);
     }
 
     internal unsafe static void byh(GeneratedClasses.CPaintPropertiesInterop *a, [MarshalAs(UnmanagedType.U1)] bool vector)
     {
-        cop((ej *)((nint)a + 4)).SetCreateAsVector(vector);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetCreateAsVector(vector);
     }
 
     internal unsafe static void byi(GeneratedClasses.CPaintPropertiesInterop *a, int opacity)
     {
-        cop((ej *)((nint)a + 4)).SetShadowOpacity(opacity);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetShadowOpacity(opacity);
     }
 
     internal unsafe static void byj(GeneratedClasses.CPaintPropertiesInterop *a, int blur)
     {
-        cop((ej *)((nint)a + 4)).SetShadowBlur(blur);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetShadowBlur(blur);
     }
 
     internal unsafe static void byk(GeneratedClasses.CPaintPropertiesInterop *a, GeneratedEnums.CutOutType.CutOutType cutoutStyle)
     {
-        cop((ej *)((nint)a + 4)).SetCutOutStyle(cutoutStyle);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetCutOutStyle(cutoutStyle);
     }
 
     internal unsafe static void byl(GeneratedClasses.CPaintPropertiesInterop *a, int scale)
     {
-        cop((ej *)((nint)a + 4)).SetMagnifyScale(scale);
+        GetPaintPropertiesInterop((PaintPropertiesInteropRoot *)((nint)a + 4)).SetMagnifyScale(scale);
     }
 
     /// <summary>
@@ -759,6 +759,6 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void byp(GeneratedClasses.CGlobalPaintProperties *a, GeneratedClasses.IPaintPropertiesController *controller)
     {
-        cok((ei *)((nint)a + 4)).InitializeGlobalProps(new ManagedPaintPropertiesControllerParameterWrapper(controller));
+        GetGlobalPaintProperties((GlobalPaintPropertiesRoot *)((nint)a + 4)).InitializeGlobalProps(new ManagedPaintPropertiesControllerParameterWrapper(controller));
     }
 }

@@ -12,7 +12,7 @@ internal partial class Module1
     /// type, so each listed view model goes through its own overload and the first matching case
     /// wins. Only types not listed get a plain 8-byte base block.
     /// </summary>
-    internal static unsafe GeneratedClasses.CEffectSettings* csk(SnagitCommonDotNet.EffectVms.EffectSettings source)
+    internal static unsafe GeneratedClasses.CEffectSettings* ToNative(SnagitCommonDotNet.EffectVms.EffectSettings source)
     {
         // A null view model maps to a null native pointer. Nested settings therefore store 0 in
         // their pointer slot.
@@ -25,35 +25,35 @@ internal partial class Module1
         switch (source)
         {
             case SnagitCommonDotNet.EffectVms.EffectSettingsImageResolution typeValue:
-                return (GeneratedClasses.CEffectSettings*)csk(typeValue);
+                return (GeneratedClasses.CEffectSettings*)ToNative(typeValue);
             case SnagitCommonDotNet.EffectVms.EffectSettingsPageCurl typeValue:
-                return (GeneratedClasses.CEffectSettings*)csk(typeValue);
+                return (GeneratedClasses.CEffectSettings*)ToNative(typeValue);
             case SnagitCommonDotNet.EffectVms.EffectSettingsPerspectiveShear typeValue:
-                return (GeneratedClasses.CEffectSettings*)csk(typeValue);
+                return (GeneratedClasses.CEffectSettings*)ToNative(typeValue);
             case SnagitCommonDotNet.EffectVms.EffectSettingsSpotlightMagnify typeValue:
-                return (GeneratedClasses.CEffectSettings*)csk(typeValue);
+                return (GeneratedClasses.CEffectSettings*)ToNative(typeValue);
             case SnagitCommonDotNet.EffectVms.EffectSettingsBorder typeValue:
-                return (GeneratedClasses.CEffectSettings*)csk(typeValue);
+                return (GeneratedClasses.CEffectSettings*)ToNative(typeValue);
             case SnagitCommonDotNet.EffectVms.EffectSettingsCaption typeValue:
-                return (GeneratedClasses.CEffectSettings*)csk(typeValue);
+                return (GeneratedClasses.CEffectSettings*)ToNative(typeValue);
             case SnagitCommonDotNet.EffectVms.EffectSettingsColorAdjustment typeValue:
-                return (GeneratedClasses.CEffectSettings*)csk(typeValue);
+                return (GeneratedClasses.CEffectSettings*)ToNative(typeValue);
             case SnagitCommonDotNet.EffectVms.EffectSettingsColorReplacement typeValue:
-                return (GeneratedClasses.CEffectSettings*)csk(typeValue);
+                return (GeneratedClasses.CEffectSettings*)ToNative(typeValue);
             case SnagitCommonDotNet.EffectVms.EffectSettingsEdge typeValue:
-                return (GeneratedClasses.CEffectSettings*)csk(typeValue);
+                return (GeneratedClasses.CEffectSettings*)ToNative(typeValue);
             case SnagitCommonDotNet.EffectVms.EffectSettingsFilter typeValue:
-                return (GeneratedClasses.CEffectSettings*)csk(typeValue);
+                return (GeneratedClasses.CEffectSettings*)ToNative(typeValue);
             case SnagitCommonDotNet.EffectVms.EffectSettingsRotation typeValue:
-                return (GeneratedClasses.CEffectSettings*)csk(typeValue);
+                return (GeneratedClasses.CEffectSettings*)ToNative(typeValue);
             case SnagitCommonDotNet.EffectVms.EffectSettingsScale typeValue:
-                return (GeneratedClasses.CEffectSettings*)csk(typeValue);
+                return (GeneratedClasses.CEffectSettings*)ToNative(typeValue);
             case SnagitCommonDotNet.EffectVms.EffectSettingsShadow typeValue:
-                return (GeneratedClasses.CEffectSettings*)csk(typeValue);
+                return (GeneratedClasses.CEffectSettings*)ToNative(typeValue);
             case SnagitCommonDotNet.EffectVms.EffectSettingsTrim typeValue:
-                return (GeneratedClasses.CEffectSettings*)csk(typeValue);
+                return (GeneratedClasses.CEffectSettings*)ToNative(typeValue);
             case SnagitCommonDotNet.EffectVms.EffectSettingsWatermark typeValue:
-                return (GeneratedClasses.CEffectSettings*)csk(typeValue);
+                return (GeneratedClasses.CEffectSettings*)ToNative(typeValue);
             default:
                 // The base block is 8 bytes. Only offset 4 (the effect type) is written here;
                 // offset 0 keeps whatever the initializer puts there.
@@ -80,7 +80,7 @@ internal partial class Module1
     /// Image resolution needs 12 bytes: the shared 8-byte header, then the resolution int at offset
     /// 8.
     /// </summary>
-    internal static unsafe GeneratedClasses.CEffectSettingsImageResolution* csk(SnagitCommonDotNet.EffectVms.EffectSettingsImageResolution source)
+    internal static unsafe GeneratedClasses.CEffectSettingsImageResolution* ToNative(SnagitCommonDotNet.EffectVms.EffectSettingsImageResolution source)
     {
         if (null == source)
         {
@@ -107,7 +107,7 @@ internal partial class Module1
     /// <summary>
     /// Reads only the resolution. The effect type at offset 4 is not copied back.
     /// </summary>
-    internal static unsafe SnagitCommonDotNet.EffectVms.EffectSettingsImageResolution csl(GeneratedClasses.CEffectSettingsImageResolution* source)
+    internal static unsafe SnagitCommonDotNet.EffectVms.EffectSettingsImageResolution FromNative(GeneratedClasses.CEffectSettingsImageResolution* source)
     {
         if (null == source)
         {
@@ -124,7 +124,7 @@ internal partial class Module1
     /// Page curl needs 16 bytes: the header, the size int at 8, and the direction enum as an int at
     /// 12.
     /// </summary>
-    internal static unsafe GeneratedClasses.CEffectSettingsPageCurl* csk(SnagitCommonDotNet.EffectVms.EffectSettingsPageCurl source)
+    internal static unsafe GeneratedClasses.CEffectSettingsPageCurl* ToNative(SnagitCommonDotNet.EffectVms.EffectSettingsPageCurl source)
     {
         if (null == source)
         {
@@ -149,7 +149,7 @@ internal partial class Module1
         return pDest;
     }
 
-    internal static unsafe SnagitCommonDotNet.EffectVms.EffectSettingsPageCurl csl(GeneratedClasses.CEffectSettingsPageCurl* source)
+    internal static unsafe SnagitCommonDotNet.EffectVms.EffectSettingsPageCurl FromNative(GeneratedClasses.CEffectSettingsPageCurl* source)
     {
         if (null == source)
         {
@@ -169,7 +169,7 @@ internal partial class Module1
     /// Perspective layout, 56 bytes: the type int at 8; four doubles at 16, 24, 32 and 40, aligned
     /// to 8; then two 4-byte pointer slots at 48 and 52. That gives 48 + 4 + 4 = 56.
     /// </summary>
-    internal static unsafe GeneratedClasses.CEffectSettingsPerspectiveShear* csk(SnagitCommonDotNet.EffectVms.EffectSettingsPerspectiveShear source)
+    internal static unsafe GeneratedClasses.CEffectSettingsPerspectiveShear* ToNative(SnagitCommonDotNet.EffectVms.EffectSettingsPerspectiveShear source)
     {
         if (null == source)
         {
@@ -193,8 +193,8 @@ internal partial class Module1
         *(double*)((nint)pDest + 24) = source.Vertical;
         *(double*)((nint)pDest + 32) = source.PerspectiveMinimum;
         *(double*)((nint)pDest + 40) = source.PerspectiveMaximum;
-        *(int*)((nint)pDest + 48) = (int)csk(source.Border);
-        *(int*)((nint)pDest + 52) = (int)csk(source.Shadow);
+        *(int*)((nint)pDest + 48) = (int)ToNative(source.Border);
+        *(int*)((nint)pDest + 52) = (int)ToNative(source.Shadow);
         *(int*)((nint)pDest + 4) = (int)(source.EffectType);
         return pDest;
     }
@@ -203,7 +203,7 @@ internal partial class Module1
     /// Horizontal and vertical values are read back, together with nested border and shadow objects
     /// rebuilt from their own native blocks.
     /// </summary>
-    internal static unsafe SnagitCommonDotNet.EffectVms.EffectSettingsPerspectiveShear csl(GeneratedClasses.CEffectSettingsPerspectiveShear* source)
+    internal static unsafe SnagitCommonDotNet.EffectVms.EffectSettingsPerspectiveShear FromNative(GeneratedClasses.CEffectSettingsPerspectiveShear* source)
     {
         if (null == source)
         {
@@ -217,8 +217,8 @@ internal partial class Module1
         pDest.Vertical = *(double*)((nint)source + 24);
         // The 4-byte slot is widened back to a pointer. A 0 slot gives a null border, through the
         // null check in the reverse conversion.
-        pDest.Border = csl((GeneratedClasses.CEffectSettingsBorder*)(*(int*)((nint)source + 48)));
-        pDest.Shadow = csl((GeneratedClasses.CEffectSettingsShadow*)(*(int*)((nint)source + 52)));
+        pDest.Border = FromNative((GeneratedClasses.CEffectSettingsBorder*)(*(int*)((nint)source + 48)));
+        pDest.Shadow = FromNative((GeneratedClasses.CEffectSettingsShadow*)(*(int*)((nint)source + 52)));
         return pDest;
     }
 
@@ -226,7 +226,7 @@ internal partial class Module1
     /// Spotlight layout, 56 bytes: three doubles at 8, 16 and 24; two flag bytes at 32 and 33;
     /// padding up to 40 so the next double is 8-aligned; then doubles at 40 and 48, ending at 56.
     /// </summary>
-    internal static unsafe GeneratedClasses.CEffectSettingsSpotlightMagnify* csk(SnagitCommonDotNet.EffectVms.EffectSettingsSpotlightMagnify source)
+    internal static unsafe GeneratedClasses.CEffectSettingsSpotlightMagnify* ToNative(SnagitCommonDotNet.EffectVms.EffectSettingsSpotlightMagnify source)
     {
         if (null == source)
         {
@@ -256,7 +256,7 @@ internal partial class Module1
         return pDest;
     }
 
-    internal static unsafe SnagitCommonDotNet.EffectVms.EffectSettingsSpotlightMagnify csl(GeneratedClasses.CEffectSettingsSpotlightMagnify* source)
+    internal static unsafe SnagitCommonDotNet.EffectVms.EffectSettingsSpotlightMagnify FromNative(GeneratedClasses.CEffectSettingsSpotlightMagnify* source)
     {
         if (null == source)
         {
@@ -281,7 +281,7 @@ internal partial class Module1
     /// Colour blocks are 16 bytes with red, green and blue ints at 4, 8 and 12. Unlike the effect
     /// blocks, offset 4 here is a channel, not an effect type.
     /// </summary>
-    internal static unsafe GeneratedClasses.CInteropColor* csk(SnagitCommonDotNet.EffectVms.InteropColor source)
+    internal static unsafe GeneratedClasses.CInteropColor* ToNative(SnagitCommonDotNet.EffectVms.InteropColor source)
     {
         if (null == source)
         {
@@ -309,7 +309,7 @@ internal partial class Module1
     /// <summary>
     /// Each channel int is copied as is. No clamping to a byte range is done in either direction.
     /// </summary>
-    internal static unsafe SnagitCommonDotNet.EffectVms.InteropColor csl(GeneratedClasses.CInteropColor* source)
+    internal static unsafe SnagitCommonDotNet.EffectVms.InteropColor FromNative(GeneratedClasses.CInteropColor* source)
     {
         if (null == source)
         {
@@ -328,7 +328,7 @@ internal partial class Module1
     /// Border layout, 40 bytes: flag bytes at 8 and 9; padding to 12; three colour pointers at 12,
     /// 16 and 20; padding to 24; then the width doubles at 24 and 32.
     /// </summary>
-    internal static unsafe GeneratedClasses.CEffectSettingsBorder* csk(SnagitCommonDotNet.EffectVms.EffectSettingsBorder source)
+    internal static unsafe GeneratedClasses.CEffectSettingsBorder* ToNative(SnagitCommonDotNet.EffectVms.EffectSettingsBorder source)
     {
         if (null == source)
         {
@@ -349,16 +349,16 @@ internal partial class Module1
 
         *(byte*)((nint)pDest + 8) = (byte)((source.Is3DBorder ? (byte)1 : (byte)0));
         *(byte*)((nint)pDest + 9) = (byte)((source.IncreaseImageSize ? (byte)1 : (byte)0));
-        *(int*)((nint)pDest + 12) = (int)csk(source.MainColor);
-        *(int*)((nint)pDest + 16) = (int)csk(source.HighlightColor);
-        *(int*)((nint)pDest + 20) = (int)csk(source.ShadowColor);
+        *(int*)((nint)pDest + 12) = (int)ToNative(source.MainColor);
+        *(int*)((nint)pDest + 16) = (int)ToNative(source.HighlightColor);
+        *(int*)((nint)pDest + 20) = (int)ToNative(source.ShadowColor);
         *(double*)((nint)pDest + 24) = source.Width;
         *(double*)((nint)pDest + 32) = source.ShadowWidth;
         *(int*)((nint)pDest + 4) = (int)(source.EffectType);
         return pDest;
     }
 
-    internal static unsafe SnagitCommonDotNet.EffectVms.EffectSettingsBorder csl(GeneratedClasses.CEffectSettingsBorder* source)
+    internal static unsafe SnagitCommonDotNet.EffectVms.EffectSettingsBorder FromNative(GeneratedClasses.CEffectSettingsBorder* source)
     {
         if (null == source)
         {
@@ -369,9 +369,9 @@ internal partial class Module1
 
         pDest.Is3DBorder = *((byte*)((nint)source + 8)) != 0;
         pDest.IncreaseImageSize = *((byte*)((nint)source + 9)) != 0;
-        pDest.MainColor = csl((GeneratedClasses.CInteropColor*)(*(int*)((nint)source + 12)));
-        pDest.HighlightColor = csl((GeneratedClasses.CInteropColor*)(*(int*)((nint)source + 16)));
-        pDest.ShadowColor = csl((GeneratedClasses.CInteropColor*)(*(int*)((nint)source + 20)));
+        pDest.MainColor = FromNative((GeneratedClasses.CInteropColor*)(*(int*)((nint)source + 12)));
+        pDest.HighlightColor = FromNative((GeneratedClasses.CInteropColor*)(*(int*)((nint)source + 16)));
+        pDest.ShadowColor = FromNative((GeneratedClasses.CInteropColor*)(*(int*)((nint)source + 20)));
         pDest.Width = *(double*)((nint)source + 24);
         pDest.ShadowWidth = *(double*)((nint)source + 32);
         return pDest;
@@ -381,7 +381,7 @@ internal partial class Module1
     /// Caption settings are only read back here. Six flag bytes sit at 8 through 13, followed by
     /// four 4-byte string slots from 16 to 28.
     /// </summary>
-    internal static unsafe SnagitCommonDotNet.EffectVms.EffectSettingsCaption csl(GeneratedClasses.CEffectSettingsCaption* source)
+    internal static unsafe SnagitCommonDotNet.EffectVms.EffectSettingsCaption FromNative(GeneratedClasses.CEffectSettingsCaption* source)
     {
         if (null == source)
         {
@@ -398,15 +398,15 @@ internal partial class Module1
         pDest.PrintAtBottom = *((byte*)((nint)source + 13)) != 0;
         // The string helper receives the address of the slot, not the value stored in it, so the
         // conversion works on the native string object in place.
-        pDest.TimeFormat = bsy((ATL.ck*)((nint)source + 16));
-        pDest.DateFormat = bsy((ATL.ck*)((nint)source + 20));
-        pDest.CustomTimeFormat = bsy((ATL.ck*)((nint)source + 24));
-        pDest.CustomDateFormat = bsy((ATL.ck*)((nint)source + 28));
+        pDest.TimeFormat = ToManagedString((ATL.ck*)((nint)source + 16));
+        pDest.DateFormat = ToManagedString((ATL.ck*)((nint)source + 20));
+        pDest.CustomTimeFormat = ToManagedString((ATL.ck*)((nint)source + 24));
+        pDest.CustomDateFormat = ToManagedString((ATL.ck*)((nint)source + 28));
         pDest.DateTimeOrder = (SnagitCommonDotNet.EffectVms.TimeStampOrder)(*(int*)((nint)source + 32));
         // The image and time/date caption options are separate blocks referenced by pointer slots
         // at 36 and 40. A 0 slot gives null.
-        pDest.ImageCaption = csl((GeneratedClasses.CCaptionOptions*)(*(int*)((nint)source + 36)));
-        pDest.TimeDateCaption = csl((GeneratedClasses.CCaptionOptions*)(*(int*)((nint)source + 40)));
+        pDest.ImageCaption = FromNative((GeneratedClasses.CCaptionOptions*)(*(int*)((nint)source + 36)));
+        pDest.TimeDateCaption = FromNative((GeneratedClasses.CCaptionOptions*)(*(int*)((nint)source + 40)));
         return pDest;
     }
 
@@ -414,7 +414,7 @@ internal partial class Module1
     /// Caption options start their fields at offset 4 with no effect-type header. Two flag bytes
     /// sit side by side at 44 and 45, and the colour pointers follow from 48 to 60.
     /// </summary>
-    internal static unsafe SnagitCommonDotNet.EffectVms.CaptionOptions csl(GeneratedClasses.CCaptionOptions* source)
+    internal static unsafe SnagitCommonDotNet.EffectVms.CaptionOptions FromNative(GeneratedClasses.CCaptionOptions* source)
     {
         if (null == source)
         {
@@ -432,13 +432,13 @@ internal partial class Module1
         pDest.OutsideVerticalAlignment = *(int*)((nint)source + 28);
         pDest.OutsideColumnWidth = *(int*)((nint)source + 32);
         pDest.HasBorder = *((byte*)((nint)source + 36)) != 0;
-        pDest.BorderColor = csl((GeneratedClasses.CInteropColor*)(*(int*)((nint)source + 40)));
+        pDest.BorderColor = FromNative((GeneratedClasses.CInteropColor*)(*(int*)((nint)source + 40)));
         pDest.IsTransparent = *((byte*)((nint)source + 44)) != 0;
         pDest.WordWrap = *((byte*)((nint)source + 45)) != 0;
-        pDest.TextColor = csl((GeneratedClasses.CInteropColor*)(*(int*)((nint)source + 48)));
-        pDest.BackgroundColor = csl((GeneratedClasses.CInteropColor*)(*(int*)((nint)source + 52)));
-        pDest.ShadowColor = csl((GeneratedClasses.CInteropColor*)(*(int*)((nint)source + 56)));
-        pDest.OutlineColor = csl((GeneratedClasses.CInteropColor*)(*(int*)((nint)source + 60)));
+        pDest.TextColor = FromNative((GeneratedClasses.CInteropColor*)(*(int*)((nint)source + 48)));
+        pDest.BackgroundColor = FromNative((GeneratedClasses.CInteropColor*)(*(int*)((nint)source + 52)));
+        pDest.ShadowColor = FromNative((GeneratedClasses.CInteropColor*)(*(int*)((nint)source + 56)));
+        pDest.OutlineColor = FromNative((GeneratedClasses.CInteropColor*)(*(int*)((nint)source + 60)));
         pDest.FontHeight = *(int*)((nint)source + 64);
         pDest.FontWeight = *(int*)((nint)source + 68);
         // The font italic and underline values are carried as ints, not bytes like the other
@@ -449,8 +449,8 @@ internal partial class Module1
         pDest.FontCharSet = *(int*)((nint)source + 84);
         // The face name and caption text use the same in-place slot pattern as the time and date
         // formats.
-        pDest.FontFaceName = bsy((ATL.ck*)((nint)source + 88));
-        pDest.Caption = bsy((ATL.ck*)((nint)source + 92));
+        pDest.FontFaceName = ToManagedString((ATL.ck*)((nint)source + 88));
+        pDest.Caption = ToManagedString((ATL.ck*)((nint)source + 92));
         return pDest;
     }
 
@@ -458,7 +458,7 @@ internal partial class Module1
     /// Colour adjustment needs 48 bytes: the header plus five doubles at 8, 16, 24, 32 and 40,
     /// which ends at 40 + 8 = 48.
     /// </summary>
-    internal static unsafe GeneratedClasses.CEffectSettingsColorAdjustment* csk(SnagitCommonDotNet.EffectVms.EffectSettingsColorAdjustment source)
+    internal static unsafe GeneratedClasses.CEffectSettingsColorAdjustment* ToNative(SnagitCommonDotNet.EffectVms.EffectSettingsColorAdjustment source)
     {
         if (null == source)
         {
@@ -486,7 +486,7 @@ internal partial class Module1
         return pDest;
     }
 
-    internal static unsafe SnagitCommonDotNet.EffectVms.EffectSettingsColorAdjustment csl(GeneratedClasses.CEffectSettingsColorAdjustment* source)
+    internal static unsafe SnagitCommonDotNet.EffectVms.EffectSettingsColorAdjustment FromNative(GeneratedClasses.CEffectSettingsColorAdjustment* source)
     {
         if (null == source)
         {
@@ -507,7 +507,7 @@ internal partial class Module1
     /// Colour replacement needs 28 bytes. Its list of replacements sits at offset 8 inside the
     /// block.
     /// </summary>
-    internal static unsafe GeneratedClasses.CEffectSettingsColorReplacement* csk(SnagitCommonDotNet.EffectVms.EffectSettingsColorReplacement source)
+    internal static unsafe GeneratedClasses.CEffectSettingsColorReplacement* ToNative(SnagitCommonDotNet.EffectVms.EffectSettingsColorReplacement source)
     {
         if (null == source)
         {
@@ -533,7 +533,7 @@ internal partial class Module1
             for (int i = 0; i < source.ColorReplacements.Count; ++i)
             {
                 // Each replacement gets its own native block, and the list stores its address.
-                cst((ew*)((nint)(pDest) + 8), csk(source.ColorReplacements[i]));
+                cst((ew*)((nint)(pDest) + 8), ToNative(source.ColorReplacements[i]));
             }
         }
 
@@ -546,7 +546,7 @@ internal partial class Module1
     /// element i at address + i * 4. For example, with 3 items the pointers are read at +0, +4 and
     /// +8.
     /// </summary>
-    internal static unsafe SnagitCommonDotNet.EffectVms.EffectSettingsColorReplacement csl(GeneratedClasses.CEffectSettingsColorReplacement* source)
+    internal static unsafe SnagitCommonDotNet.EffectVms.EffectSettingsColorReplacement FromNative(GeneratedClasses.CEffectSettingsColorReplacement* source)
     {
         if (null == source)
         {
@@ -567,7 +567,7 @@ internal partial class Module1
         {
             for (int i = 0; i < (*(int*)((nint)source + 16)); ++i)
             {
-                pDest.ColorReplacements.Add(csl((GeneratedClasses.CEffectColorReplacement*)(*(int*)(*(int*)((nint)source + 12) + i * 4))));
+                pDest.ColorReplacements.Add(FromNative((GeneratedClasses.CEffectColorReplacement*)(*(int*)(*(int*)((nint)source + 12) + i * 4))));
             }
         }
 
@@ -578,7 +578,7 @@ internal partial class Module1
     /// Replacement layout, 32 bytes: old and new colour pointers at 8 and 12, the mode int at 16,
     /// padding, then the accuracy double at 24.
     /// </summary>
-    internal static unsafe GeneratedClasses.CEffectColorReplacement* csk(SnagitCommonDotNet.EffectVms.EffectColorReplacement source)
+    internal static unsafe GeneratedClasses.CEffectColorReplacement* ToNative(SnagitCommonDotNet.EffectVms.EffectColorReplacement source)
     {
         if (null == source)
         {
@@ -597,14 +597,14 @@ internal partial class Module1
             throw;
         }
 
-        *(int*)((nint)pDest + 8) = (int)csk(source.OldColor);
-        *(int*)((nint)pDest + 12) = (int)csk(source.NewColor);
+        *(int*)((nint)pDest + 8) = (int)ToNative(source.OldColor);
+        *(int*)((nint)pDest + 12) = (int)ToNative(source.NewColor);
         *(int*)((nint)pDest + 16) = (int)(source.ColorReplacementMode);
         *(double*)((nint)pDest + 24) = source.ColorAccuracy;
         return pDest;
     }
 
-    internal static unsafe SnagitCommonDotNet.EffectVms.EffectColorReplacement csl(GeneratedClasses.CEffectColorReplacement* source)
+    internal static unsafe SnagitCommonDotNet.EffectVms.EffectColorReplacement FromNative(GeneratedClasses.CEffectColorReplacement* source)
     {
         if (null == source)
         {
@@ -613,8 +613,8 @@ internal partial class Module1
 
         SnagitCommonDotNet.EffectVms.EffectColorReplacement pDest = new SnagitCommonDotNet.EffectVms.EffectColorReplacement();
 
-        pDest.OldColor = csl((GeneratedClasses.CInteropColor*)(*(int*)((nint)source + 8)));
-        pDest.NewColor = csl((GeneratedClasses.CInteropColor*)(*(int*)((nint)source + 12)));
+        pDest.OldColor = FromNative((GeneratedClasses.CInteropColor*)(*(int*)((nint)source + 8)));
+        pDest.NewColor = FromNative((GeneratedClasses.CInteropColor*)(*(int*)((nint)source + 12)));
         pDest.ColorReplacementMode = (SnagitCommonDotNet.EffectVms.ColorReplacementMode)(*(int*)((nint)source + 16));
         pDest.ColorAccuracy = *(double*)((nint)source + 24);
         return pDest;
@@ -625,7 +625,7 @@ internal partial class Module1
     /// direction list at 52, then the bevel int at 72 and the border and shadow pointers at 76 and
     /// 80.
     /// </summary>
-    internal static unsafe GeneratedClasses.CEffectSettingsEdge* csk(SnagitCommonDotNet.EffectVms.EffectSettingsEdge source)
+    internal static unsafe GeneratedClasses.CEffectSettingsEdge* ToNative(SnagitCommonDotNet.EffectVms.EffectSettingsEdge source)
     {
         if (null == source)
         {
@@ -666,8 +666,8 @@ internal partial class Module1
         }
 
         *(int*)((nint)pDest + 72) = (int)(source.BevelDirection);
-        *(int*)((nint)pDest + 76) = (int)csk(source.Border);
-        *(int*)((nint)pDest + 80) = (int)csk(source.Shadow);
+        *(int*)((nint)pDest + 76) = (int)ToNative(source.Border);
+        *(int*)((nint)pDest + 80) = (int)ToNative(source.Shadow);
         *(int*)((nint)pDest + 4) = (int)(source.EffectType);
         return pDest;
     }
@@ -676,7 +676,7 @@ internal partial class Module1
     /// Reading back uses the same count-and-array scheme as the write: edge types have their array
     /// at 12 and count at 16, directions have their array at 56 and count at 60.
     /// </summary>
-    internal static unsafe SnagitCommonDotNet.EffectVms.EffectSettingsEdge csl(GeneratedClasses.CEffectSettingsEdge* source)
+    internal static unsafe SnagitCommonDotNet.EffectVms.EffectSettingsEdge FromNative(GeneratedClasses.CEffectSettingsEdge* source)
     {
         if (null == source)
         {
@@ -713,8 +713,8 @@ internal partial class Module1
         }
 
         pDest.BevelDirection = (WPFCommonControls.Direction)(*(int*)((nint)source + 72));
-        pDest.Border = csl((GeneratedClasses.CEffectSettingsBorder*)(*(int*)((nint)source + 76)));
-        pDest.Shadow = csl((GeneratedClasses.CEffectSettingsShadow*)(*(int*)((nint)source + 80)));
+        pDest.Border = FromNative((GeneratedClasses.CEffectSettingsBorder*)(*(int*)((nint)source + 76)));
+        pDest.Shadow = FromNative((GeneratedClasses.CEffectSettingsShadow*)(*(int*)((nint)source + 80)));
         return pDest;
     }
 
@@ -722,7 +722,7 @@ internal partial class Module1
     /// Filter layout, 28 bytes: the filter type, intensity, maximum and minimum as ints at 8
     /// through 20, then the advanced-filters flag byte at 24.
     /// </summary>
-    internal static unsafe GeneratedClasses.CEffectSettingsFilter* csk(SnagitCommonDotNet.EffectVms.EffectSettingsFilter source)
+    internal static unsafe GeneratedClasses.CEffectSettingsFilter* ToNative(SnagitCommonDotNet.EffectVms.EffectSettingsFilter source)
     {
         if (null == source)
         {
@@ -753,7 +753,7 @@ internal partial class Module1
     /// <summary>
     /// Reads back the filter type, the intensity and the advanced flag.
     /// </summary>
-    internal static unsafe SnagitCommonDotNet.EffectVms.EffectSettingsFilter csl(GeneratedClasses.CEffectSettingsFilter* source)
+    internal static unsafe SnagitCommonDotNet.EffectVms.EffectSettingsFilter FromNative(GeneratedClasses.CEffectSettingsFilter* source)
     {
         if (null == source)
         {
@@ -771,7 +771,7 @@ internal partial class Module1
     /// <summary>
     /// Rotation needs 16 bytes: the angle int at 8 and the resize flag byte at 12, padded up to 16.
     /// </summary>
-    internal static unsafe GeneratedClasses.CEffectSettingsRotation* csk(SnagitCommonDotNet.EffectVms.EffectSettingsRotation source)
+    internal static unsafe GeneratedClasses.CEffectSettingsRotation* ToNative(SnagitCommonDotNet.EffectVms.EffectSettingsRotation source)
     {
         if (null == source)
         {
@@ -799,7 +799,7 @@ internal partial class Module1
     /// <summary>
     /// The angle comes back as the stored int, with no normalisation to a range of degrees.
     /// </summary>
-    internal static unsafe SnagitCommonDotNet.EffectVms.EffectSettingsRotation csl(GeneratedClasses.CEffectSettingsRotation* source)
+    internal static unsafe SnagitCommonDotNet.EffectVms.EffectSettingsRotation FromNative(GeneratedClasses.CEffectSettingsRotation* source)
     {
         if (null == source)
         {

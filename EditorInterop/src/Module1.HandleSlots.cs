@@ -7,10 +7,10 @@ internal partial class Module1
 
 
     /// <summary>
-    /// Hands root and the top panel to cql, then returns the same root so the call can be used as a
+    /// Hands root and the top panel to ReplaceTopPanelInterop, then returns the same root so the call can be used as a
     /// value or chained. cmq further down does exactly the same.
     /// </summary>
-    internal static unsafe msclr.cx* cix(msclr.cx* root, EditorDotNet.TopPanel.ITopPanelInterop _right) { cql(root, _right); return root; }
+    internal static unsafe msclr.TopPanelInteropAutoRoot* cix(msclr.TopPanelInteropAutoRoot* root, EditorDotNet.TopPanel.ITopPanelInterop _right) { ReplaceTopPanelInterop(root, _right); return root; }
 
     /// <summary>
     /// Stores a new GCHandle for _ptr in the first four bytes of root. The handle is the default
@@ -19,7 +19,7 @@ internal partial class Module1
     /// overwritten without being freed. A slot that already holds a live handle therefore needs the
     /// matching free (cmn for this type) first.
     /// </summary>
-    internal static unsafe msclr.cx* ciy(msclr.cx* root, EditorDotNet.TopPanel.ITopPanelInterop _ptr)
+    internal static unsafe msclr.TopPanelInteropAutoRoot* ciy(msclr.TopPanelInteropAutoRoot* root, EditorDotNet.TopPanel.ITopPanelInterop _ptr)
     {
 
         // The handle value is narrowed to a 32-bit int, which holds the whole value here because
@@ -27,60 +27,60 @@ internal partial class Module1
         // valid handle whose Target is null. If Alloc throws, nothing is written and the slot
         // keeps its old contents.
         IntPtr val = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(_ptr); *(int*)root = (int)val.ToPointer();
-        return (msclr.cx*)root;
+        return (msclr.TopPanelInteropAutoRoot*)root;
     }
 
 
 
     /// <summary>
-    /// Reads msclr.cy through cmr by treating it as dz. Both sides read a single int at offset
+    /// Reads msclr.EditorStateManagerInteropAutoRoot through cmr by treating it as EditorStateManagerInteropRoot. Both sides read a single int at offset
     /// zero, so the handle slot must stay the first four bytes of each type. The same layout rule
     /// holds for every msclr-to-short-name cast below.
     /// </summary>
-    internal static unsafe EditorDotNet.Utils.IEditorStateManagerInterop cja(msclr.cy* root) { return cmr((dz*)root); }
+    internal static unsafe EditorDotNet.Utils.IEditorStateManagerInterop cja(msclr.EditorStateManagerInteropAutoRoot* root) { return cmr((EditorStateManagerInteropRoot*)root); }
 
     /// <summary>
-    /// Forwards to cqm and returns root unchanged, as cix does.
+    /// Forwards to ReplaceEditorStateManagerInterop and returns root unchanged, as cix does.
     /// </summary>
-    internal static unsafe msclr.cy* cjb(msclr.cy* root, EditorDotNet.Utils.IEditorStateManagerInterop _right) { cqm(root, _right); return root; }
+    internal static unsafe msclr.EditorStateManagerInteropAutoRoot* cjb(msclr.EditorStateManagerInteropAutoRoot* root, EditorDotNet.Utils.IEditorStateManagerInterop _right) { ReplaceEditorStateManagerInterop(root, _right); return root; }
 
     /// <summary>
     /// Same storage rule as ciy: any handle already in the slot is overwritten without being freed.
     /// </summary>
-    internal static unsafe msclr.cy* cjc(msclr.cy* root, EditorDotNet.Utils.IEditorStateManagerInterop _ptr)
+    internal static unsafe msclr.EditorStateManagerInteropAutoRoot* cjc(msclr.EditorStateManagerInteropAutoRoot* root, EditorDotNet.Utils.IEditorStateManagerInterop _ptr)
     {
 
         IntPtr val = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(_ptr); *(int*)root = (int)val.ToPointer();
-        return (msclr.cy*)root;
+        return (msclr.EditorStateManagerInteropAutoRoot*)root;
     }
 
 
 
     /// <summary>
-    /// Same layout reliance as cja. msclr.cz and ea must both keep the handle at offset zero.
+    /// Same layout reliance as cja. msclr.WindowCommandManagerInteropAutoRoot and WindowCommandManagerInteropRoot must both keep the handle at offset zero.
     /// </summary>
-    internal static unsafe EditorDotNet.Utils.IWindowCommandManagerInterop cje(msclr.cz* root) { return cmw((ea*)root); }
+    internal static unsafe EditorDotNet.Utils.IWindowCommandManagerInterop cje(msclr.WindowCommandManagerInteropAutoRoot* root) { return cmw((WindowCommandManagerInteropRoot*)root); }
 
-    internal static unsafe msclr.cz* cjf(msclr.cz* root, EditorDotNet.Utils.IWindowCommandManagerInterop _right) { cqn(root, _right); return root; }
+    internal static unsafe msclr.WindowCommandManagerInteropAutoRoot* cjf(msclr.WindowCommandManagerInteropAutoRoot* root, EditorDotNet.Utils.IWindowCommandManagerInterop _right) { ReplaceWindowCommandManagerInterop(root, _right); return root; }
 
-    internal static unsafe msclr.cz* cjg(msclr.cz* root, EditorDotNet.Utils.IWindowCommandManagerInterop _ptr)
+    internal static unsafe msclr.WindowCommandManagerInteropAutoRoot* cjg(msclr.WindowCommandManagerInteropAutoRoot* root, EditorDotNet.Utils.IWindowCommandManagerInterop _ptr)
     {
 
         IntPtr val = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(_ptr); *(int*)root = (int)val.ToPointer();
-        return (msclr.cz*)root;
+        return (msclr.WindowCommandManagerInteropAutoRoot*)root;
     }
 
 
 
-    internal static unsafe EditorDotNet.Options.IEditorOptionsInterop cji(msclr.da* root) { return cnb((eb*)root); }
+    internal static unsafe EditorDotNet.Options.IEditorOptionsInterop cji(msclr.EditorOptionsInteropAutoRoot* root) { return cnb((EditorOptionsInteropRoot*)root); }
 
-    internal static unsafe msclr.da* cjj(msclr.da* root, EditorDotNet.Options.IEditorOptionsInterop _right) { cqo(root, _right); return root; }
+    internal static unsafe msclr.EditorOptionsInteropAutoRoot* cjj(msclr.EditorOptionsInteropAutoRoot* root, EditorDotNet.Options.IEditorOptionsInterop _right) { ReplaceEditorOptionsInterop(root, _right); return root; }
 
-    internal static unsafe msclr.da* cjk(msclr.da* root, EditorDotNet.Options.IEditorOptionsInterop _ptr)
+    internal static unsafe msclr.EditorOptionsInteropAutoRoot* cjk(msclr.EditorOptionsInteropAutoRoot* root, EditorDotNet.Options.IEditorOptionsInterop _ptr)
     {
 
         IntPtr val = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(_ptr); *(int*)root = (int)val.ToPointer();
-        return (msclr.da*)root;
+        return (msclr.EditorOptionsInteropAutoRoot*)root;
     }
 
 
@@ -89,132 +89,132 @@ internal partial class Module1
     /// The reader, forwarder and storer groups that follow repeat the ciy and cja pattern. Each one
     /// differs only in the interface type and its paired helpers.
     /// </summary>
-    internal static unsafe EditorDotNet.DetailsView.IDetailsView cjm(msclr.db* root) { return cng((ec*)root); }
+    internal static unsafe EditorDotNet.DetailsView.IDetailsView cjm(msclr.DetailsViewAutoRoot* root) { return cng((DetailsViewRoot*)root); }
 
-    internal static unsafe msclr.db* cjn(msclr.db* root, EditorDotNet.DetailsView.IDetailsView _right) { cqp(root, _right); return root; }
+    internal static unsafe msclr.DetailsViewAutoRoot* cjn(msclr.DetailsViewAutoRoot* root, EditorDotNet.DetailsView.IDetailsView _right) { ReplaceDetailsView(root, _right); return root; }
 
-    internal static unsafe msclr.db* cjo(msclr.db* root, EditorDotNet.DetailsView.IDetailsView _ptr)
+    internal static unsafe msclr.DetailsViewAutoRoot* cjo(msclr.DetailsViewAutoRoot* root, EditorDotNet.DetailsView.IDetailsView _ptr)
     {
 
         IntPtr val = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(_ptr); *(int*)root = (int)val.ToPointer();
-        return (msclr.db*)root;
+        return (msclr.DetailsViewAutoRoot*)root;
     }
 
 
 
-    internal static unsafe EditorDotNet.NewImageDialog.INewImageDialog cjq(msclr.dd* root) { return cnl((ed*)root); }
+    internal static unsafe EditorDotNet.NewImageDialog.INewImageDialog cjq(msclr.NewImageDialogAutoRoot* root) { return cnl((NewImageDialogRoot*)root); }
 
-    internal static unsafe msclr.dd* cjr(msclr.dd* root, EditorDotNet.NewImageDialog.INewImageDialog _right) { cqq(root, _right); return root; }
+    internal static unsafe msclr.NewImageDialogAutoRoot* cjr(msclr.NewImageDialogAutoRoot* root, EditorDotNet.NewImageDialog.INewImageDialog _right) { ReplaceNewImageDialog(root, _right); return root; }
 
-    internal static unsafe msclr.dd* cjs(msclr.dd* root, EditorDotNet.NewImageDialog.INewImageDialog _ptr)
+    internal static unsafe msclr.NewImageDialogAutoRoot* cjs(msclr.NewImageDialogAutoRoot* root, EditorDotNet.NewImageDialog.INewImageDialog _ptr)
     {
 
         IntPtr val = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(_ptr); *(int*)root = (int)val.ToPointer();
-        return (msclr.dd*)root;
+        return (msclr.NewImageDialogAutoRoot*)root;
     }
 
 
 
-    internal static unsafe EditorDotNet.Tagging.ITaggingInterop cju(msclr.de* root) { return cnq((ee*)root); }
+    internal static unsafe EditorDotNet.Tagging.ITaggingInterop cju(msclr.TaggingInteropAutoRoot* root) { return cnq((TaggingInteropRoot*)root); }
 
-    internal static unsafe msclr.de* cjv(msclr.de* root, EditorDotNet.Tagging.ITaggingInterop _right) { cqr(root, _right); return root; }
+    internal static unsafe msclr.TaggingInteropAutoRoot* cjv(msclr.TaggingInteropAutoRoot* root, EditorDotNet.Tagging.ITaggingInterop _right) { ReplaceTaggingInterop(root, _right); return root; }
 
-    internal static unsafe msclr.de* cjw(msclr.de* root, EditorDotNet.Tagging.ITaggingInterop _ptr)
+    internal static unsafe msclr.TaggingInteropAutoRoot* cjw(msclr.TaggingInteropAutoRoot* root, EditorDotNet.Tagging.ITaggingInterop _ptr)
     {
 
         IntPtr val = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(_ptr); *(int*)root = (int)val.ToPointer();
-        return (msclr.de*)root;
+        return (msclr.TaggingInteropAutoRoot*)root;
     }
 
 
 
-    internal static unsafe EditorDotNet.ITextFloaty cjy(msclr.df* root) { return cnv((ef*)root); }
+    internal static unsafe EditorDotNet.ITextFloaty cjy(msclr.TextFloatyAutoRoot* root) { return cnv((TextFloatyRoot*)root); }
 
-    internal static unsafe msclr.df* cjz(msclr.df* root, EditorDotNet.ITextFloaty _right) { cqs(root, _right); return root; }
+    internal static unsafe msclr.TextFloatyAutoRoot* cjz(msclr.TextFloatyAutoRoot* root, EditorDotNet.ITextFloaty _right) { ReplaceTextFloaty(root, _right); return root; }
 
-    internal static unsafe msclr.df* cka(msclr.df* root, EditorDotNet.ITextFloaty _ptr)
+    internal static unsafe msclr.TextFloatyAutoRoot* cka(msclr.TextFloatyAutoRoot* root, EditorDotNet.ITextFloaty _ptr)
     {
 
         IntPtr val = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(_ptr); *(int*)root = (int)val.ToPointer();
-        return (msclr.df*)root;
+        return (msclr.TextFloatyAutoRoot*)root;
     }
 
 
 
-    internal static unsafe EditorDotNet.IInteropToolGalleryManager ckc(msclr.dg* root) { return coa((eg*)root); }
+    internal static unsafe EditorDotNet.IInteropToolGalleryManager ckc(msclr.InteropToolGalleryManagerAutoRoot* root) { return coa((InteropToolGalleryManagerRoot*)root); }
 
-    internal static unsafe msclr.dg* ckd(msclr.dg* root, EditorDotNet.IInteropToolGalleryManager _right) { cqt(root, _right); return root; }
+    internal static unsafe msclr.InteropToolGalleryManagerAutoRoot* ckd(msclr.InteropToolGalleryManagerAutoRoot* root, EditorDotNet.IInteropToolGalleryManager _right) { ReplaceInteropToolGalleryManager(root, _right); return root; }
 
-    internal static unsafe msclr.dg* cke(msclr.dg* root, EditorDotNet.IInteropToolGalleryManager _ptr)
+    internal static unsafe msclr.InteropToolGalleryManagerAutoRoot* cke(msclr.InteropToolGalleryManagerAutoRoot* root, EditorDotNet.IInteropToolGalleryManager _ptr)
     {
 
         IntPtr val = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(_ptr); *(int*)root = (int)val.ToPointer();
-        return (msclr.dg*)root;
+        return (msclr.InteropToolGalleryManagerAutoRoot*)root;
     }
 
 
 
-    internal static unsafe EditorDotNet.IQuickstylesPaintProperties ckg(msclr.dh* root) { return cof((eh*)root); }
+    internal static unsafe EditorDotNet.IQuickstylesPaintProperties ckg(msclr.QuickstylesPaintPropertiesAutoRoot* root) { return cof((eh*)root); }
 
-    internal static unsafe msclr.dh* ckh(msclr.dh* root, EditorDotNet.IQuickstylesPaintProperties _right) { cqu(root, _right); return root; }
+    internal static unsafe msclr.QuickstylesPaintPropertiesAutoRoot* ckh(msclr.QuickstylesPaintPropertiesAutoRoot* root, EditorDotNet.IQuickstylesPaintProperties _right) { ReplaceQuickstylesPaintProperties(root, _right); return root; }
 
-    internal static unsafe msclr.dh* cki(msclr.dh* root, EditorDotNet.IQuickstylesPaintProperties _ptr)
+    internal static unsafe msclr.QuickstylesPaintPropertiesAutoRoot* cki(msclr.QuickstylesPaintPropertiesAutoRoot* root, EditorDotNet.IQuickstylesPaintProperties _ptr)
     {
 
         IntPtr val = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(_ptr); *(int*)root = (int)val.ToPointer();
-        return (msclr.dh*)root;
+        return (msclr.QuickstylesPaintPropertiesAutoRoot*)root;
     }
 
 
 
-    internal static unsafe EditorDotNet.IGlobalPaintProperties ckk(msclr.di* root) { return cok((ei*)root); }
+    internal static unsafe EditorDotNet.IGlobalPaintProperties ckk(msclr.GlobalPaintPropertiesAutoRoot* root) { return GetGlobalPaintProperties((GlobalPaintPropertiesRoot*)root); }
 
-    internal static unsafe msclr.di* ckl(msclr.di* root, EditorDotNet.IGlobalPaintProperties _right) { cqv(root, _right); return root; }
+    internal static unsafe msclr.GlobalPaintPropertiesAutoRoot* ckl(msclr.GlobalPaintPropertiesAutoRoot* root, EditorDotNet.IGlobalPaintProperties _right) { ReplaceGlobalPaintProperties(root, _right); return root; }
 
-    internal static unsafe msclr.di* ckm(msclr.di* root, EditorDotNet.IGlobalPaintProperties _ptr)
+    internal static unsafe msclr.GlobalPaintPropertiesAutoRoot* ckm(msclr.GlobalPaintPropertiesAutoRoot* root, EditorDotNet.IGlobalPaintProperties _ptr)
     {
 
         IntPtr val = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(_ptr); *(int*)root = (int)val.ToPointer();
-        return (msclr.di*)root;
+        return (msclr.GlobalPaintPropertiesAutoRoot*)root;
     }
 
 
 
-    internal static unsafe EditorDotNet.IPaintPropertiesInterop cko(msclr.dj* root) { return cop((ej*)root); }
+    internal static unsafe EditorDotNet.IPaintPropertiesInterop cko(msclr.PaintPropertiesInteropAutoRoot* root) { return GetPaintPropertiesInterop((PaintPropertiesInteropRoot*)root); }
 
-    internal static unsafe msclr.dj* ckp(msclr.dj* root, EditorDotNet.IPaintPropertiesInterop _right) { cqw(root, _right); return root; }
+    internal static unsafe msclr.PaintPropertiesInteropAutoRoot* ckp(msclr.PaintPropertiesInteropAutoRoot* root, EditorDotNet.IPaintPropertiesInterop _right) { ReplacePaintPropertiesInterop(root, _right); return root; }
 
-    internal static unsafe msclr.dj* ckq(msclr.dj* root, EditorDotNet.IPaintPropertiesInterop _ptr)
+    internal static unsafe msclr.PaintPropertiesInteropAutoRoot* ckq(msclr.PaintPropertiesInteropAutoRoot* root, EditorDotNet.IPaintPropertiesInterop _ptr)
     {
 
         IntPtr val = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(_ptr); *(int*)root = (int)val.ToPointer();
-        return (msclr.dj*)root;
+        return (msclr.PaintPropertiesInteropAutoRoot*)root;
     }
 
 
 
-    internal static unsafe EditorDotNet.ICropFloaty cks(msclr.dk* root) { return cou((ek*)root); }
+    internal static unsafe EditorDotNet.ICropFloaty cks(msclr.CropFloatyAutoRoot* root) { return GetCropFloaty((CropFloatyRoot*)root); }
 
-    internal static unsafe msclr.dk* ckt(msclr.dk* root, EditorDotNet.ICropFloaty _right) { cqx(root, _right); return root; }
+    internal static unsafe msclr.CropFloatyAutoRoot* ckt(msclr.CropFloatyAutoRoot* root, EditorDotNet.ICropFloaty _right) { ReplaceCropFloaty(root, _right); return root; }
 
-    internal static unsafe msclr.dk* cku(msclr.dk* root, EditorDotNet.ICropFloaty _ptr)
+    internal static unsafe msclr.CropFloatyAutoRoot* cku(msclr.CropFloatyAutoRoot* root, EditorDotNet.ICropFloaty _ptr)
     {
 
         IntPtr val = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(_ptr); *(int*)root = (int)val.ToPointer();
-        return (msclr.dk*)root;
+        return (msclr.CropFloatyAutoRoot*)root;
     }
 
 
 
-    internal static unsafe EditorDotNet.IInteropContextMenu ckw(msclr.dl* root) { return coz((el*)root); }
+    internal static unsafe EditorDotNet.IInteropContextMenu ckw(msclr.InteropContextMenuAutoRoot* root) { return GetInteropContextMenu((InteropContextMenuRoot*)root); }
 
-    internal static unsafe msclr.dl* ckx(msclr.dl* root, EditorDotNet.IInteropContextMenu _right) { cqy(root, _right); return root; }
+    internal static unsafe msclr.InteropContextMenuAutoRoot* ckx(msclr.InteropContextMenuAutoRoot* root, EditorDotNet.IInteropContextMenu _right) { ReplaceInteropContextMenu(root, _right); return root; }
 
-    internal static unsafe msclr.dl* cky(msclr.dl* root, EditorDotNet.IInteropContextMenu _ptr)
+    internal static unsafe msclr.InteropContextMenuAutoRoot* cky(msclr.InteropContextMenuAutoRoot* root, EditorDotNet.IInteropContextMenu _ptr)
     {
 
         IntPtr val = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(_ptr); *(int*)root = (int)val.ToPointer();
-        return (msclr.dl*)root;
+        return (msclr.InteropContextMenuAutoRoot*)root;
     }
 
 
@@ -223,80 +223,80 @@ internal partial class Module1
     /// The share manager and the panel types below come from other namespaces, but the storage and
     /// layout rules are the same.
     /// </summary>
-    internal static unsafe EditorShareManager.IEditorShareManagerInterop cla(msclr.dm* root) { return cpe((em*)root); }
+    internal static unsafe EditorShareManager.IEditorShareManagerInterop cla(msclr.EditorShareManagerInteropAutoRoot* root) { return GetEditorShareManagerInterop((EditorShareManagerInteropRoot*)root); }
 
-    internal static unsafe msclr.dm* clb(msclr.dm* root, EditorShareManager.IEditorShareManagerInterop _right) { cqz(root, _right); return root; }
+    internal static unsafe msclr.EditorShareManagerInteropAutoRoot* clb(msclr.EditorShareManagerInteropAutoRoot* root, EditorShareManager.IEditorShareManagerInterop _right) { ReplaceEditorShareManagerInterop(root, _right); return root; }
 
-    internal static unsafe msclr.dm* clc(msclr.dm* root, EditorShareManager.IEditorShareManagerInterop _ptr)
+    internal static unsafe msclr.EditorShareManagerInteropAutoRoot* clc(msclr.EditorShareManagerInteropAutoRoot* root, EditorShareManager.IEditorShareManagerInterop _ptr)
     {
 
         IntPtr val = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(_ptr); *(int*)root = (int)val.ToPointer();
-        return (msclr.dm*)root;
+        return (msclr.EditorShareManagerInteropAutoRoot*)root;
     }
 
 
 
-    internal static unsafe BottomPanel.IBottomPanelInterop cle(msclr.dn* root) { return cpj((en*)root); }
+    internal static unsafe BottomPanel.IBottomPanelInterop cle(msclr.BottomPanelInteropAutoRoot* root) { return GetBottomPanelInterop((BottomPanelInteropRoot*)root); }
 
-    internal static unsafe msclr.dn* clf(msclr.dn* root, BottomPanel.IBottomPanelInterop _right) { cra(root, _right); return root; }
+    internal static unsafe msclr.BottomPanelInteropAutoRoot* clf(msclr.BottomPanelInteropAutoRoot* root, BottomPanel.IBottomPanelInterop _right) { ReplaceBottomPanelInterop(root, _right); return root; }
 
-    internal static unsafe msclr.dn* clg(msclr.dn* root, BottomPanel.IBottomPanelInterop _ptr)
+    internal static unsafe msclr.BottomPanelInteropAutoRoot* clg(msclr.BottomPanelInteropAutoRoot* root, BottomPanel.IBottomPanelInterop _ptr)
     {
 
         IntPtr val = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(_ptr); *(int*)root = (int)val.ToPointer();
-        return (msclr.dn*)root;
+        return (msclr.BottomPanelInteropAutoRoot*)root;
     }
 
 
 
-    internal static unsafe Zoom.IZoomInterop cli(msclr.dp* root) { return cpo((eo*)root); }
+    internal static unsafe Zoom.IZoomInterop cli(msclr.ZoomInteropAutoRoot* root) { return GetZoomInterop((ZoomInteropRoot*)root); }
 
-    internal static unsafe msclr.dp* clj(msclr.dp* root, Zoom.IZoomInterop _right) { crb(root, _right); return root; }
+    internal static unsafe msclr.ZoomInteropAutoRoot* clj(msclr.ZoomInteropAutoRoot* root, Zoom.IZoomInterop _right) { ReplaceZoomInterop(root, _right); return root; }
 
-    internal static unsafe msclr.dp* clk(msclr.dp* root, Zoom.IZoomInterop _ptr)
+    internal static unsafe msclr.ZoomInteropAutoRoot* clk(msclr.ZoomInteropAutoRoot* root, Zoom.IZoomInterop _ptr)
     {
 
         IntPtr val = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(_ptr); *(int*)root = (int)val.ToPointer();
-        return (msclr.dp*)root;
+        return (msclr.ZoomInteropAutoRoot*)root;
     }
 
 
 
-    internal static unsafe EffectsPanel.ISidePanelInterop clm(msclr.dq* root) { return cpt((ep*)root); }
+    internal static unsafe EffectsPanel.ISidePanelInterop clm(msclr.SidePanelInteropAutoRoot* root) { return GetSidePanelInterop((SidePanelInteropRoot*)root); }
 
-    internal static unsafe msclr.dq* cln(msclr.dq* root, EffectsPanel.ISidePanelInterop _right) { crc(root, _right); return root; }
+    internal static unsafe msclr.SidePanelInteropAutoRoot* cln(msclr.SidePanelInteropAutoRoot* root, EffectsPanel.ISidePanelInterop _right) { ReplaceSidePanelInterop(root, _right); return root; }
 
-    internal static unsafe msclr.dq* clo(msclr.dq* root, EffectsPanel.ISidePanelInterop _ptr)
+    internal static unsafe msclr.SidePanelInteropAutoRoot* clo(msclr.SidePanelInteropAutoRoot* root, EffectsPanel.ISidePanelInterop _ptr)
     {
 
         IntPtr val = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(_ptr); *(int*)root = (int)val.ToPointer();
-        return (msclr.dq*)root;
+        return (msclr.SidePanelInteropAutoRoot*)root;
     }
 
 
 
-    internal static unsafe ToolsManager.IToolsManagerInterop clq(msclr.dr* root) { return cpy((eq*)root); }
+    internal static unsafe ToolsManager.IToolsManagerInterop clq(msclr.ToolsManagerInteropAutoRoot* root) { return GetToolsManagerInterop((ToolsManagerInteropRoot*)root); }
 
-    internal static unsafe msclr.dr* clr(msclr.dr* root, ToolsManager.IToolsManagerInterop _right) { crd(root, _right); return root; }
+    internal static unsafe msclr.ToolsManagerInteropAutoRoot* clr(msclr.ToolsManagerInteropAutoRoot* root, ToolsManager.IToolsManagerInterop _right) { ReplaceToolsManagerInterop(root, _right); return root; }
 
-    internal static unsafe msclr.dr* cls(msclr.dr* root, ToolsManager.IToolsManagerInterop _ptr)
+    internal static unsafe msclr.ToolsManagerInteropAutoRoot* cls(msclr.ToolsManagerInteropAutoRoot* root, ToolsManager.IToolsManagerInterop _ptr)
     {
 
         IntPtr val = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(_ptr); *(int*)root = (int)val.ToPointer();
-        return (msclr.dr*)root;
+        return (msclr.ToolsManagerInteropAutoRoot*)root;
     }
 
 
 
-    internal static unsafe Panels.IPanelInterop clu(msclr.ds* root) { return cqd((er*)root); }
+    internal static unsafe Panels.IPanelInterop clu(msclr.PanelInteropAutoRoot* root) { return GetPanelInterop((PanelInteropRoot*)root); }
 
-    internal static unsafe msclr.ds* clv(msclr.ds* root, Panels.IPanelInterop _right) { cre(root, _right); return root; }
+    internal static unsafe msclr.PanelInteropAutoRoot* clv(msclr.PanelInteropAutoRoot* root, Panels.IPanelInterop _right) { ReplacePanelInterop(root, _right); return root; }
 
-    internal static unsafe msclr.ds* clw(msclr.ds* root, Panels.IPanelInterop _ptr)
+    internal static unsafe msclr.PanelInteropAutoRoot* clw(msclr.PanelInteropAutoRoot* root, Panels.IPanelInterop _ptr)
     {
 
         IntPtr val = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(_ptr); *(int*)root = (int)val.ToPointer();
-        return (msclr.ds*)root;
+        return (msclr.PanelInteropAutoRoot*)root;
     }
 
 
@@ -307,7 +307,7 @@ internal partial class Module1
     /// it, makes the IntPtr-to-GCHandle conversion throw InvalidOperationException. A Target of
     /// another type throws InvalidCastException, and a null Target returns null.
     /// </summary>
-    [System.Security.SecuritySafeCritical] internal static unsafe EditorDotNet.CreateGifDialog.ICreateGifDialog clx(dv* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; return (EditorDotNet.CreateGifDialog.ICreateGifDialog)val.Target; }
+    [System.Security.SecuritySafeCritical] internal static unsafe EditorDotNet.CreateGifDialog.ICreateGifDialog clx(CreateGifDialogRoot* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; return (EditorDotNet.CreateGifDialog.ICreateGifDialog)val.Target; }
 
     /// <summary>
     /// Frees the handle so the dialog can be collected, then zeroes the slot. The zero matters: a
@@ -315,18 +315,18 @@ internal partial class Module1
     /// since belong to another object. Every handle stored by clz needs exactly one cly, or its
     /// target stays alive.
     /// </summary>
-    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough] internal static unsafe void cly(dv* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; val.Free(); *(int*)root = 0; }
+    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough] internal static unsafe void cly(CreateGifDialogRoot* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; val.Free(); *(int*)root = 0; }
 
     /// <summary>
     /// Stores a handle for value in the slot, as ciy does, overwriting any earlier handle without
     /// freeing it.
     /// </summary>
-    internal static unsafe dv* clz(dv* root, EditorDotNet.CreateGifDialog.ICreateGifDialog value)
+    internal static unsafe CreateGifDialogRoot* clz(CreateGifDialogRoot* root, EditorDotNet.CreateGifDialog.ICreateGifDialog value)
     {
         // The object cast only selects the Alloc overload. value is already a reference, so
         // nothing is copied or boxed.
         IntPtr val = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)value); *(int*)root = (int)val.ToPointer();
-        return (dv*)root;
+        return (CreateGifDialogRoot*)root;
     }
 
     /// <summary>
@@ -335,223 +335,223 @@ internal partial class Module1
     /// hands native callers a one-byte bool, matching C++ bool rather than the four-byte Win32 BOOL
     /// used by default.
     /// </summary>
-    [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)] internal static unsafe bool cma(msclr.cu* root) { return clx((dv*)root) != null; }
+    [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)] internal static unsafe bool cma(msclr.CreateGifDialogAutoRoot* root) { return clx((CreateGifDialogRoot*)root) != null; }
 
     /// <summary>
-    /// Forwards to cqi and returns root unchanged.
+    /// Forwards to ReplaceCreateGifDialog and returns root unchanged.
     /// </summary>
-    internal static unsafe msclr.cu* cmb(msclr.cu* root, EditorDotNet.CreateGifDialog.ICreateGifDialog _right) { cqi(root, _right); return root; }
+    internal static unsafe msclr.CreateGifDialogAutoRoot* cmb(msclr.CreateGifDialogAutoRoot* root, EditorDotNet.CreateGifDialog.ICreateGifDialog _right) { ReplaceCreateGifDialog(root, _right); return root; }
 
     /// <summary>
     /// Same contract as clx: the slot must hold an allocated handle, and a null Target comes back
     /// as null.
     /// </summary>
-    [System.Security.SecuritySafeCritical] internal static unsafe EditorDotNet.DeleteFileDialog.IDeleteFileDialog cmc(dw* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; return (EditorDotNet.DeleteFileDialog.IDeleteFileDialog)val.Target; }
+    [System.Security.SecuritySafeCritical] internal static unsafe EditorDotNet.DeleteFileDialog.IDeleteFileDialog cmc(DeleteFileDialogRoot* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; return (EditorDotNet.DeleteFileDialog.IDeleteFileDialog)val.Target; }
 
     /// <summary>
     /// Same contract as cly: frees the handle, then zeroes the slot, so a repeat call throws
     /// instead of freeing twice.
     /// </summary>
-    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough] internal static unsafe void cmd(dw* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; val.Free(); *(int*)root = 0; }
+    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough] internal static unsafe void cmd(DeleteFileDialogRoot* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; val.Free(); *(int*)root = 0; }
 
-    internal static unsafe dw* cme(dw* root, EditorDotNet.DeleteFileDialog.IDeleteFileDialog value)
+    internal static unsafe DeleteFileDialogRoot* cme(DeleteFileDialogRoot* root, EditorDotNet.DeleteFileDialog.IDeleteFileDialog value)
     {
         IntPtr val = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)value); *(int*)root = (int)val.ToPointer();
-        return (dw*)root;
+        return (DeleteFileDialogRoot*)root;
     }
 
     /// <summary>
     /// Same contract as cma: false only for a live handle with a null Target.
     /// </summary>
-    [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)] internal static unsafe bool cmf(msclr.cv* root) { return cmc((dw*)root) != null; }
+    [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)] internal static unsafe bool cmf(msclr.DeleteFileDialogAutoRoot* root) { return cmc((DeleteFileDialogRoot*)root) != null; }
 
-    internal static unsafe msclr.cv* cmg(msclr.cv* root, EditorDotNet.DeleteFileDialog.IDeleteFileDialog _right) { cqj(root, _right); return root; }
+    internal static unsafe msclr.DeleteFileDialogAutoRoot* cmg(msclr.DeleteFileDialogAutoRoot* root, EditorDotNet.DeleteFileDialog.IDeleteFileDialog _right) { ReplaceDeleteFileDialog(root, _right); return root; }
 
     /// <summary>
     /// Progress bar reader with the clx contract. cmi frees, cmj stores and cmk tests, matching
     /// cly, clz and cma.
     /// </summary>
-    [System.Security.SecuritySafeCritical] internal static unsafe EditorDotNet.EditorProgressBar.IEditorProgressBar cmh(dx* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; return (EditorDotNet.EditorProgressBar.IEditorProgressBar)val.Target; }
+    [System.Security.SecuritySafeCritical] internal static unsafe EditorDotNet.EditorProgressBar.IEditorProgressBar cmh(EditorProgressBarRoot* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; return (EditorDotNet.EditorProgressBar.IEditorProgressBar)val.Target; }
 
-    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough] internal static unsafe void cmi(dx* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; val.Free(); *(int*)root = 0; }
+    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough] internal static unsafe void cmi(EditorProgressBarRoot* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; val.Free(); *(int*)root = 0; }
 
-    internal static unsafe dx* cmj(dx* root, EditorDotNet.EditorProgressBar.IEditorProgressBar value)
+    internal static unsafe EditorProgressBarRoot* cmj(EditorProgressBarRoot* root, EditorDotNet.EditorProgressBar.IEditorProgressBar value)
     {
         IntPtr val = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)value); *(int*)root = (int)val.ToPointer();
-        return (dx*)root;
+        return (EditorProgressBarRoot*)root;
     }
 
-    [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)] internal static unsafe bool cmk(msclr.cw* root) { return cmh((dx*)root) != null; }
+    [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)] internal static unsafe bool cmk(msclr.EditorProgressBarAutoRoot* root) { return cmh((EditorProgressBarRoot*)root) != null; }
 
-    internal static unsafe msclr.cw* cml(msclr.cw* root, EditorDotNet.EditorProgressBar.IEditorProgressBar _right) { cqk(root, _right); return root; }
+    internal static unsafe msclr.EditorProgressBarAutoRoot* cml(msclr.EditorProgressBarAutoRoot* root, EditorDotNet.EditorProgressBar.IEditorProgressBar _right) { ReplaceEditorProgressBar(root, _right); return root; }
 
     /// <summary>
-    /// This is the reader behind cmp. msclr.cx is reinterpreted as dy, so the handle written by ciy
+    /// This is the reader behind cmp. msclr.TopPanelInteropAutoRoot is reinterpreted as TopPanelInteropRoot, so the handle written by ciy
     /// or cmo is the one read here.
     /// </summary>
-    [System.Security.SecuritySafeCritical] internal static unsafe EditorDotNet.TopPanel.ITopPanelInterop cmm(dy* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; return (EditorDotNet.TopPanel.ITopPanelInterop)val.Target; }
+    [System.Security.SecuritySafeCritical] internal static unsafe EditorDotNet.TopPanel.ITopPanelInterop cmm(TopPanelInteropRoot* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; return (EditorDotNet.TopPanel.ITopPanelInterop)val.Target; }
 
     /// <summary>
     /// Releasing the top panel handle here is what lets ciy store a fresh one without leaving the
     /// old handle allocated.
     /// </summary>
-    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough] internal static unsafe void cmn(dy* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; val.Free(); *(int*)root = 0; }
+    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough] internal static unsafe void cmn(TopPanelInteropRoot* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; val.Free(); *(int*)root = 0; }
 
-    internal static unsafe dy* cmo(dy* root, EditorDotNet.TopPanel.ITopPanelInterop value)
+    internal static unsafe TopPanelInteropRoot* cmo(TopPanelInteropRoot* root, EditorDotNet.TopPanel.ITopPanelInterop value)
     {
         IntPtr val = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)value); *(int*)root = (int)val.ToPointer();
-        return (dy*)root;
+        return (TopPanelInteropRoot*)root;
     }
 
     /// <summary>
     /// Throws rather than returning false once cmn has zeroed the slot.
     /// </summary>
-    [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)] internal static unsafe bool cmp(msclr.cx* root) { return cmm((dy*)root) != null; }
+    [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)] internal static unsafe bool cmp(msclr.TopPanelInteropAutoRoot* root) { return cmm((TopPanelInteropRoot*)root) != null; }
 
     /// <summary>
     /// Same body as cix. Either one can be called.
     /// </summary>
-    internal static unsafe msclr.cx* cmq(msclr.cx* root, EditorDotNet.TopPanel.ITopPanelInterop _right) { cql(root, _right); return root; }
+    internal static unsafe msclr.TopPanelInteropAutoRoot* cmq(msclr.TopPanelInteropAutoRoot* root, EditorDotNet.TopPanel.ITopPanelInterop _right) { ReplaceTopPanelInterop(root, _right); return root; }
 
     /// <summary>
     /// This is the reader cja goes through. Both paths see the same handle in the first four bytes.
     /// </summary>
-    [System.Security.SecuritySafeCritical] internal static unsafe EditorDotNet.Utils.IEditorStateManagerInterop cmr(dz* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; return (EditorDotNet.Utils.IEditorStateManagerInterop)val.Target; }
+    [System.Security.SecuritySafeCritical] internal static unsafe EditorDotNet.Utils.IEditorStateManagerInterop cmr(EditorStateManagerInteropRoot* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; return (EditorDotNet.Utils.IEditorStateManagerInterop)val.Target; }
 
     /// <summary>
     /// Must run before cjc or cmt store into the same slot again, or the earlier handle stays
     /// allocated.
     /// </summary>
-    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough] internal static unsafe void cms(dz* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; val.Free(); *(int*)root = 0; }
+    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough] internal static unsafe void cms(EditorStateManagerInteropRoot* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; val.Free(); *(int*)root = 0; }
 
-    internal static unsafe dz* cmt(dz* root, EditorDotNet.Utils.IEditorStateManagerInterop value)
+    internal static unsafe EditorStateManagerInteropRoot* cmt(EditorStateManagerInteropRoot* root, EditorDotNet.Utils.IEditorStateManagerInterop value)
     {
         IntPtr val = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)value); *(int*)root = (int)val.ToPointer();
-        return (dz*)root;
+        return (EditorStateManagerInteropRoot*)root;
     }
 
-    [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)] internal static unsafe bool cmu(msclr.cy* root) { return cmr((dz*)root) != null; }
+    [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)] internal static unsafe bool cmu(msclr.EditorStateManagerInteropAutoRoot* root) { return cmr((EditorStateManagerInteropRoot*)root) != null; }
 
-    internal static unsafe msclr.cy* cmv(msclr.cy* root, EditorDotNet.Utils.IEditorStateManagerInterop _right) { cqm(root, _right); return root; }
+    internal static unsafe msclr.EditorStateManagerInteropAutoRoot* cmv(msclr.EditorStateManagerInteropAutoRoot* root, EditorDotNet.Utils.IEditorStateManagerInterop _right) { ReplaceEditorStateManagerInterop(root, _right); return root; }
 
     /// <summary>
     /// This is the reader cje goes through, with the same offset-zero layout as cmr.
     /// </summary>
-    [System.Security.SecuritySafeCritical] internal static unsafe EditorDotNet.Utils.IWindowCommandManagerInterop cmw(ea* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; return (EditorDotNet.Utils.IWindowCommandManagerInterop)val.Target; }
+    [System.Security.SecuritySafeCritical] internal static unsafe EditorDotNet.Utils.IWindowCommandManagerInterop cmw(WindowCommandManagerInteropRoot* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; return (EditorDotNet.Utils.IWindowCommandManagerInterop)val.Target; }
 
-    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough] internal static unsafe void cmx(ea* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; val.Free(); *(int*)root = 0; }
+    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough] internal static unsafe void cmx(WindowCommandManagerInteropRoot* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; val.Free(); *(int*)root = 0; }
 
-    internal static unsafe ea* cmy(ea* root, EditorDotNet.Utils.IWindowCommandManagerInterop value)
+    internal static unsafe WindowCommandManagerInteropRoot* cmy(WindowCommandManagerInteropRoot* root, EditorDotNet.Utils.IWindowCommandManagerInterop value)
     {
         IntPtr val = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)value); *(int*)root = (int)val.ToPointer();
-        return (ea*)root;
+        return (WindowCommandManagerInteropRoot*)root;
     }
 
-    [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)] internal static unsafe bool cmz(msclr.cz* root) { return cmw((ea*)root) != null; }
+    [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)] internal static unsafe bool cmz(msclr.WindowCommandManagerInteropAutoRoot* root) { return cmw((WindowCommandManagerInteropRoot*)root) != null; }
 
-    internal static unsafe msclr.cz* cna(msclr.cz* root, EditorDotNet.Utils.IWindowCommandManagerInterop _right) { cqn(root, _right); return root; }
+    internal static unsafe msclr.WindowCommandManagerInteropAutoRoot* cna(msclr.WindowCommandManagerInteropAutoRoot* root, EditorDotNet.Utils.IWindowCommandManagerInterop _right) { ReplaceWindowCommandManagerInterop(root, _right); return root; }
 
     /// <summary>
     /// This is the reader cji goes through. The stored int must come from cjk or cnd.
     /// </summary>
-    [System.Security.SecuritySafeCritical] internal static unsafe EditorDotNet.Options.IEditorOptionsInterop cnb(eb* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; return (EditorDotNet.Options.IEditorOptionsInterop)val.Target; }
+    [System.Security.SecuritySafeCritical] internal static unsafe EditorDotNet.Options.IEditorOptionsInterop cnb(EditorOptionsInteropRoot* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; return (EditorDotNet.Options.IEditorOptionsInterop)val.Target; }
 
-    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough] internal static unsafe void cnc(eb* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; val.Free(); *(int*)root = 0; }
+    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough] internal static unsafe void cnc(EditorOptionsInteropRoot* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; val.Free(); *(int*)root = 0; }
 
-    internal static unsafe eb* cnd(eb* root, EditorDotNet.Options.IEditorOptionsInterop value)
+    internal static unsafe EditorOptionsInteropRoot* cnd(EditorOptionsInteropRoot* root, EditorDotNet.Options.IEditorOptionsInterop value)
     {
         IntPtr val = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)value); *(int*)root = (int)val.ToPointer();
-        return (eb*)root;
+        return (EditorOptionsInteropRoot*)root;
     }
 
-    [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)] internal static unsafe bool cne(msclr.da* root) { return cnb((eb*)root) != null; }
+    [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)] internal static unsafe bool cne(msclr.EditorOptionsInteropAutoRoot* root) { return cnb((EditorOptionsInteropRoot*)root) != null; }
 
-    internal static unsafe msclr.da* cnf(msclr.da* root, EditorDotNet.Options.IEditorOptionsInterop _right) { cqo(root, _right); return root; }
+    internal static unsafe msclr.EditorOptionsInteropAutoRoot* cnf(msclr.EditorOptionsInteropAutoRoot* root, EditorDotNet.Options.IEditorOptionsInterop _right) { ReplaceEditorOptionsInterop(root, _right); return root; }
 
     /// <summary>
     /// This is the reader cjm goes through.
     /// </summary>
-    [System.Security.SecuritySafeCritical] internal static unsafe EditorDotNet.DetailsView.IDetailsView cng(ec* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; return (EditorDotNet.DetailsView.IDetailsView)val.Target; }
+    [System.Security.SecuritySafeCritical] internal static unsafe EditorDotNet.DetailsView.IDetailsView cng(DetailsViewRoot* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; return (EditorDotNet.DetailsView.IDetailsView)val.Target; }
 
-    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough] internal static unsafe void cnh(ec* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; val.Free(); *(int*)root = 0; }
+    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough] internal static unsafe void cnh(DetailsViewRoot* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; val.Free(); *(int*)root = 0; }
 
-    internal static unsafe ec* cni(ec* root, EditorDotNet.DetailsView.IDetailsView value)
+    internal static unsafe DetailsViewRoot* cni(DetailsViewRoot* root, EditorDotNet.DetailsView.IDetailsView value)
     {
         IntPtr val = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)value); *(int*)root = (int)val.ToPointer();
-        return (ec*)root;
+        return (DetailsViewRoot*)root;
     }
 
-    [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)] internal static unsafe bool cnj(msclr.db* root) { return cng((ec*)root) != null; }
+    [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)] internal static unsafe bool cnj(msclr.DetailsViewAutoRoot* root) { return cng((DetailsViewRoot*)root) != null; }
 
-    internal static unsafe msclr.db* cnk(msclr.db* root, EditorDotNet.DetailsView.IDetailsView _right) { cqp(root, _right); return root; }
+    internal static unsafe msclr.DetailsViewAutoRoot* cnk(msclr.DetailsViewAutoRoot* root, EditorDotNet.DetailsView.IDetailsView _right) { ReplaceDetailsView(root, _right); return root; }
 
     /// <summary>
     /// This is the reader cjq goes through.
     /// </summary>
-    [System.Security.SecuritySafeCritical] internal static unsafe EditorDotNet.NewImageDialog.INewImageDialog cnl(ed* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; return (EditorDotNet.NewImageDialog.INewImageDialog)val.Target; }
+    [System.Security.SecuritySafeCritical] internal static unsafe EditorDotNet.NewImageDialog.INewImageDialog cnl(NewImageDialogRoot* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; return (EditorDotNet.NewImageDialog.INewImageDialog)val.Target; }
 
-    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough] internal static unsafe void cnm(ed* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; val.Free(); *(int*)root = 0; }
+    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough] internal static unsafe void cnm(NewImageDialogRoot* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; val.Free(); *(int*)root = 0; }
 
-    internal static unsafe ed* cnn(ed* root, EditorDotNet.NewImageDialog.INewImageDialog value)
+    internal static unsafe NewImageDialogRoot* cnn(NewImageDialogRoot* root, EditorDotNet.NewImageDialog.INewImageDialog value)
     {
         IntPtr val = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)value); *(int*)root = (int)val.ToPointer();
-        return (ed*)root;
+        return (NewImageDialogRoot*)root;
     }
 
-    [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)] internal static unsafe bool cno(msclr.dd* root) { return cnl((ed*)root) != null; }
+    [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)] internal static unsafe bool cno(msclr.NewImageDialogAutoRoot* root) { return cnl((NewImageDialogRoot*)root) != null; }
 
-    internal static unsafe msclr.dd* cnp(msclr.dd* root, EditorDotNet.NewImageDialog.INewImageDialog _right) { cqq(root, _right); return root; }
+    internal static unsafe msclr.NewImageDialogAutoRoot* cnp(msclr.NewImageDialogAutoRoot* root, EditorDotNet.NewImageDialog.INewImageDialog _right) { ReplaceNewImageDialog(root, _right); return root; }
 
     /// <summary>
     /// This is the reader cju goes through.
     /// </summary>
-    [System.Security.SecuritySafeCritical] internal static unsafe EditorDotNet.Tagging.ITaggingInterop cnq(ee* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; return (EditorDotNet.Tagging.ITaggingInterop)val.Target; }
+    [System.Security.SecuritySafeCritical] internal static unsafe EditorDotNet.Tagging.ITaggingInterop cnq(TaggingInteropRoot* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; return (EditorDotNet.Tagging.ITaggingInterop)val.Target; }
 
-    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough] internal static unsafe void cnr(ee* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; val.Free(); *(int*)root = 0; }
+    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough] internal static unsafe void cnr(TaggingInteropRoot* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; val.Free(); *(int*)root = 0; }
 
-    internal static unsafe ee* cns(ee* root, EditorDotNet.Tagging.ITaggingInterop value)
+    internal static unsafe TaggingInteropRoot* cns(TaggingInteropRoot* root, EditorDotNet.Tagging.ITaggingInterop value)
     {
         IntPtr val = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)value); *(int*)root = (int)val.ToPointer();
-        return (ee*)root;
+        return (TaggingInteropRoot*)root;
     }
 
-    [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)] internal static unsafe bool cnt(msclr.de* root) { return cnq((ee*)root) != null; }
+    [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)] internal static unsafe bool cnt(msclr.TaggingInteropAutoRoot* root) { return cnq((TaggingInteropRoot*)root) != null; }
 
-    internal static unsafe msclr.de* cnu(msclr.de* root, EditorDotNet.Tagging.ITaggingInterop _right) { cqr(root, _right); return root; }
+    internal static unsafe msclr.TaggingInteropAutoRoot* cnu(msclr.TaggingInteropAutoRoot* root, EditorDotNet.Tagging.ITaggingInterop _right) { ReplaceTaggingInterop(root, _right); return root; }
 
     /// <summary>
     /// This is the reader cjy goes through.
     /// </summary>
-    [System.Security.SecuritySafeCritical] internal static unsafe EditorDotNet.ITextFloaty cnv(ef* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; return (EditorDotNet.ITextFloaty)val.Target; }
+    [System.Security.SecuritySafeCritical] internal static unsafe EditorDotNet.ITextFloaty cnv(TextFloatyRoot* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; return (EditorDotNet.ITextFloaty)val.Target; }
 
-    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough] internal static unsafe void cnw(ef* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; val.Free(); *(int*)root = 0; }
+    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough] internal static unsafe void cnw(TextFloatyRoot* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; val.Free(); *(int*)root = 0; }
 
-    internal static unsafe ef* cnx(ef* root, EditorDotNet.ITextFloaty value)
+    internal static unsafe TextFloatyRoot* cnx(TextFloatyRoot* root, EditorDotNet.ITextFloaty value)
     {
         IntPtr val = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)value); *(int*)root = (int)val.ToPointer();
-        return (ef*)root;
+        return (TextFloatyRoot*)root;
     }
 
-    [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)] internal static unsafe bool cny(msclr.df* root) { return cnv((ef*)root) != null; }
+    [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)] internal static unsafe bool cny(msclr.TextFloatyAutoRoot* root) { return cnv((TextFloatyRoot*)root) != null; }
 
-    internal static unsafe msclr.df* cnz(msclr.df* root, EditorDotNet.ITextFloaty _right) { cqs(root, _right); return root; }
+    internal static unsafe msclr.TextFloatyAutoRoot* cnz(msclr.TextFloatyAutoRoot* root, EditorDotNet.ITextFloaty _right) { ReplaceTextFloaty(root, _right); return root; }
 
     /// <summary>
     /// This is the reader ckc goes through.
     /// </summary>
-    [System.Security.SecuritySafeCritical] internal static unsafe EditorDotNet.IInteropToolGalleryManager coa(eg* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; return (EditorDotNet.IInteropToolGalleryManager)val.Target; }
+    [System.Security.SecuritySafeCritical] internal static unsafe EditorDotNet.IInteropToolGalleryManager coa(InteropToolGalleryManagerRoot* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; return (EditorDotNet.IInteropToolGalleryManager)val.Target; }
 
-    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough] internal static unsafe void cob(eg* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; val.Free(); *(int*)root = 0; }
+    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough] internal static unsafe void cob(InteropToolGalleryManagerRoot* root) { IntPtr @in = new IntPtr(*(int*)root); System.Runtime.InteropServices.GCHandle val; val = (System.Runtime.InteropServices.GCHandle)@in; val.Free(); *(int*)root = 0; }
 
-    internal static unsafe eg* coc(eg* root, EditorDotNet.IInteropToolGalleryManager value)
+    internal static unsafe InteropToolGalleryManagerRoot* coc(InteropToolGalleryManagerRoot* root, EditorDotNet.IInteropToolGalleryManager value)
     {
         IntPtr val = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)value); *(int*)root = (int)val.ToPointer();
-        return (eg*)root;
+        return (InteropToolGalleryManagerRoot*)root;
     }
 
-    [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)] internal static unsafe bool cod(msclr.dg* root) { return coa((eg*)root) != null; }
+    [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)] internal static unsafe bool cod(msclr.InteropToolGalleryManagerAutoRoot* root) { return coa((InteropToolGalleryManagerRoot*)root) != null; }
 
-    internal static unsafe msclr.dg* coe(msclr.dg* root, EditorDotNet.IInteropToolGalleryManager _right) { cqt(root, _right); return root; }
+    internal static unsafe msclr.InteropToolGalleryManagerAutoRoot* coe(msclr.InteropToolGalleryManagerAutoRoot* root, EditorDotNet.IInteropToolGalleryManager _right) { ReplaceInteropToolGalleryManager(root, _right); return root; }
 
     /// <summary>
     /// This is the reader ckg goes through.
@@ -573,9 +573,9 @@ internal partial class Module1
     /// <summary>
     /// Same contract as cma: false only for a live handle whose Target is null.
     /// </summary>
-    [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)] internal static unsafe bool coi(msclr.dh* root) { return cof((eh*)root) != null; }
+    [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)] internal static unsafe bool coi(msclr.QuickstylesPaintPropertiesAutoRoot* root) { return cof((eh*)root) != null; }
 
-    internal static unsafe msclr.dh* coj(msclr.dh* root, EditorDotNet.IQuickstylesPaintProperties _right) { cqu(root, _right); return root; }
+    internal static unsafe msclr.QuickstylesPaintPropertiesAutoRoot* coj(msclr.QuickstylesPaintPropertiesAutoRoot* root, EditorDotNet.IQuickstylesPaintProperties _right) { ReplaceQuickstylesPaintProperties(root, _right); return root; }
 
 
 }

@@ -85,7 +85,7 @@ using SnagitCommonDotNet.EffectVms;
                 delete((void *)memory, 20u);
             }
             *(int *)((IntPtr)settings + 8) = source.Size;
-            *(int *)((IntPtr)settings + 12) = csk(source.Color);
+            *(int *)((IntPtr)settings + 12) = ToNative(source.Color);
             *(int *)((IntPtr)settings + 16) = (int)source.Direction;
             *(int *)((IntPtr)settings + 4) = (int)source.EffectType;
             return settings;
@@ -95,9 +95,9 @@ using SnagitCommonDotNet.EffectVms;
         {
             if (source == null)
             return null;
-            // The colour travels as the int at offset 12. It is written through csk and read
-            // through csl, so the two must stay paired.
-            EffectSettingsShadow settings=new EffectSettingsShadow(){Size = *(int *)((IntPtr)source + 8), Color = csl(*(int *)((IntPtr)source + 12)), Direction = (WPFCommonControls.Direction)(*(int *)((IntPtr)source + 16))};
+            // The colour travels as the int at offset 12. It is written through ToNative and read
+            // through FromNative, so the two must stay paired.
+            EffectSettingsShadow settings=new EffectSettingsShadow(){Size = *(int *)((IntPtr)source + 8), Color = FromNative(*(int *)((IntPtr)source + 12)), Direction = (WPFCommonControls.Direction)(*(int *)((IntPtr)source + 16))};
             return settings;
         }
 
@@ -151,7 +151,7 @@ using SnagitCommonDotNet.EffectVms;
             return null;
             // The file path is converted from the string object embedded at offset 8, not from a
             // pointer to one.
-            EffectSettingsWatermark settings=new EffectSettingsWatermark(){FilePath = bsy((ATL.CStringW*)((IntPtr)source + 8)), HorizontalOffset = *(double *)((IntPtr)source + 16), VerticalOffset = *(double *)((IntPtr)source + 24), ImageScale = *(double *)((IntPtr)source + 32), Emboss = *(byte *)((IntPtr)source + 40) != 0, EmbossDirection = (WPFCommonControls.Direction)(*(int *)((IntPtr)source + 44)), EmbossDepth = *(double *)((IntPtr)source + 48), Overlay = *(byte *)((IntPtr)source + 56) != 0, SmoothScale = *(byte *)((IntPtr)source + 57) != 0, UseTransparentColor = *(byte *)((IntPtr)source + 58) != 0, TransparentColor = csl(*(int *)((IntPtr)source + 60))};
+            EffectSettingsWatermark settings=new EffectSettingsWatermark(){FilePath = ToManagedString((ATL.CStringW*)((IntPtr)source + 8)), HorizontalOffset = *(double *)((IntPtr)source + 16), VerticalOffset = *(double *)((IntPtr)source + 24), ImageScale = *(double *)((IntPtr)source + 32), Emboss = *(byte *)((IntPtr)source + 40) != 0, EmbossDirection = (WPFCommonControls.Direction)(*(int *)((IntPtr)source + 44)), EmbossDepth = *(double *)((IntPtr)source + 48), Overlay = *(byte *)((IntPtr)source + 56) != 0, SmoothScale = *(byte *)((IntPtr)source + 57) != 0, UseTransparentColor = *(byte *)((IntPtr)source + 58) != 0, TransparentColor = FromNative(*(int *)((IntPtr)source + 60))};
             return settings;
         }
 

@@ -6,16 +6,16 @@ namespace EditorInterop
 	{
 		/// <summary>
 		/// Reads the object the native slot refers to. The first four bytes of the slot hold a
-		/// GCHandle value written by com, and nothing else in the slot is read here.
+		/// GCHandle value written by SetGlobalPaintPropertiesTarget, and nothing else in the slot is read here.
 		/// </summary>
 		[System.Security.SecuritySafeCritical]
-		internal static unsafe global::EditorDotNet.IGlobalPaintProperties cok(ei* a)
+		internal static unsafe global::EditorDotNet.IGlobalPaintProperties GetGlobalPaintProperties(GlobalPaintPropertiesRoot* a)
 		{
 			IntPtr intptr = new IntPtr((*(int*) a));
 			// Converting a zero value to GCHandle throws InvalidOperationException. This must not
-			// run on a slot that col has cleared or that com has not yet filled.
+			// run on a slot that FreeGlobalPaintPropertiesHandle has cleared or that SetGlobalPaintPropertiesTarget has not yet filled.
 			System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle) intptr;
-			// A handle allocated for null has a null Target, which con reports as false. The cast
+			// A handle allocated for null has a null Target, which HasGlobalPaintProperties reports as false. The cast
 			// does not fail on null.
 			return (global::EditorDotNet.IGlobalPaintProperties) gcHandle.Target;
 		}
@@ -26,7 +26,7 @@ namespace EditorInterop
 		/// </summary>
 		[System.Diagnostics.DebuggerStepThrough]
 		[System.Security.SecurityCritical]
-		internal static unsafe void col(ei* a)
+		internal static unsafe void FreeGlobalPaintPropertiesHandle(GlobalPaintPropertiesRoot* a)
 		{
 			IntPtr intptr = new IntPtr((*(int*) a));
 			System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle) intptr;
@@ -40,10 +40,10 @@ namespace EditorInterop
 		/// <summary>
 		/// Allocates a new handle for t and stores it in the slot, which keeps t reachable while
 		/// the native side holds the slot. Any handle already in the slot is overwritten without
-		/// being freed. A filled slot has to go through col first, or its object can be changed
-		/// through coo instead.
+		/// being freed. A filled slot has to go through FreeGlobalPaintPropertiesHandle first, or its object can be changed
+		/// through AssignGlobalPaintProperties instead.
 		/// </summary>
-		internal static unsafe ei* com(ei* a, global::EditorDotNet.IGlobalPaintProperties t)
+		internal static unsafe GlobalPaintPropertiesRoot* SetGlobalPaintPropertiesTarget(GlobalPaintPropertiesRoot* a, global::EditorDotNet.IGlobalPaintProperties t)
 		{
 			// t may be null. The handle then exists, but its Target is null.
 			IntPtr intptr = (IntPtr) System.Runtime.InteropServices.GCHandle.Alloc(t);
@@ -56,13 +56,13 @@ namespace EditorInterop
 		/// a one-byte bool.
 		/// </summary>
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-		internal static unsafe bool con(msclr.di* a)
+		internal static unsafe bool HasGlobalPaintProperties(msclr.GlobalPaintPropertiesAutoRoot* a)
 		{
 			int num;
 			// The wrapper pointer is reinterpreted as the slot pointer, so the handle must sit at
-			// offset zero of the wrapper. Like cok, this throws on a zeroed slot instead of
+			// offset zero of the wrapper. Like GetGlobalPaintProperties, this throws on a zeroed slot instead of
 			// returning false.
-			if (global::EditorInterop.Module1.cok((ei*) a) == null)
+			if (global::EditorInterop.Module1.GetGlobalPaintProperties((GlobalPaintPropertiesRoot*) a) == null)
 			{
 				num = 0;
 			}
@@ -75,23 +75,23 @@ namespace EditorInterop
 		}
 
 		/// <summary>
-		/// Assignment passes _right to cqv, which disposes the previous object when it changes. It
+		/// Assignment passes _right to ReplaceGlobalPaintProperties, which disposes the previous object when it changes. It
 		/// returns a so that calls can chain.
 		/// </summary>
-		internal static unsafe msclr.di* coo(msclr.di* a, global::EditorDotNet.IGlobalPaintProperties _right)
+		internal static unsafe msclr.GlobalPaintPropertiesAutoRoot* AssignGlobalPaintProperties(msclr.GlobalPaintPropertiesAutoRoot* a, global::EditorDotNet.IGlobalPaintProperties _right)
 		{
-			// Requires the slot to hold an allocated handle, because cqv reads it before
+			// Requires the slot to hold an allocated handle, because ReplaceGlobalPaintProperties reads it before
 			// comparing.
-			global::EditorInterop.Module1.cqv(a, _right);
+			global::EditorInterop.Module1.ReplaceGlobalPaintProperties(a, _right);
 			return a;
 		}
 
 		/// <summary>
-		/// Follows the same read as cok for the paint properties slot, and the zero-slot rule
+		/// Follows the same read as GetGlobalPaintProperties for the paint properties slot, and the zero-slot rule
 		/// applies the same way.
 		/// </summary>
 		[System.Security.SecuritySafeCritical]
-		internal static unsafe global::EditorDotNet.IPaintPropertiesInterop cop(ej* a)
+		internal static unsafe global::EditorDotNet.IPaintPropertiesInterop GetPaintPropertiesInterop(PaintPropertiesInteropRoot* a)
 		{
 			IntPtr intptr = new IntPtr((*(int*) a));
 			System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle) intptr;
@@ -99,12 +99,12 @@ namespace EditorInterop
 		}
 
 		/// <summary>
-		/// Follows the same release as col. Freeing first and then zeroing keeps the freed value
+		/// Follows the same release as FreeGlobalPaintPropertiesHandle. Freeing first and then zeroing keeps the freed value
 		/// from being read again.
 		/// </summary>
 		[System.Diagnostics.DebuggerStepThrough]
 		[System.Security.SecurityCritical]
-		internal static unsafe void coq(ej* a)
+		internal static unsafe void FreePaintPropertiesInteropHandle(PaintPropertiesInteropRoot* a)
 		{
 			IntPtr intptr = new IntPtr((*(int*) a));
 			System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle) intptr;
@@ -113,9 +113,9 @@ namespace EditorInterop
 		}
 
 		/// <summary>
-		/// Follows the same allocation as com. An existing handle in the slot is not freed.
+		/// Follows the same allocation as SetGlobalPaintPropertiesTarget. An existing handle in the slot is not freed.
 		/// </summary>
-		internal static unsafe ej* cor(ej* a, global::EditorDotNet.IPaintPropertiesInterop t)
+		internal static unsafe PaintPropertiesInteropRoot* SetPaintPropertiesInteropTarget(PaintPropertiesInteropRoot* a, global::EditorDotNet.IPaintPropertiesInterop t)
 		{
 			IntPtr intptr = (IntPtr) System.Runtime.InteropServices.GCHandle.Alloc(t);
 			*(int*)a = (int) intptr.ToPointer();
@@ -123,13 +123,13 @@ namespace EditorInterop
 		}
 
 		/// <summary>
-		/// Follows the same check as con. It throws on a zeroed slot.
+		/// Follows the same check as HasGlobalPaintProperties. It throws on a zeroed slot.
 		/// </summary>
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-		internal static unsafe bool cos(msclr.dj* a)
+		internal static unsafe bool HasPaintPropertiesInterop(msclr.PaintPropertiesInteropAutoRoot* a)
 		{
 			int num;
-			if (global::EditorInterop.Module1.cop((ej*) a) == null)
+			if (global::EditorInterop.Module1.GetPaintPropertiesInterop((PaintPropertiesInteropRoot*) a) == null)
 			{
 				num = 0;
 			}
@@ -141,20 +141,20 @@ namespace EditorInterop
 		}
 
 		/// <summary>
-		/// Follows the same assignment as coo, through cqw.
+		/// Follows the same assignment as AssignGlobalPaintProperties, through ReplacePaintPropertiesInterop.
 		/// </summary>
-		internal static unsafe msclr.dj* cot(msclr.dj* a, global::EditorDotNet.IPaintPropertiesInterop _right)
+		internal static unsafe msclr.PaintPropertiesInteropAutoRoot* AssignPaintPropertiesInterop(msclr.PaintPropertiesInteropAutoRoot* a, global::EditorDotNet.IPaintPropertiesInterop _right)
 		{
-			global::EditorInterop.Module1.cqw(a, _right);
+			global::EditorInterop.Module1.ReplacePaintPropertiesInterop(a, _right);
 			return a;
 		}
 
 		/// <summary>
-		/// The getter, release, allocation, check and assignment below follow the cok to coo
+		/// The getter, release, allocation, check and assignment below follow the GetGlobalPaintProperties to AssignGlobalPaintProperties
 		/// pattern for the crop floaty slot.
 		/// </summary>
 		[System.Security.SecuritySafeCritical]
-		internal static unsafe global::EditorDotNet.ICropFloaty cou(ek* a)
+		internal static unsafe global::EditorDotNet.ICropFloaty GetCropFloaty(CropFloatyRoot* a)
 		{
 			IntPtr intptr = new IntPtr((*(int*) a));
 			System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle) intptr;
@@ -163,7 +163,7 @@ namespace EditorInterop
 
 		[System.Diagnostics.DebuggerStepThrough]
 		[System.Security.SecurityCritical]
-		internal static unsafe void cov(ek* a)
+		internal static unsafe void FreeCropFloatyHandle(CropFloatyRoot* a)
 		{
 			IntPtr intptr = new IntPtr((*(int*) a));
 			System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle) intptr;
@@ -171,7 +171,7 @@ namespace EditorInterop
 			*(int*)a = 0;
 		}
 
-		internal static unsafe ek* cow(ek* a, global::EditorDotNet.ICropFloaty t)
+		internal static unsafe CropFloatyRoot* SetCropFloatyTarget(CropFloatyRoot* a, global::EditorDotNet.ICropFloaty t)
 		{
 			IntPtr intptr = (IntPtr) System.Runtime.InteropServices.GCHandle.Alloc(t);
 			*(int*)a = (int) intptr.ToPointer();
@@ -179,10 +179,10 @@ namespace EditorInterop
 		}
 
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-		internal static unsafe bool cox(msclr.dk* a)
+		internal static unsafe bool HasCropFloaty(msclr.CropFloatyAutoRoot* a)
 		{
 			int num;
-			if (global::EditorInterop.Module1.cou((ek*) a) == null)
+			if (global::EditorInterop.Module1.GetCropFloaty((CropFloatyRoot*) a) == null)
 			{
 				num = 0;
 			}
@@ -193,17 +193,17 @@ namespace EditorInterop
 			return (byte) num != 0;
 		}
 
-		internal static unsafe msclr.dk* coy(msclr.dk* a, global::EditorDotNet.ICropFloaty _right)
+		internal static unsafe msclr.CropFloatyAutoRoot* AssignCropFloaty(msclr.CropFloatyAutoRoot* a, global::EditorDotNet.ICropFloaty _right)
 		{
-			global::EditorInterop.Module1.cqx(a, _right);
+			global::EditorInterop.Module1.ReplaceCropFloaty(a, _right);
 			return a;
 		}
 
 		/// <summary>
-		/// The five methods below follow the cok to coo pattern for the context menu slot.
+		/// The five methods below follow the GetGlobalPaintProperties to AssignGlobalPaintProperties pattern for the context menu slot.
 		/// </summary>
 		[System.Security.SecuritySafeCritical]
-		internal static unsafe global::EditorDotNet.IInteropContextMenu coz(el* a)
+		internal static unsafe global::EditorDotNet.IInteropContextMenu GetInteropContextMenu(InteropContextMenuRoot* a)
 		{
 			IntPtr intptr = new IntPtr((*(int*) a));
 			System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle) intptr;
@@ -212,7 +212,7 @@ namespace EditorInterop
 
 		[System.Diagnostics.DebuggerStepThrough]
 		[System.Security.SecurityCritical]
-		internal static unsafe void cpa(el* a)
+		internal static unsafe void FreeInteropContextMenuHandle(InteropContextMenuRoot* a)
 		{
 			IntPtr intptr = new IntPtr((*(int*) a));
 			System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle) intptr;
@@ -220,7 +220,7 @@ namespace EditorInterop
 			*(int*)a = 0;
 		}
 
-		internal static unsafe el* cpb(el* a, global::EditorDotNet.IInteropContextMenu t)
+		internal static unsafe InteropContextMenuRoot* SetInteropContextMenuTarget(InteropContextMenuRoot* a, global::EditorDotNet.IInteropContextMenu t)
 		{
 			IntPtr intptr = (IntPtr) System.Runtime.InteropServices.GCHandle.Alloc(t);
 			*(int*)a = (int) intptr.ToPointer();
@@ -228,10 +228,10 @@ namespace EditorInterop
 		}
 
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-		internal static unsafe bool cpc(msclr.dl* a)
+		internal static unsafe bool HasInteropContextMenu(msclr.InteropContextMenuAutoRoot* a)
 		{
 			int num;
-			if (global::EditorInterop.Module1.coz((el*) a) == null)
+			if (global::EditorInterop.Module1.GetInteropContextMenu((InteropContextMenuRoot*) a) == null)
 			{
 				num = 0;
 			}
@@ -242,17 +242,17 @@ namespace EditorInterop
 			return (byte) num != 0;
 		}
 
-		internal static unsafe msclr.dl* cpd(msclr.dl* a, global::EditorDotNet.IInteropContextMenu _right)
+		internal static unsafe msclr.InteropContextMenuAutoRoot* AssignInteropContextMenu(msclr.InteropContextMenuAutoRoot* a, global::EditorDotNet.IInteropContextMenu _right)
 		{
-			global::EditorInterop.Module1.cqy(a, _right);
+			global::EditorInterop.Module1.ReplaceInteropContextMenu(a, _right);
 			return a;
 		}
 
 		/// <summary>
-		/// The five methods below follow the cok to coo pattern for the share manager slot.
+		/// The five methods below follow the GetGlobalPaintProperties to AssignGlobalPaintProperties pattern for the share manager slot.
 		/// </summary>
 		[System.Security.SecuritySafeCritical]
-		internal static unsafe global::EditorShareManager.IEditorShareManagerInterop cpe(em* a)
+		internal static unsafe global::EditorShareManager.IEditorShareManagerInterop GetEditorShareManagerInterop(EditorShareManagerInteropRoot* a)
 		{
 			IntPtr intptr = new IntPtr((*(int*) a));
 			System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle) intptr;
@@ -261,7 +261,7 @@ namespace EditorInterop
 
 		[System.Diagnostics.DebuggerStepThrough]
 		[System.Security.SecurityCritical]
-		internal static unsafe void cpf(em* a)
+		internal static unsafe void FreeEditorShareManagerInteropHandle(EditorShareManagerInteropRoot* a)
 		{
 			IntPtr intptr = new IntPtr((*(int*) a));
 			System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle) intptr;
@@ -269,7 +269,7 @@ namespace EditorInterop
 			*(int*)a = 0;
 		}
 
-		internal static unsafe em* cpg(em* a, global::EditorShareManager.IEditorShareManagerInterop t)
+		internal static unsafe EditorShareManagerInteropRoot* SetEditorShareManagerInteropTarget(EditorShareManagerInteropRoot* a, global::EditorShareManager.IEditorShareManagerInterop t)
 		{
 			IntPtr intptr = (IntPtr) System.Runtime.InteropServices.GCHandle.Alloc(t);
 			*(int*)a = (int) intptr.ToPointer();
@@ -277,10 +277,10 @@ namespace EditorInterop
 		}
 
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-		internal static unsafe bool cph(msclr.dm* a)
+		internal static unsafe bool HasEditorShareManagerInterop(msclr.EditorShareManagerInteropAutoRoot* a)
 		{
 			int num;
-			if (global::EditorInterop.Module1.cpe((em*) a) == null)
+			if (global::EditorInterop.Module1.GetEditorShareManagerInterop((EditorShareManagerInteropRoot*) a) == null)
 			{
 				num = 0;
 			}
@@ -291,17 +291,17 @@ namespace EditorInterop
 			return (byte) num != 0;
 		}
 
-		internal static unsafe msclr.dm* cpi(msclr.dm* a, global::EditorShareManager.IEditorShareManagerInterop _right)
+		internal static unsafe msclr.EditorShareManagerInteropAutoRoot* AssignEditorShareManagerInterop(msclr.EditorShareManagerInteropAutoRoot* a, global::EditorShareManager.IEditorShareManagerInterop _right)
 		{
-			global::EditorInterop.Module1.cqz(a, _right);
+			global::EditorInterop.Module1.ReplaceEditorShareManagerInterop(a, _right);
 			return a;
 		}
 
 		/// <summary>
-		/// The five methods below follow the cok to coo pattern for the bottom panel slot.
+		/// The five methods below follow the GetGlobalPaintProperties to AssignGlobalPaintProperties pattern for the bottom panel slot.
 		/// </summary>
 		[System.Security.SecuritySafeCritical]
-		internal static unsafe global::BottomPanel.IBottomPanelInterop cpj(en* a)
+		internal static unsafe global::BottomPanel.IBottomPanelInterop GetBottomPanelInterop(BottomPanelInteropRoot* a)
 		{
 			IntPtr intptr = new IntPtr((*(int*) a));
 			System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle) intptr;
@@ -310,7 +310,7 @@ namespace EditorInterop
 
 		[System.Security.SecurityCritical]
 		[System.Diagnostics.DebuggerStepThrough]
-		internal static unsafe void cpk(en* a)
+		internal static unsafe void FreeBottomPanelInteropHandle(BottomPanelInteropRoot* a)
 		{
 			IntPtr intptr = new IntPtr((*(int*) a));
 			System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle) intptr;
@@ -318,7 +318,7 @@ namespace EditorInterop
 			*(int*)a = 0;
 		}
 
-		internal static unsafe en* cpl(en* a, global::BottomPanel.IBottomPanelInterop t)
+		internal static unsafe BottomPanelInteropRoot* SetBottomPanelInteropTarget(BottomPanelInteropRoot* a, global::BottomPanel.IBottomPanelInterop t)
 		{
 			IntPtr intptr = (IntPtr) System.Runtime.InteropServices.GCHandle.Alloc(t);
 			*(int*)a = (int) intptr.ToPointer();
@@ -326,10 +326,10 @@ namespace EditorInterop
 		}
 
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-		internal static unsafe bool cpm(msclr.dn* a)
+		internal static unsafe bool HasBottomPanelInterop(msclr.BottomPanelInteropAutoRoot* a)
 		{
 			int num;
-			if (global::EditorInterop.Module1.cpj((en*) a) == null)
+			if (global::EditorInterop.Module1.GetBottomPanelInterop((BottomPanelInteropRoot*) a) == null)
 			{
 				num = 0;
 			}
@@ -340,17 +340,17 @@ namespace EditorInterop
 			return (byte) num != 0;
 		}
 
-		internal static unsafe msclr.dn* cpn(msclr.dn* a, global::BottomPanel.IBottomPanelInterop _right)
+		internal static unsafe msclr.BottomPanelInteropAutoRoot* AssignBottomPanelInterop(msclr.BottomPanelInteropAutoRoot* a, global::BottomPanel.IBottomPanelInterop _right)
 		{
-			global::EditorInterop.Module1.cra(a, _right);
+			global::EditorInterop.Module1.ReplaceBottomPanelInterop(a, _right);
 			return a;
 		}
 
 		/// <summary>
-		/// The five methods below follow the cok to coo pattern for the zoom slot.
+		/// The five methods below follow the GetGlobalPaintProperties to AssignGlobalPaintProperties pattern for the zoom slot.
 		/// </summary>
 		[System.Security.SecuritySafeCritical]
-		internal static unsafe global::Zoom.IZoomInterop cpo(eo* a)
+		internal static unsafe global::Zoom.IZoomInterop GetZoomInterop(ZoomInteropRoot* a)
 		{
 			IntPtr intptr = new IntPtr((*(int*) a));
 			System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle) intptr;
@@ -359,7 +359,7 @@ namespace EditorInterop
 
 		[System.Diagnostics.DebuggerStepThrough]
 		[System.Security.SecurityCritical]
-		internal static unsafe void cpp(eo* a)
+		internal static unsafe void FreeZoomInteropHandle(ZoomInteropRoot* a)
 		{
 			IntPtr intptr = new IntPtr((*(int*) a));
 			System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle) intptr;
@@ -367,7 +367,7 @@ namespace EditorInterop
 			*(int*)a = 0;
 		}
 
-		internal static unsafe eo* cpq(eo* a, global::Zoom.IZoomInterop t)
+		internal static unsafe ZoomInteropRoot* SetZoomInteropTarget(ZoomInteropRoot* a, global::Zoom.IZoomInterop t)
 		{
 			IntPtr intptr = (IntPtr) System.Runtime.InteropServices.GCHandle.Alloc(t);
 			*(int*)a = (int) intptr.ToPointer();
@@ -375,10 +375,10 @@ namespace EditorInterop
 		}
 
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-		internal static unsafe bool cpr(msclr.dp* a)
+		internal static unsafe bool HasZoomInterop(msclr.ZoomInteropAutoRoot* a)
 		{
 			int num;
-			if (global::EditorInterop.Module1.cpo((eo*) a) == null)
+			if (global::EditorInterop.Module1.GetZoomInterop((ZoomInteropRoot*) a) == null)
 			{
 				num = 0;
 			}
@@ -389,17 +389,17 @@ namespace EditorInterop
 			return (byte) num != 0;
 		}
 
-		internal static unsafe msclr.dp* cps(msclr.dp* a, global::Zoom.IZoomInterop _right)
+		internal static unsafe msclr.ZoomInteropAutoRoot* AssignZoomInterop(msclr.ZoomInteropAutoRoot* a, global::Zoom.IZoomInterop _right)
 		{
-			global::EditorInterop.Module1.crb(a, _right);
+			global::EditorInterop.Module1.ReplaceZoomInterop(a, _right);
 			return a;
 		}
 
 		/// <summary>
-		/// The five methods below follow the cok to coo pattern for the side panel slot.
+		/// The five methods below follow the GetGlobalPaintProperties to AssignGlobalPaintProperties pattern for the side panel slot.
 		/// </summary>
 		[System.Security.SecuritySafeCritical]
-		internal static unsafe global::EffectsPanel.ISidePanelInterop cpt(ep* a)
+		internal static unsafe global::EffectsPanel.ISidePanelInterop GetSidePanelInterop(SidePanelInteropRoot* a)
 		{
 			IntPtr intptr = new IntPtr((*(int*) a));
 			System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle) intptr;
@@ -408,7 +408,7 @@ namespace EditorInterop
 
 		[System.Security.SecurityCritical]
 		[System.Diagnostics.DebuggerStepThrough]
-		internal static unsafe void cpu(ep* a)
+		internal static unsafe void FreeSidePanelInteropHandle(SidePanelInteropRoot* a)
 		{
 			IntPtr intptr = new IntPtr((*(int*) a));
 			System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle) intptr;
@@ -416,7 +416,7 @@ namespace EditorInterop
 			*(int*)a = 0;
 		}
 
-		internal static unsafe ep* cpv(ep* a, global::EffectsPanel.ISidePanelInterop t)
+		internal static unsafe SidePanelInteropRoot* SetSidePanelInteropTarget(SidePanelInteropRoot* a, global::EffectsPanel.ISidePanelInterop t)
 		{
 			IntPtr intptr = (IntPtr) System.Runtime.InteropServices.GCHandle.Alloc(t);
 			*(int*)a = (int) intptr.ToPointer();
@@ -424,10 +424,10 @@ namespace EditorInterop
 		}
 
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-		internal static unsafe bool cpw(msclr.dq* a)
+		internal static unsafe bool HasSidePanelInterop(msclr.SidePanelInteropAutoRoot* a)
 		{
 			int num;
-			if (global::EditorInterop.Module1.cpt((ep*) a) == null)
+			if (global::EditorInterop.Module1.GetSidePanelInterop((SidePanelInteropRoot*) a) == null)
 			{
 				num = 0;
 			}
@@ -438,17 +438,17 @@ namespace EditorInterop
 			return (byte) num != 0;
 		}
 
-		internal static unsafe msclr.dq* cpx(msclr.dq* a, global::EffectsPanel.ISidePanelInterop _right)
+		internal static unsafe msclr.SidePanelInteropAutoRoot* AssignSidePanelInterop(msclr.SidePanelInteropAutoRoot* a, global::EffectsPanel.ISidePanelInterop _right)
 		{
-			global::EditorInterop.Module1.crc(a, _right);
+			global::EditorInterop.Module1.ReplaceSidePanelInterop(a, _right);
 			return a;
 		}
 
 		/// <summary>
-		/// The five methods below follow the cok to coo pattern for the tools manager slot.
+		/// The five methods below follow the GetGlobalPaintProperties to AssignGlobalPaintProperties pattern for the tools manager slot.
 		/// </summary>
 		[System.Security.SecuritySafeCritical]
-		internal static unsafe global::ToolsManager.IToolsManagerInterop cpy(eq* a)
+		internal static unsafe global::ToolsManager.IToolsManagerInterop GetToolsManagerInterop(ToolsManagerInteropRoot* a)
 		{
 			IntPtr intptr = new IntPtr((*(int*) a));
 			System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle) intptr;
@@ -457,7 +457,7 @@ namespace EditorInterop
 
 		[System.Security.SecurityCritical]
 		[System.Diagnostics.DebuggerStepThrough]
-		internal static unsafe void cpz(eq* a)
+		internal static unsafe void FreeToolsManagerInteropHandle(ToolsManagerInteropRoot* a)
 		{
 			IntPtr intptr = new IntPtr((*(int*) a));
 			System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle) intptr;
@@ -465,7 +465,7 @@ namespace EditorInterop
 			*(int*)a = 0;
 		}
 
-		internal static unsafe eq* cqa(eq* a, global::ToolsManager.IToolsManagerInterop t)
+		internal static unsafe ToolsManagerInteropRoot* SetToolsManagerInteropTarget(ToolsManagerInteropRoot* a, global::ToolsManager.IToolsManagerInterop t)
 		{
 			IntPtr intptr = (IntPtr) System.Runtime.InteropServices.GCHandle.Alloc(t);
 			*(int*)a = (int) intptr.ToPointer();
@@ -473,10 +473,10 @@ namespace EditorInterop
 		}
 
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-		internal static unsafe bool cqb(msclr.dr* a)
+		internal static unsafe bool HasToolsManagerInterop(msclr.ToolsManagerInteropAutoRoot* a)
 		{
 			int num;
-			if (global::EditorInterop.Module1.cpy((eq*) a) == null)
+			if (global::EditorInterop.Module1.GetToolsManagerInterop((ToolsManagerInteropRoot*) a) == null)
 			{
 				num = 0;
 			}
@@ -487,17 +487,17 @@ namespace EditorInterop
 			return (byte) num != 0;
 		}
 
-		internal static unsafe msclr.dr* cqc(msclr.dr* a, global::ToolsManager.IToolsManagerInterop _right)
+		internal static unsafe msclr.ToolsManagerInteropAutoRoot* AssignToolsManagerInterop(msclr.ToolsManagerInteropAutoRoot* a, global::ToolsManager.IToolsManagerInterop _right)
 		{
-			global::EditorInterop.Module1.crd(a, _right);
+			global::EditorInterop.Module1.ReplaceToolsManagerInterop(a, _right);
 			return a;
 		}
 
 		/// <summary>
-		/// The five methods below follow the cok to coo pattern for the panel slot.
+		/// The five methods below follow the GetGlobalPaintProperties to AssignGlobalPaintProperties pattern for the panel slot.
 		/// </summary>
 		[System.Security.SecuritySafeCritical]
-		internal static unsafe global::Panels.IPanelInterop cqd(er* a)
+		internal static unsafe global::Panels.IPanelInterop GetPanelInterop(PanelInteropRoot* a)
 		{
 			IntPtr intptr = new IntPtr((*(int*) a));
 			System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle) intptr;
@@ -506,7 +506,7 @@ namespace EditorInterop
 
 		[System.Security.SecurityCritical]
 		[System.Diagnostics.DebuggerStepThrough]
-		internal static unsafe void cqe(er* a)
+		internal static unsafe void FreePanelInteropHandle(PanelInteropRoot* a)
 		{
 			IntPtr intptr = new IntPtr((*(int*) a));
 			System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle) intptr;
@@ -514,7 +514,7 @@ namespace EditorInterop
 			*(int*)a = 0;
 		}
 
-		internal static unsafe er* cqf(er* a, global::Panels.IPanelInterop t)
+		internal static unsafe PanelInteropRoot* SetPanelInteropTarget(PanelInteropRoot* a, global::Panels.IPanelInterop t)
 		{
 			IntPtr intptr = (IntPtr) System.Runtime.InteropServices.GCHandle.Alloc(t);
 			*(int*)a = (int) intptr.ToPointer();
@@ -522,10 +522,10 @@ namespace EditorInterop
 		}
 
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-		internal static unsafe bool cqg(msclr.ds* a)
+		internal static unsafe bool HasPanelInterop(msclr.PanelInteropAutoRoot* a)
 		{
 			int num;
-			if (global::EditorInterop.Module1.cqd((er*) a) == null)
+			if (global::EditorInterop.Module1.GetPanelInterop((PanelInteropRoot*) a) == null)
 			{
 				num = 0;
 			}
@@ -536,9 +536,9 @@ namespace EditorInterop
 			return (byte) num != 0;
 		}
 
-		internal static unsafe msclr.ds* cqh(msclr.ds* a, global::Panels.IPanelInterop _right)
+		internal static unsafe msclr.PanelInteropAutoRoot* AssignPanelInterop(msclr.PanelInteropAutoRoot* a, global::Panels.IPanelInterop _right)
 		{
-			global::EditorInterop.Module1.cre(a, _right);
+			global::EditorInterop.Module1.ReplacePanelInterop(a, _right);
 			return a;
 		}
 
@@ -547,16 +547,16 @@ namespace EditorInterop
 		/// _new_ptr and implements IDisposable, it is disposed first, and then the same handle is
 		/// pointed at _new_ptr. The handle is never freed or reallocated here.
 		/// </summary>
-		internal static unsafe void cqi(msclr.cu* a, global::EditorDotNet.CreateGifDialog.ICreateGifDialog _new_ptr)
+		internal static unsafe void ReplaceCreateGifDialog(msclr.CreateGifDialogAutoRoot* a, global::EditorDotNet.CreateGifDialog.ICreateGifDialog _new_ptr)
 		{
 			// Casting both sides to object makes this a reference comparison. Passing in the
 			// object already held neither disposes it nor rewrites the handle. Without this check,
 			// reassigning the same object would dispose it and leave the disposed object in the
 			// slot.
-			if ((object) global::EditorInterop.Module1.clx((dv*) a) != (object) _new_ptr)
+			if ((object) global::EditorInterop.Module1.clx((CreateGifDialogRoot*) a) != (object) _new_ptr)
 			{
 				int num;
-				if (global::EditorInterop.Module1.clx((dv*) a) == null)
+				if (global::EditorInterop.Module1.clx((CreateGifDialogRoot*) a) == null)
 				{
 					num = 0;
 				}
@@ -570,7 +570,7 @@ namespace EditorInterop
 				{
 					// A held object that does not implement IDisposable is only dropped from the
 					// handle.
-					IDisposable disposable = global::EditorInterop.Module1.clx((dv*) a) as IDisposable;
+					IDisposable disposable = global::EditorInterop.Module1.clx((CreateGifDialogRoot*) a) as IDisposable;
 					if (disposable != null)
 					{
 						disposable.Dispose();
@@ -579,20 +579,20 @@ namespace EditorInterop
 				// This runs after Dispose. If Dispose throws, the slot still refers to the
 				// disposed object. A null _new_ptr leaves the slot empty, but its handle stays
 				// allocated.
-				global::EditorInterop.Module1.crf((dv*) a, _new_ptr);
+				global::EditorInterop.Module1.SetCreateGifDialogTarget((CreateGifDialogRoot*) a, _new_ptr);
 			}
 		}
 
 		/// <summary>
-		/// Follows the same replace-and-dispose steps as cqi for the delete-file dialog slot,
-		/// retargeting through crg.
+		/// Follows the same replace-and-dispose steps as ReplaceCreateGifDialog for the delete-file dialog slot,
+		/// retargeting through SetDeleteFileDialogTarget.
 		/// </summary>
-		internal static unsafe void cqj(msclr.cv* a, global::EditorDotNet.DeleteFileDialog.IDeleteFileDialog _new_ptr)
+		internal static unsafe void ReplaceDeleteFileDialog(msclr.DeleteFileDialogAutoRoot* a, global::EditorDotNet.DeleteFileDialog.IDeleteFileDialog _new_ptr)
 		{
-			if ((object) global::EditorInterop.Module1.cmc((dw*) a) != (object) _new_ptr)
+			if ((object) global::EditorInterop.Module1.cmc((DeleteFileDialogRoot*) a) != (object) _new_ptr)
 			{
 				int num;
-				if (global::EditorInterop.Module1.cmc((dw*) a) == null)
+				if (global::EditorInterop.Module1.cmc((DeleteFileDialogRoot*) a) == null)
 				{
 					num = 0;
 				}
@@ -602,26 +602,26 @@ namespace EditorInterop
 				}
 				if ((byte) num != 0)
 				{
-					IDisposable disposable = global::EditorInterop.Module1.cmc((dw*) a) as IDisposable;
+					IDisposable disposable = global::EditorInterop.Module1.cmc((DeleteFileDialogRoot*) a) as IDisposable;
 					if (disposable != null)
 					{
 						disposable.Dispose();
 					}
 				}
-				global::EditorInterop.Module1.crg((dw*) a, _new_ptr);
+				global::EditorInterop.Module1.SetDeleteFileDialogTarget((DeleteFileDialogRoot*) a, _new_ptr);
 			}
 		}
 
 		/// <summary>
-		/// Follows the same replace-and-dispose steps as cqi for the progress bar slot, retargeting
-		/// through crh.
+		/// Follows the same replace-and-dispose steps as ReplaceCreateGifDialog for the progress bar slot, retargeting
+		/// through SetEditorProgressBarTarget.
 		/// </summary>
-		internal static unsafe void cqk(msclr.cw* a, global::EditorDotNet.EditorProgressBar.IEditorProgressBar _new_ptr)
+		internal static unsafe void ReplaceEditorProgressBar(msclr.EditorProgressBarAutoRoot* a, global::EditorDotNet.EditorProgressBar.IEditorProgressBar _new_ptr)
 		{
-			if ((object) global::EditorInterop.Module1.cmh((dx*) a) != (object) _new_ptr)
+			if ((object) global::EditorInterop.Module1.cmh((EditorProgressBarRoot*) a) != (object) _new_ptr)
 			{
 				int num;
-				if (global::EditorInterop.Module1.cmh((dx*) a) == null)
+				if (global::EditorInterop.Module1.cmh((EditorProgressBarRoot*) a) == null)
 				{
 					num = 0;
 				}
@@ -631,26 +631,26 @@ namespace EditorInterop
 				}
 				if ((byte) num != 0)
 				{
-					IDisposable disposable = global::EditorInterop.Module1.cmh((dx*) a) as IDisposable;
+					IDisposable disposable = global::EditorInterop.Module1.cmh((EditorProgressBarRoot*) a) as IDisposable;
 					if (disposable != null)
 					{
 						disposable.Dispose();
 					}
 				}
-				global::EditorInterop.Module1.crh((dx*) a, _new_ptr);
+				global::EditorInterop.Module1.SetEditorProgressBarTarget((EditorProgressBarRoot*) a, _new_ptr);
 			}
 		}
 
 		/// <summary>
-		/// Follows the same replace-and-dispose steps as cqi for the top panel slot, retargeting
-		/// through cri.
+		/// Follows the same replace-and-dispose steps as ReplaceCreateGifDialog for the top panel slot, retargeting
+		/// through SetTopPanelInteropTarget.
 		/// </summary>
-		internal static unsafe void cql(msclr.cx* a, global::EditorDotNet.TopPanel.ITopPanelInterop _new_ptr)
+		internal static unsafe void ReplaceTopPanelInterop(msclr.TopPanelInteropAutoRoot* a, global::EditorDotNet.TopPanel.ITopPanelInterop _new_ptr)
 		{
-			if ((object) global::EditorInterop.Module1.cmm((dy*) a) != (object) _new_ptr)
+			if ((object) global::EditorInterop.Module1.cmm((TopPanelInteropRoot*) a) != (object) _new_ptr)
 			{
 				int num;
-				if (global::EditorInterop.Module1.cmm((dy*) a) == null)
+				if (global::EditorInterop.Module1.cmm((TopPanelInteropRoot*) a) == null)
 				{
 					num = 0;
 				}
@@ -660,26 +660,26 @@ namespace EditorInterop
 				}
 				if ((byte) num != 0)
 				{
-					IDisposable disposable = global::EditorInterop.Module1.cmm((dy*) a) as IDisposable;
+					IDisposable disposable = global::EditorInterop.Module1.cmm((TopPanelInteropRoot*) a) as IDisposable;
 					if (disposable != null)
 					{
 						disposable.Dispose();
 					}
 				}
-				global::EditorInterop.Module1.cri((dy*) a, _new_ptr);
+				global::EditorInterop.Module1.SetTopPanelInteropTarget((TopPanelInteropRoot*) a, _new_ptr);
 			}
 		}
 
 		/// <summary>
-		/// Follows the same replace-and-dispose steps as cqi for the state manager slot,
-		/// retargeting through crj.
+		/// Follows the same replace-and-dispose steps as ReplaceCreateGifDialog for the state manager slot,
+		/// retargeting through SetEditorStateManagerInteropTarget.
 		/// </summary>
-		internal static unsafe void cqm(msclr.cy* a, global::EditorDotNet.Utils.IEditorStateManagerInterop _new_ptr)
+		internal static unsafe void ReplaceEditorStateManagerInterop(msclr.EditorStateManagerInteropAutoRoot* a, global::EditorDotNet.Utils.IEditorStateManagerInterop _new_ptr)
 		{
-			if ((object) global::EditorInterop.Module1.cmr((dz*) a) != (object) _new_ptr)
+			if ((object) global::EditorInterop.Module1.cmr((EditorStateManagerInteropRoot*) a) != (object) _new_ptr)
 			{
 				int num;
-				if (global::EditorInterop.Module1.cmr((dz*) a) == null)
+				if (global::EditorInterop.Module1.cmr((EditorStateManagerInteropRoot*) a) == null)
 				{
 					num = 0;
 				}
@@ -689,26 +689,26 @@ namespace EditorInterop
 				}
 				if ((byte) num != 0)
 				{
-					IDisposable disposable = global::EditorInterop.Module1.cmr((dz*) a) as IDisposable;
+					IDisposable disposable = global::EditorInterop.Module1.cmr((EditorStateManagerInteropRoot*) a) as IDisposable;
 					if (disposable != null)
 					{
 						disposable.Dispose();
 					}
 				}
-				global::EditorInterop.Module1.crj((dz*) a, _new_ptr);
+				global::EditorInterop.Module1.SetEditorStateManagerInteropTarget((EditorStateManagerInteropRoot*) a, _new_ptr);
 			}
 		}
 
 		/// <summary>
-		/// Follows the same replace-and-dispose steps as cqi for the window command manager slot,
-		/// retargeting through crk.
+		/// Follows the same replace-and-dispose steps as ReplaceCreateGifDialog for the window command manager slot,
+		/// retargeting through SetWindowCommandManagerInteropTarget.
 		/// </summary>
-		internal static unsafe void cqn(msclr.cz* a, global::EditorDotNet.Utils.IWindowCommandManagerInterop _new_ptr)
+		internal static unsafe void ReplaceWindowCommandManagerInterop(msclr.WindowCommandManagerInteropAutoRoot* a, global::EditorDotNet.Utils.IWindowCommandManagerInterop _new_ptr)
 		{
-			if ((object) global::EditorInterop.Module1.cmw((ea*) a) != (object) _new_ptr)
+			if ((object) global::EditorInterop.Module1.cmw((WindowCommandManagerInteropRoot*) a) != (object) _new_ptr)
 			{
 				int num;
-				if (global::EditorInterop.Module1.cmw((ea*) a) == null)
+				if (global::EditorInterop.Module1.cmw((WindowCommandManagerInteropRoot*) a) == null)
 				{
 					num = 0;
 				}
@@ -718,26 +718,26 @@ namespace EditorInterop
 				}
 				if ((byte) num != 0)
 				{
-					IDisposable disposable = global::EditorInterop.Module1.cmw((ea*) a) as IDisposable;
+					IDisposable disposable = global::EditorInterop.Module1.cmw((WindowCommandManagerInteropRoot*) a) as IDisposable;
 					if (disposable != null)
 					{
 						disposable.Dispose();
 					}
 				}
-				global::EditorInterop.Module1.crk((ea*) a, _new_ptr);
+				global::EditorInterop.Module1.SetWindowCommandManagerInteropTarget((WindowCommandManagerInteropRoot*) a, _new_ptr);
 			}
 		}
 
 		/// <summary>
-		/// Follows the same replace-and-dispose steps as cqi for the options slot, retargeting
-		/// through crl.
+		/// Follows the same replace-and-dispose steps as ReplaceCreateGifDialog for the options slot, retargeting
+		/// through SetEditorOptionsInteropTarget.
 		/// </summary>
-		internal static unsafe void cqo(msclr.da* a, global::EditorDotNet.Options.IEditorOptionsInterop _new_ptr)
+		internal static unsafe void ReplaceEditorOptionsInterop(msclr.EditorOptionsInteropAutoRoot* a, global::EditorDotNet.Options.IEditorOptionsInterop _new_ptr)
 		{
-			if ((object) global::EditorInterop.Module1.cnb((eb*) a) != (object) _new_ptr)
+			if ((object) global::EditorInterop.Module1.cnb((EditorOptionsInteropRoot*) a) != (object) _new_ptr)
 			{
 				int num;
-				if (global::EditorInterop.Module1.cnb((eb*) a) == null)
+				if (global::EditorInterop.Module1.cnb((EditorOptionsInteropRoot*) a) == null)
 				{
 					num = 0;
 				}
@@ -747,26 +747,26 @@ namespace EditorInterop
 				}
 				if ((byte) num != 0)
 				{
-					IDisposable disposable = global::EditorInterop.Module1.cnb((eb*) a) as IDisposable;
+					IDisposable disposable = global::EditorInterop.Module1.cnb((EditorOptionsInteropRoot*) a) as IDisposable;
 					if (disposable != null)
 					{
 						disposable.Dispose();
 					}
 				}
-				global::EditorInterop.Module1.crl((eb*) a, _new_ptr);
+				global::EditorInterop.Module1.SetEditorOptionsInteropTarget((EditorOptionsInteropRoot*) a, _new_ptr);
 			}
 		}
 
 		/// <summary>
-		/// Follows the same replace-and-dispose steps as cqi for the details view slot, retargeting
-		/// through crm.
+		/// Follows the same replace-and-dispose steps as ReplaceCreateGifDialog for the details view slot, retargeting
+		/// through SetDetailsViewTarget.
 		/// </summary>
-		internal static unsafe void cqp(msclr.db* a, global::EditorDotNet.DetailsView.IDetailsView _new_ptr)
+		internal static unsafe void ReplaceDetailsView(msclr.DetailsViewAutoRoot* a, global::EditorDotNet.DetailsView.IDetailsView _new_ptr)
 		{
-			if ((object) global::EditorInterop.Module1.cng((ec*) a) != (object) _new_ptr)
+			if ((object) global::EditorInterop.Module1.cng((DetailsViewRoot*) a) != (object) _new_ptr)
 			{
 				int num;
-				if (global::EditorInterop.Module1.cng((ec*) a) == null)
+				if (global::EditorInterop.Module1.cng((DetailsViewRoot*) a) == null)
 				{
 					num = 0;
 				}
@@ -776,26 +776,26 @@ namespace EditorInterop
 				}
 				if ((byte) num != 0)
 				{
-					IDisposable disposable = global::EditorInterop.Module1.cng((ec*) a) as IDisposable;
+					IDisposable disposable = global::EditorInterop.Module1.cng((DetailsViewRoot*) a) as IDisposable;
 					if (disposable != null)
 					{
 						disposable.Dispose();
 					}
 				}
-				global::EditorInterop.Module1.crm((ec*) a, _new_ptr);
+				global::EditorInterop.Module1.SetDetailsViewTarget((DetailsViewRoot*) a, _new_ptr);
 			}
 		}
 
 		/// <summary>
-		/// Follows the same replace-and-dispose steps as cqi for the new-image dialog slot,
-		/// retargeting through crn.
+		/// Follows the same replace-and-dispose steps as ReplaceCreateGifDialog for the new-image dialog slot,
+		/// retargeting through SetNewImageDialogTarget.
 		/// </summary>
-		internal static unsafe void cqq(msclr.dd* a, global::EditorDotNet.NewImageDialog.INewImageDialog _new_ptr)
+		internal static unsafe void ReplaceNewImageDialog(msclr.NewImageDialogAutoRoot* a, global::EditorDotNet.NewImageDialog.INewImageDialog _new_ptr)
 		{
-			if ((object) global::EditorInterop.Module1.cnl((ed*) a) != (object) _new_ptr)
+			if ((object) global::EditorInterop.Module1.cnl((NewImageDialogRoot*) a) != (object) _new_ptr)
 			{
 				int num;
-				if (global::EditorInterop.Module1.cnl((ed*) a) == null)
+				if (global::EditorInterop.Module1.cnl((NewImageDialogRoot*) a) == null)
 				{
 					num = 0;
 				}
@@ -805,26 +805,26 @@ namespace EditorInterop
 				}
 				if ((byte) num != 0)
 				{
-					IDisposable disposable = global::EditorInterop.Module1.cnl((ed*) a) as IDisposable;
+					IDisposable disposable = global::EditorInterop.Module1.cnl((NewImageDialogRoot*) a) as IDisposable;
 					if (disposable != null)
 					{
 						disposable.Dispose();
 					}
 				}
-				global::EditorInterop.Module1.crn((ed*) a, _new_ptr);
+				global::EditorInterop.Module1.SetNewImageDialogTarget((NewImageDialogRoot*) a, _new_ptr);
 			}
 		}
 
 		/// <summary>
-		/// Follows the same replace-and-dispose steps as cqi for the tagging slot, retargeting
-		/// through cro.
+		/// Follows the same replace-and-dispose steps as ReplaceCreateGifDialog for the tagging slot, retargeting
+		/// through SetTaggingInteropTarget.
 		/// </summary>
-		internal static unsafe void cqr(msclr.de* a, global::EditorDotNet.Tagging.ITaggingInterop _new_ptr)
+		internal static unsafe void ReplaceTaggingInterop(msclr.TaggingInteropAutoRoot* a, global::EditorDotNet.Tagging.ITaggingInterop _new_ptr)
 		{
-			if ((object) global::EditorInterop.Module1.cnq((ee*) a) != (object) _new_ptr)
+			if ((object) global::EditorInterop.Module1.cnq((TaggingInteropRoot*) a) != (object) _new_ptr)
 			{
 				int num;
-				if (global::EditorInterop.Module1.cnq((ee*) a) == null)
+				if (global::EditorInterop.Module1.cnq((TaggingInteropRoot*) a) == null)
 				{
 					num = 0;
 				}
@@ -834,26 +834,26 @@ namespace EditorInterop
 				}
 				if ((byte) num != 0)
 				{
-					IDisposable disposable = global::EditorInterop.Module1.cnq((ee*) a) as IDisposable;
+					IDisposable disposable = global::EditorInterop.Module1.cnq((TaggingInteropRoot*) a) as IDisposable;
 					if (disposable != null)
 					{
 						disposable.Dispose();
 					}
 				}
-				global::EditorInterop.Module1.cro((ee*) a, _new_ptr);
+				global::EditorInterop.Module1.SetTaggingInteropTarget((TaggingInteropRoot*) a, _new_ptr);
 			}
 		}
 
 		/// <summary>
-		/// Follows the same replace-and-dispose steps as cqi for the text floaty slot, retargeting
-		/// through crp.
+		/// Follows the same replace-and-dispose steps as ReplaceCreateGifDialog for the text floaty slot, retargeting
+		/// through SetTextFloatyTarget.
 		/// </summary>
-		internal static unsafe void cqs(msclr.df* a, global::EditorDotNet.ITextFloaty _new_ptr)
+		internal static unsafe void ReplaceTextFloaty(msclr.TextFloatyAutoRoot* a, global::EditorDotNet.ITextFloaty _new_ptr)
 		{
-			if ((object) global::EditorInterop.Module1.cnv((ef*) a) != (object) _new_ptr)
+			if ((object) global::EditorInterop.Module1.cnv((TextFloatyRoot*) a) != (object) _new_ptr)
 			{
 				int num;
-				if (global::EditorInterop.Module1.cnv((ef*) a) == null)
+				if (global::EditorInterop.Module1.cnv((TextFloatyRoot*) a) == null)
 				{
 					num = 0;
 				}
@@ -863,26 +863,26 @@ namespace EditorInterop
 				}
 				if ((byte) num != 0)
 				{
-					IDisposable disposable = global::EditorInterop.Module1.cnv((ef*) a) as IDisposable;
+					IDisposable disposable = global::EditorInterop.Module1.cnv((TextFloatyRoot*) a) as IDisposable;
 					if (disposable != null)
 					{
 						disposable.Dispose();
 					}
 				}
-				global::EditorInterop.Module1.crp((ef*) a, _new_ptr);
+				global::EditorInterop.Module1.SetTextFloatyTarget((TextFloatyRoot*) a, _new_ptr);
 			}
 		}
 
 		/// <summary>
-		/// Follows the same replace-and-dispose steps as cqi for the tool gallery slot, retargeting
-		/// through crq.
+		/// Follows the same replace-and-dispose steps as ReplaceCreateGifDialog for the tool gallery slot, retargeting
+		/// through SetInteropToolGalleryManagerTarget.
 		/// </summary>
-		internal static unsafe void cqt(msclr.dg* a, global::EditorDotNet.IInteropToolGalleryManager _new_ptr)
+		internal static unsafe void ReplaceInteropToolGalleryManager(msclr.InteropToolGalleryManagerAutoRoot* a, global::EditorDotNet.IInteropToolGalleryManager _new_ptr)
 		{
-			if ((object) global::EditorInterop.Module1.coa((eg*) a) != (object) _new_ptr)
+			if ((object) global::EditorInterop.Module1.coa((InteropToolGalleryManagerRoot*) a) != (object) _new_ptr)
 			{
 				int num;
-				if (global::EditorInterop.Module1.coa((eg*) a) == null)
+				if (global::EditorInterop.Module1.coa((InteropToolGalleryManagerRoot*) a) == null)
 				{
 					num = 0;
 				}
@@ -892,20 +892,20 @@ namespace EditorInterop
 				}
 				if ((byte) num != 0)
 				{
-					IDisposable disposable = global::EditorInterop.Module1.coa((eg*) a) as IDisposable;
+					IDisposable disposable = global::EditorInterop.Module1.coa((InteropToolGalleryManagerRoot*) a) as IDisposable;
 					if (disposable != null)
 					{
 						disposable.Dispose();
 					}
 				}
-				global::EditorInterop.Module1.crq((eg*) a, _new_ptr);
+				global::EditorInterop.Module1.SetInteropToolGalleryManagerTarget((InteropToolGalleryManagerRoot*) a, _new_ptr);
 			}
 		}
 
 		/// <summary>
-		/// Follows the same replace-and-dispose steps as cqi for the quick styles slot.
+		/// Follows the same replace-and-dispose steps as ReplaceCreateGifDialog for the quick styles slot.
 		/// </summary>
-		internal static unsafe void cqu(msclr.dh* a, global::EditorDotNet.IQuickstylesPaintProperties _new_ptr)
+		internal static unsafe void ReplaceQuickstylesPaintProperties(msclr.QuickstylesPaintPropertiesAutoRoot* a, global::EditorDotNet.IQuickstylesPaintProperties _new_ptr)
 		{
 			if ((object) global::EditorInterop.Module1.cof((eh*) a) != (object) _new_ptr)
 			{
@@ -931,18 +931,18 @@ namespace EditorInterop
 		}
 
 		/// <summary>
-		/// Replace-and-dispose for the global paint properties slot, reached through coo. The
-		/// slot's handle must already be allocated, because cok reads it first. On a zeroed slot
+		/// Replace-and-dispose for the global paint properties slot, reached through AssignGlobalPaintProperties. The
+		/// slot's handle must already be allocated, because GetGlobalPaintProperties reads it first. On a zeroed slot
 		/// this throws before anything is disposed.
 		/// </summary>
-		internal static unsafe void cqv(msclr.di* a, global::EditorDotNet.IGlobalPaintProperties _new_ptr)
+		internal static unsafe void ReplaceGlobalPaintProperties(msclr.GlobalPaintPropertiesAutoRoot* a, global::EditorDotNet.IGlobalPaintProperties _new_ptr)
 		{
 			// A reference comparison means that reassigning the held object is a no-op rather than
 			// disposing something still in use.
-			if ((object) global::EditorInterop.Module1.cok((ei*) a) != (object) _new_ptr)
+			if ((object) global::EditorInterop.Module1.GetGlobalPaintProperties((GlobalPaintPropertiesRoot*) a) != (object) _new_ptr)
 			{
 				int num;
-				if (global::EditorInterop.Module1.cok((ei*) a) == null)
+				if (global::EditorInterop.Module1.GetGlobalPaintProperties((GlobalPaintPropertiesRoot*) a) == null)
 				{
 					num = 0;
 				}
@@ -952,9 +952,9 @@ namespace EditorInterop
 				}
 				if ((byte) num != 0)
 				{
-					// cok is read again here instead of being cached, so the slot is read three
+					// GetGlobalPaintProperties is read again here instead of being cached, so the slot is read three
 					// times before the retarget.
-					IDisposable disposable = global::EditorInterop.Module1.cok((ei*) a) as IDisposable;
+					IDisposable disposable = global::EditorInterop.Module1.GetGlobalPaintProperties((GlobalPaintPropertiesRoot*) a) as IDisposable;
 					if (disposable != null)
 					{
 						disposable.Dispose();
@@ -962,20 +962,20 @@ namespace EditorInterop
 				}
 				// This runs only after the old object is disposed. If Dispose throws, the slot
 				// keeps the disposed object.
-				global::EditorInterop.Module1.crs((ei*) a, _new_ptr);
+				global::EditorInterop.Module1.crs((GlobalPaintPropertiesRoot*) a, _new_ptr);
 			}
 		}
 
 		/// <summary>
-		/// Follows the same steps as cqv for the paint properties slot, which is reached through
-		/// cot.
+		/// Follows the same steps as ReplaceGlobalPaintProperties for the paint properties slot, which is reached through
+		/// AssignPaintPropertiesInterop.
 		/// </summary>
-		internal static unsafe void cqw(msclr.dj* a, global::EditorDotNet.IPaintPropertiesInterop _new_ptr)
+		internal static unsafe void ReplacePaintPropertiesInterop(msclr.PaintPropertiesInteropAutoRoot* a, global::EditorDotNet.IPaintPropertiesInterop _new_ptr)
 		{
-			if ((object) global::EditorInterop.Module1.cop((ej*) a) != (object) _new_ptr)
+			if ((object) global::EditorInterop.Module1.GetPaintPropertiesInterop((PaintPropertiesInteropRoot*) a) != (object) _new_ptr)
 			{
 				int num;
-				if (global::EditorInterop.Module1.cop((ej*) a) == null)
+				if (global::EditorInterop.Module1.GetPaintPropertiesInterop((PaintPropertiesInteropRoot*) a) == null)
 				{
 					num = 0;
 				}
@@ -985,25 +985,25 @@ namespace EditorInterop
 				}
 				if ((byte) num != 0)
 				{
-					IDisposable disposable = global::EditorInterop.Module1.cop((ej*) a) as IDisposable;
+					IDisposable disposable = global::EditorInterop.Module1.GetPaintPropertiesInterop((PaintPropertiesInteropRoot*) a) as IDisposable;
 					if (disposable != null)
 					{
 						disposable.Dispose();
 					}
 				}
-				global::EditorInterop.Module1.crt((ej*) a, _new_ptr);
+				global::EditorInterop.Module1.crt((PaintPropertiesInteropRoot*) a, _new_ptr);
 			}
 		}
 
 		/// <summary>
-		/// Follows the same steps as cqv for the crop floaty slot, which is reached through coy.
+		/// Follows the same steps as ReplaceGlobalPaintProperties for the crop floaty slot, which is reached through AssignCropFloaty.
 		/// </summary>
-		internal static unsafe void cqx(msclr.dk* a, global::EditorDotNet.ICropFloaty _new_ptr)
+		internal static unsafe void ReplaceCropFloaty(msclr.CropFloatyAutoRoot* a, global::EditorDotNet.ICropFloaty _new_ptr)
 		{
-			if ((object) global::EditorInterop.Module1.cou((ek*) a) != (object) _new_ptr)
+			if ((object) global::EditorInterop.Module1.GetCropFloaty((CropFloatyRoot*) a) != (object) _new_ptr)
 			{
 				int num;
-				if (global::EditorInterop.Module1.cou((ek*) a) == null)
+				if (global::EditorInterop.Module1.GetCropFloaty((CropFloatyRoot*) a) == null)
 				{
 					num = 0;
 				}
@@ -1013,25 +1013,25 @@ namespace EditorInterop
 				}
 				if ((byte) num != 0)
 				{
-					IDisposable disposable = global::EditorInterop.Module1.cou((ek*) a) as IDisposable;
+					IDisposable disposable = global::EditorInterop.Module1.GetCropFloaty((CropFloatyRoot*) a) as IDisposable;
 					if (disposable != null)
 					{
 						disposable.Dispose();
 					}
 				}
-				global::EditorInterop.Module1.cru((ek*) a, _new_ptr);
+				global::EditorInterop.Module1.cru((CropFloatyRoot*) a, _new_ptr);
 			}
 		}
 
 		/// <summary>
-		/// Follows the same steps as cqv for the context menu slot, which is reached through cpd.
+		/// Follows the same steps as ReplaceGlobalPaintProperties for the context menu slot, which is reached through AssignInteropContextMenu.
 		/// </summary>
-		internal static unsafe void cqy(msclr.dl* a, global::EditorDotNet.IInteropContextMenu _new_ptr)
+		internal static unsafe void ReplaceInteropContextMenu(msclr.InteropContextMenuAutoRoot* a, global::EditorDotNet.IInteropContextMenu _new_ptr)
 		{
-			if ((object) global::EditorInterop.Module1.coz((el*) a) != (object) _new_ptr)
+			if ((object) global::EditorInterop.Module1.GetInteropContextMenu((InteropContextMenuRoot*) a) != (object) _new_ptr)
 			{
 				int num;
-				if (global::EditorInterop.Module1.coz((el*) a) == null)
+				if (global::EditorInterop.Module1.GetInteropContextMenu((InteropContextMenuRoot*) a) == null)
 				{
 					num = 0;
 				}
@@ -1041,25 +1041,25 @@ namespace EditorInterop
 				}
 				if ((byte) num != 0)
 				{
-					IDisposable disposable = global::EditorInterop.Module1.coz((el*) a) as IDisposable;
+					IDisposable disposable = global::EditorInterop.Module1.GetInteropContextMenu((InteropContextMenuRoot*) a) as IDisposable;
 					if (disposable != null)
 					{
 						disposable.Dispose();
 					}
 				}
-				global::EditorInterop.Module1.crv((el*) a, _new_ptr);
+				global::EditorInterop.Module1.crv((InteropContextMenuRoot*) a, _new_ptr);
 			}
 		}
 
 		/// <summary>
-		/// Follows the same steps as cqv for the share manager slot, which is reached through cpi.
+		/// Follows the same steps as ReplaceGlobalPaintProperties for the share manager slot, which is reached through AssignEditorShareManagerInterop.
 		/// </summary>
-		internal static unsafe void cqz(msclr.dm* a, global::EditorShareManager.IEditorShareManagerInterop _new_ptr)
+		internal static unsafe void ReplaceEditorShareManagerInterop(msclr.EditorShareManagerInteropAutoRoot* a, global::EditorShareManager.IEditorShareManagerInterop _new_ptr)
 		{
-			if ((object) global::EditorInterop.Module1.cpe((em*) a) != (object) _new_ptr)
+			if ((object) global::EditorInterop.Module1.GetEditorShareManagerInterop((EditorShareManagerInteropRoot*) a) != (object) _new_ptr)
 			{
 				int num;
-				if (global::EditorInterop.Module1.cpe((em*) a) == null)
+				if (global::EditorInterop.Module1.GetEditorShareManagerInterop((EditorShareManagerInteropRoot*) a) == null)
 				{
 					num = 0;
 				}
@@ -1069,25 +1069,25 @@ namespace EditorInterop
 				}
 				if ((byte) num != 0)
 				{
-					IDisposable disposable = global::EditorInterop.Module1.cpe((em*) a) as IDisposable;
+					IDisposable disposable = global::EditorInterop.Module1.GetEditorShareManagerInterop((EditorShareManagerInteropRoot*) a) as IDisposable;
 					if (disposable != null)
 					{
 						disposable.Dispose();
 					}
 				}
-				global::EditorInterop.Module1.crw((em*) a, _new_ptr);
+				global::EditorInterop.Module1.crw((EditorShareManagerInteropRoot*) a, _new_ptr);
 			}
 		}
 
 		/// <summary>
-		/// Follows the same steps as cqv for the bottom panel slot, which is reached through cpn.
+		/// Follows the same steps as ReplaceGlobalPaintProperties for the bottom panel slot, which is reached through AssignBottomPanelInterop.
 		/// </summary>
-		internal static unsafe void cra(msclr.dn* a, global::BottomPanel.IBottomPanelInterop _new_ptr)
+		internal static unsafe void ReplaceBottomPanelInterop(msclr.BottomPanelInteropAutoRoot* a, global::BottomPanel.IBottomPanelInterop _new_ptr)
 		{
-			if ((object) global::EditorInterop.Module1.cpj((en*) a) != (object) _new_ptr)
+			if ((object) global::EditorInterop.Module1.GetBottomPanelInterop((BottomPanelInteropRoot*) a) != (object) _new_ptr)
 			{
 				int num;
-				if (global::EditorInterop.Module1.cpj((en*) a) == null)
+				if (global::EditorInterop.Module1.GetBottomPanelInterop((BottomPanelInteropRoot*) a) == null)
 				{
 					num = 0;
 				}
@@ -1097,25 +1097,25 @@ namespace EditorInterop
 				}
 				if ((byte) num != 0)
 				{
-					IDisposable disposable = global::EditorInterop.Module1.cpj((en*) a) as IDisposable;
+					IDisposable disposable = global::EditorInterop.Module1.GetBottomPanelInterop((BottomPanelInteropRoot*) a) as IDisposable;
 					if (disposable != null)
 					{
 						disposable.Dispose();
 					}
 				}
-				global::EditorInterop.Module1.crx((en*) a, _new_ptr);
+				global::EditorInterop.Module1.crx((BottomPanelInteropRoot*) a, _new_ptr);
 			}
 		}
 
 		/// <summary>
-		/// Follows the same steps as cqv for the zoom slot, which is reached through cps.
+		/// Follows the same steps as ReplaceGlobalPaintProperties for the zoom slot, which is reached through AssignZoomInterop.
 		/// </summary>
-		internal static unsafe void crb(msclr.dp* a, global::Zoom.IZoomInterop _new_ptr)
+		internal static unsafe void ReplaceZoomInterop(msclr.ZoomInteropAutoRoot* a, global::Zoom.IZoomInterop _new_ptr)
 		{
-			if ((object) global::EditorInterop.Module1.cpo((eo*) a) != (object) _new_ptr)
+			if ((object) global::EditorInterop.Module1.GetZoomInterop((ZoomInteropRoot*) a) != (object) _new_ptr)
 			{
 				int num;
-				if (global::EditorInterop.Module1.cpo((eo*) a) == null)
+				if (global::EditorInterop.Module1.GetZoomInterop((ZoomInteropRoot*) a) == null)
 				{
 					num = 0;
 				}
@@ -1125,25 +1125,25 @@ namespace EditorInterop
 				}
 				if ((byte) num != 0)
 				{
-					IDisposable disposable = global::EditorInterop.Module1.cpo((eo*) a) as IDisposable;
+					IDisposable disposable = global::EditorInterop.Module1.GetZoomInterop((ZoomInteropRoot*) a) as IDisposable;
 					if (disposable != null)
 					{
 						disposable.Dispose();
 					}
 				}
-				global::EditorInterop.Module1.cry((eo*) a, _new_ptr);
+				global::EditorInterop.Module1.cry((ZoomInteropRoot*) a, _new_ptr);
 			}
 		}
 
 		/// <summary>
-		/// Follows the same steps as cqv for the side panel slot, which is reached through cpx.
+		/// Follows the same steps as ReplaceGlobalPaintProperties for the side panel slot, which is reached through AssignSidePanelInterop.
 		/// </summary>
-		internal static unsafe void crc(msclr.dq* a, global::EffectsPanel.ISidePanelInterop _new_ptr)
+		internal static unsafe void ReplaceSidePanelInterop(msclr.SidePanelInteropAutoRoot* a, global::EffectsPanel.ISidePanelInterop _new_ptr)
 		{
-			if ((object) global::EditorInterop.Module1.cpt((ep*) a) != (object) _new_ptr)
+			if ((object) global::EditorInterop.Module1.GetSidePanelInterop((SidePanelInteropRoot*) a) != (object) _new_ptr)
 			{
 				int num;
-				if (global::EditorInterop.Module1.cpt((ep*) a) == null)
+				if (global::EditorInterop.Module1.GetSidePanelInterop((SidePanelInteropRoot*) a) == null)
 				{
 					num = 0;
 				}
@@ -1153,25 +1153,25 @@ namespace EditorInterop
 				}
 				if ((byte) num != 0)
 				{
-					IDisposable disposable = global::EditorInterop.Module1.cpt((ep*) a) as IDisposable;
+					IDisposable disposable = global::EditorInterop.Module1.GetSidePanelInterop((SidePanelInteropRoot*) a) as IDisposable;
 					if (disposable != null)
 					{
 						disposable.Dispose();
 					}
 				}
-				global::EditorInterop.Module1.crz((ep*) a, _new_ptr);
+				global::EditorInterop.Module1.crz((SidePanelInteropRoot*) a, _new_ptr);
 			}
 		}
 
 		/// <summary>
-		/// Follows the same steps as cqv for the tools manager slot, which is reached through cqc.
+		/// Follows the same steps as ReplaceGlobalPaintProperties for the tools manager slot, which is reached through AssignToolsManagerInterop.
 		/// </summary>
-		internal static unsafe void crd(msclr.dr* a, global::ToolsManager.IToolsManagerInterop _new_ptr)
+		internal static unsafe void ReplaceToolsManagerInterop(msclr.ToolsManagerInteropAutoRoot* a, global::ToolsManager.IToolsManagerInterop _new_ptr)
 		{
-			if ((object) global::EditorInterop.Module1.cpy((eq*) a) != (object) _new_ptr)
+			if ((object) global::EditorInterop.Module1.GetToolsManagerInterop((ToolsManagerInteropRoot*) a) != (object) _new_ptr)
 			{
 				int num;
-				if (global::EditorInterop.Module1.cpy((eq*) a) == null)
+				if (global::EditorInterop.Module1.GetToolsManagerInterop((ToolsManagerInteropRoot*) a) == null)
 				{
 					num = 0;
 				}
@@ -1181,25 +1181,25 @@ namespace EditorInterop
 				}
 				if ((byte) num != 0)
 				{
-					IDisposable disposable = global::EditorInterop.Module1.cpy((eq*) a) as IDisposable;
+					IDisposable disposable = global::EditorInterop.Module1.GetToolsManagerInterop((ToolsManagerInteropRoot*) a) as IDisposable;
 					if (disposable != null)
 					{
 						disposable.Dispose();
 					}
 				}
-				global::EditorInterop.Module1.csa((eq*) a, _new_ptr);
+				global::EditorInterop.Module1.csa((ToolsManagerInteropRoot*) a, _new_ptr);
 			}
 		}
 
 		/// <summary>
-		/// Follows the same steps as cqv for the panel slot, which is reached through cqh.
+		/// Follows the same steps as ReplaceGlobalPaintProperties for the panel slot, which is reached through AssignPanelInterop.
 		/// </summary>
-		internal static unsafe void cre(msclr.ds* a, global::Panels.IPanelInterop _new_ptr)
+		internal static unsafe void ReplacePanelInterop(msclr.PanelInteropAutoRoot* a, global::Panels.IPanelInterop _new_ptr)
 		{
-			if ((object) global::EditorInterop.Module1.cqd((er*) a) != (object) _new_ptr)
+			if ((object) global::EditorInterop.Module1.GetPanelInterop((PanelInteropRoot*) a) != (object) _new_ptr)
 			{
 				int num;
-				if (global::EditorInterop.Module1.cqd((er*) a) == null)
+				if (global::EditorInterop.Module1.GetPanelInterop((PanelInteropRoot*) a) == null)
 				{
 					num = 0;
 				}
@@ -1209,13 +1209,13 @@ namespace EditorInterop
 				}
 				if ((byte) num != 0)
 				{
-					IDisposable disposable = global::EditorInterop.Module1.cqd((er*) a) as IDisposable;
+					IDisposable disposable = global::EditorInterop.Module1.GetPanelInterop((PanelInteropRoot*) a) as IDisposable;
 					if (disposable != null)
 					{
 						disposable.Dispose();
 					}
 				}
-				global::EditorInterop.Module1.csb((er*) a, _new_ptr);
+				global::EditorInterop.Module1.csb((PanelInteropRoot*) a, _new_ptr);
 			}
 		}
 
@@ -1226,7 +1226,7 @@ namespace EditorInterop
 		/// </summary>
 		[System.Diagnostics.DebuggerStepThrough]
 		[System.Security.SecurityCritical]
-		internal static unsafe dv* crf(dv* a, global::EditorDotNet.CreateGifDialog.ICreateGifDialog t)
+		internal static unsafe CreateGifDialogRoot* SetCreateGifDialogTarget(CreateGifDialogRoot* a, global::EditorDotNet.CreateGifDialog.ICreateGifDialog t)
 		{
 			// The slot has to hold a live handle. A zero value makes the conversion below throw.
 			IntPtr intptr = new IntPtr((*(int*) a));
@@ -1237,11 +1237,11 @@ namespace EditorInterop
 		}
 
 		/// <summary>
-		/// Retargets the delete-file dialog slot the same way as crf.
+		/// Retargets the delete-file dialog slot the same way as SetCreateGifDialogTarget.
 		/// </summary>
 		[System.Security.SecurityCritical]
 		[System.Diagnostics.DebuggerStepThrough]
-		internal static unsafe dw* crg(dw* a, global::EditorDotNet.DeleteFileDialog.IDeleteFileDialog t)
+		internal static unsafe DeleteFileDialogRoot* SetDeleteFileDialogTarget(DeleteFileDialogRoot* a, global::EditorDotNet.DeleteFileDialog.IDeleteFileDialog t)
 		{
 			IntPtr intptr = new IntPtr((*(int*) a));
 			System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle) intptr;
@@ -1250,11 +1250,11 @@ namespace EditorInterop
 		}
 
 		/// <summary>
-		/// Retargets the progress bar slot the same way as crf.
+		/// Retargets the progress bar slot the same way as SetCreateGifDialogTarget.
 		/// </summary>
 		[System.Security.SecurityCritical]
 		[System.Diagnostics.DebuggerStepThrough]
-		internal static unsafe dx* crh(dx* a, global::EditorDotNet.EditorProgressBar.IEditorProgressBar t)
+		internal static unsafe EditorProgressBarRoot* SetEditorProgressBarTarget(EditorProgressBarRoot* a, global::EditorDotNet.EditorProgressBar.IEditorProgressBar t)
 		{
 			IntPtr intptr = new IntPtr((*(int*) a));
 			System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle) intptr;
@@ -1263,11 +1263,11 @@ namespace EditorInterop
 		}
 
 		/// <summary>
-		/// Retargets the top panel slot the same way as crf.
+		/// Retargets the top panel slot the same way as SetCreateGifDialogTarget.
 		/// </summary>
 		[System.Security.SecurityCritical]
 		[System.Diagnostics.DebuggerStepThrough]
-		internal static unsafe dy* cri(dy* a, global::EditorDotNet.TopPanel.ITopPanelInterop t)
+		internal static unsafe TopPanelInteropRoot* SetTopPanelInteropTarget(TopPanelInteropRoot* a, global::EditorDotNet.TopPanel.ITopPanelInterop t)
 		{
 			IntPtr intptr = new IntPtr((*(int*) a));
 			System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle) intptr;
@@ -1276,11 +1276,11 @@ namespace EditorInterop
 		}
 
 		/// <summary>
-		/// Retargets the state manager slot the same way as crf.
+		/// Retargets the state manager slot the same way as SetCreateGifDialogTarget.
 		/// </summary>
 		[System.Security.SecurityCritical]
 		[System.Diagnostics.DebuggerStepThrough]
-		internal static unsafe dz* crj(dz* a, global::EditorDotNet.Utils.IEditorStateManagerInterop t)
+		internal static unsafe EditorStateManagerInteropRoot* SetEditorStateManagerInteropTarget(EditorStateManagerInteropRoot* a, global::EditorDotNet.Utils.IEditorStateManagerInterop t)
 		{
 			IntPtr intptr = new IntPtr((*(int*) a));
 			System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle) intptr;
@@ -1289,11 +1289,11 @@ namespace EditorInterop
 		}
 
 		/// <summary>
-		/// Retargets the window command manager slot the same way as crf.
+		/// Retargets the window command manager slot the same way as SetCreateGifDialogTarget.
 		/// </summary>
 		[System.Security.SecurityCritical]
 		[System.Diagnostics.DebuggerStepThrough]
-		internal static unsafe ea* crk(ea* a, global::EditorDotNet.Utils.IWindowCommandManagerInterop t)
+		internal static unsafe WindowCommandManagerInteropRoot* SetWindowCommandManagerInteropTarget(WindowCommandManagerInteropRoot* a, global::EditorDotNet.Utils.IWindowCommandManagerInterop t)
 		{
 			IntPtr intptr = new IntPtr((*(int*) a));
 			System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle) intptr;
@@ -1302,11 +1302,11 @@ namespace EditorInterop
 		}
 
 		/// <summary>
-		/// Retargets the options slot the same way as crf.
+		/// Retargets the options slot the same way as SetCreateGifDialogTarget.
 		/// </summary>
 		[System.Security.SecurityCritical]
 		[System.Diagnostics.DebuggerStepThrough]
-		internal static unsafe eb* crl(eb* a, global::EditorDotNet.Options.IEditorOptionsInterop t)
+		internal static unsafe EditorOptionsInteropRoot* SetEditorOptionsInteropTarget(EditorOptionsInteropRoot* a, global::EditorDotNet.Options.IEditorOptionsInterop t)
 		{
 			IntPtr intptr = new IntPtr((*(int*) a));
 			System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle) intptr;
@@ -1315,11 +1315,11 @@ namespace EditorInterop
 		}
 
 		/// <summary>
-		/// Retargets the details view slot the same way as crf.
+		/// Retargets the details view slot the same way as SetCreateGifDialogTarget.
 		/// </summary>
 		[System.Diagnostics.DebuggerStepThrough]
 		[System.Security.SecurityCritical]
-		internal static unsafe ec* crm(ec* a, global::EditorDotNet.DetailsView.IDetailsView t)
+		internal static unsafe DetailsViewRoot* SetDetailsViewTarget(DetailsViewRoot* a, global::EditorDotNet.DetailsView.IDetailsView t)
 		{
 			IntPtr intptr = new IntPtr((*(int*) a));
 			System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle) intptr;
@@ -1328,11 +1328,11 @@ namespace EditorInterop
 		}
 
 		/// <summary>
-		/// Retargets the new-image dialog slot the same way as crf.
+		/// Retargets the new-image dialog slot the same way as SetCreateGifDialogTarget.
 		/// </summary>
 		[System.Diagnostics.DebuggerStepThrough]
 		[System.Security.SecurityCritical]
-		internal static unsafe ed* crn(ed* a, global::EditorDotNet.NewImageDialog.INewImageDialog t)
+		internal static unsafe NewImageDialogRoot* SetNewImageDialogTarget(NewImageDialogRoot* a, global::EditorDotNet.NewImageDialog.INewImageDialog t)
 		{
 			IntPtr intptr = new IntPtr((*(int*) a));
 			System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle) intptr;
@@ -1341,11 +1341,11 @@ namespace EditorInterop
 		}
 
 		/// <summary>
-		/// Retargets the tagging slot the same way as crf.
+		/// Retargets the tagging slot the same way as SetCreateGifDialogTarget.
 		/// </summary>
 		[System.Diagnostics.DebuggerStepThrough]
 		[System.Security.SecurityCritical]
-		internal static unsafe ee* cro(ee* a, global::EditorDotNet.Tagging.ITaggingInterop t)
+		internal static unsafe TaggingInteropRoot* SetTaggingInteropTarget(TaggingInteropRoot* a, global::EditorDotNet.Tagging.ITaggingInterop t)
 		{
 			IntPtr intptr = new IntPtr((*(int*) a));
 			System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle) intptr;
@@ -1354,11 +1354,11 @@ namespace EditorInterop
 		}
 
 		/// <summary>
-		/// Retargets the text floaty slot the same way as crf.
+		/// Retargets the text floaty slot the same way as SetCreateGifDialogTarget.
 		/// </summary>
 		[System.Security.SecurityCritical]
 		[System.Diagnostics.DebuggerStepThrough]
-		internal static unsafe ef* crp(ef* a, EditorDotNet.ITextFloaty t)
+		internal static unsafe TextFloatyRoot* SetTextFloatyTarget(TextFloatyRoot* a, EditorDotNet.ITextFloaty t)
 		{
 			IntPtr intptr = new IntPtr((*(int*) a));
 			System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle) intptr;
@@ -1367,11 +1367,11 @@ namespace EditorInterop
 		}
 
 		/// <summary>
-		/// Retargets the tool gallery slot the same way as crf.
+		/// Retargets the tool gallery slot the same way as SetCreateGifDialogTarget.
 		/// </summary>
 		[System.Security.SecurityCritical]
 		[System.Diagnostics.DebuggerStepThrough]
-		internal static unsafe eg* crq(eg* a, EditorDotNet.IInteropToolGalleryManager t)
+		internal static unsafe InteropToolGalleryManagerRoot* SetInteropToolGalleryManagerTarget(InteropToolGalleryManagerRoot* a, EditorDotNet.IInteropToolGalleryManager t)
 		{
 			IntPtr intptr = new IntPtr((*(int*) a));
 			System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle) intptr;
