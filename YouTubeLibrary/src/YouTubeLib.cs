@@ -470,10 +470,10 @@ namespace YouTubeLibrary
             return categoryList;
         }
 
-        private void videosInsertRequest_ResponseReceived(Video obj)
+        private void videosInsertRequest_ResponseReceived(Video uploadedVideo)
         {
             //Used so we can check the video ID, after the upload is completed, status is null at that point, so can't be used
-            _strUploadID = obj.Id;
+            _strUploadID = uploadedVideo.Id;
 
 
             if (UploadCompletedHandler != null)
@@ -482,12 +482,12 @@ namespace YouTubeLibrary
             }
         }
 
-        private void videosInsertRequest_ProgressChanged(Google.Apis.Upload.IUploadProgress obj)
+        private void videosInsertRequest_ProgressChanged(Google.Apis.Upload.IUploadProgress progress)
         {
             if (m_lBytesTotal > 0)
             {
                 // Gives a value from 0 to 100; for example, 262144 bytes sent of 1048576 gives 25.
-                double dPercent = obj.BytesSent * 100 / (double)m_lBytesTotal;
+                double dPercent = progress.BytesSent * 100 / (double)m_lBytesTotal;
 
                 if (UploadProgressHandler != null)
                 {
