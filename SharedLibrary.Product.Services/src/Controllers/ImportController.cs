@@ -167,7 +167,7 @@ namespace SharedLibrary.Product.Services.Controllers
                 var importWindow = new ImportWindow(_importWindowVm);
                 // The helper sets the native owner handle on the WPF window, so a host without a
                 // WPF parent can still own the modal dialog.
-                var parentWindow = new WindowInteropHelper(importWindow) { Owner = parentHandle };
+                new WindowInteropHelper(importWindow) { Owner = parentHandle };
                 _importWindowVm.OnCloseWindow += delegate { importWindow.Close(); };
                 importWindow.ShowDialog(); // this blocks until the window is closed
 

@@ -91,18 +91,18 @@ namespace SharedLibrary.Product.Services.Controllers
         {
             // The view model is declared outside the try block so the finally block can close it
             // even when construction failed partway.
-            ManageDestinationsWindowVm managedDestinationsWindowVm = null;
+            ManageDestinationsWindowVm manageDestinationsWindowVm = null;
             try
             {
-                managedDestinationsWindowVm = new ManageDestinationsWindowVm(_libraryClient, _productConfiguration.UiConfiguration);
-                var managedDestinationsWindow = new ManageDestinationsWindow(managedDestinationsWindowVm)
+                manageDestinationsWindowVm = new ManageDestinationsWindowVm(_libraryClient, _productConfiguration.UiConfiguration);
+                var manageDestinationsWindow = new ManageDestinationsWindow(manageDestinationsWindowVm)
                 {
                     Owner = parentWindow
                 };
                 // The view model closes the window through this event, so the view model never
                 // touches the window directly.
-                managedDestinationsWindowVm.OnCloseWindow += delegate { managedDestinationsWindow.Close(); };
-                managedDestinationsWindow.ShowDialog(); // this blocks until the window is closed
+                manageDestinationsWindowVm.OnCloseWindow += delegate { manageDestinationsWindow.Close(); };
+                manageDestinationsWindow.ShowDialog(); // this blocks until the window is closed
             }
             catch (ServicesProviderException ex)
             {
@@ -113,9 +113,9 @@ namespace SharedLibrary.Product.Services.Controllers
             }
             finally
             {
-                if (managedDestinationsWindowVm != null)
+                if (manageDestinationsWindowVm != null)
                 {
-                    managedDestinationsWindowVm.CloseWindow();
+                    manageDestinationsWindowVm.CloseWindow();
                 }
             }
         }
@@ -128,15 +128,15 @@ namespace SharedLibrary.Product.Services.Controllers
         {
             // The view model is declared outside the try block so the finally block can see it
             // even if its constructor throws.
-            ManageDestinationsWindowVm managedDestinationsWindowVm = null;
+            ManageDestinationsWindowVm manageDestinationsWindowVm = null;
             try
             {
-                managedDestinationsWindowVm = new ManageDestinationsWindowVm(_libraryClient, _productConfiguration.UiConfiguration);
-                var manageDestinationsWindow = new ManageDestinationsWindow(managedDestinationsWindowVm);
+                manageDestinationsWindowVm = new ManageDestinationsWindowVm(_libraryClient, _productConfiguration.UiConfiguration);
+                var manageDestinationsWindow = new ManageDestinationsWindow(manageDestinationsWindowVm);
                 // The helper sets the native owner handle on the WPF window, so a non WPF host can
                 // own the modal dialog.
-                var parentWindow = new WindowInteropHelper(manageDestinationsWindow) {Owner = parentHandle};
-                managedDestinationsWindowVm.OnCloseWindow += delegate { manageDestinationsWindow.Close(); };
+                new WindowInteropHelper(manageDestinationsWindow) { Owner = parentHandle };
+                manageDestinationsWindowVm.OnCloseWindow += delegate { manageDestinationsWindow.Close(); };
                 manageDestinationsWindow.ShowDialog(); // this blocks until the window is closed
             }
             catch (ServicesProviderException ex)
@@ -146,9 +146,9 @@ namespace SharedLibrary.Product.Services.Controllers
             }
             finally
             {
-                if (managedDestinationsWindowVm != null)
+                if (manageDestinationsWindowVm != null)
                 {
-                    managedDestinationsWindowVm.CloseWindow();
+                    manageDestinationsWindowVm.CloseWindow();
                 }
             }
         }
@@ -259,7 +259,7 @@ namespace SharedLibrary.Product.Services.Controllers
                 var shareLocationWindow = new ShareLocationWindow(_shareLocationWindowVm);
                 // The native owner handle is applied through the helper because the host has no
                 // WPF window to pass in.
-                var parentWindow = new WindowInteropHelper(shareLocationWindow) { Owner = parentHandle };
+                new WindowInteropHelper(shareLocationWindow) { Owner = parentHandle };
                 _shareLocationWindowVm.OnCloseWindow += delegate { shareLocationWindow.Close(); };
                 shareLocationWindow.ShowDialog(); // this blocks until the window is closed
 
@@ -368,7 +368,7 @@ namespace SharedLibrary.Product.Services.Controllers
                 var shareLocationWindow = new ShareLocationWindow(_shareLocationWindowVm);
                 // The helper applies the native owner handle so the dialog stays modal to the host
                 // window.
-                var parentWindow = new WindowInteropHelper(shareLocationWindow) { Owner = parentHandle };
+                new WindowInteropHelper(shareLocationWindow) { Owner = parentHandle };
                 _shareLocationWindowVm.OnCloseWindow += delegate { shareLocationWindow.Close(); };
                 shareLocationWindow.ShowDialog(); // this blocks until the window is closed
 
