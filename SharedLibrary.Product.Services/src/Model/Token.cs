@@ -31,7 +31,7 @@ namespace SharedLibrary.Product.Services.Model
     /// </summary>
     public ObsaDexAccessToken ToObsaDexAccessToken()
     {
-      var obsadexAccessToken =
+      return
         new ObsaDexAccessToken
         {
           CreationTime = CreationTime,
@@ -45,8 +45,6 @@ namespace SharedLibrary.Product.Services.Model
           DisplayName = DisplayName,
           IsActivated = IsActivated
         };
-
-      return obsadexAccessToken;
     }
 
     #endregion
