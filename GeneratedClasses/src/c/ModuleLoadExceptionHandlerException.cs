@@ -46,14 +46,14 @@ namespace c {
 		
 		public override string ToString() {
 			// A null inner or nested exception prints as an empty section rather than failing.
-			string nt = InnerException == null ? String.Empty : InnerException.ToString();
-			string nnt = NestedException == null ? String.Empty : NestedException.ToString();
+			string innerText = InnerException == null ? String.Empty : InnerException.ToString();
+			string nestedText = NestedException == null ? String.Empty : NestedException.ToString();
 			return String.Format(
 				formatString, 
 				this.GetType(), 
 				Message == null ? String.Empty : Message,
-				nt == null ? String.Empty : nt,
-				nnt == null ? String.Empty : nnt );
+				innerText == null ? String.Empty : innerText,
+				nestedText == null ? String.Empty : nestedText );
 		}
 		
 		#region GetObjectData 
